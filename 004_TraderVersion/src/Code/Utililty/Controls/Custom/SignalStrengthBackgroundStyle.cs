@@ -1,0 +1,10 @@
+namespace TraderVersion.Code.Utililty.Controls.Custom
+{
+    public enum SignalStrengthBackgroundStyle
+    {
+        /// <summary>
+        /// Normal is 0 and is the value of any unset field.
+        /// </summary>
+        Normal, Transparent
+    }
+}

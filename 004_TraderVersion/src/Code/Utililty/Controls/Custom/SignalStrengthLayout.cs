@@ -1,0 +1,10 @@
+namespace TraderVersion.Code.Utililty.Controls.Custom
+{
+    public enum SignalStrengthLayout
+    {
+        /// <summary>
+        /// LeftToRight is 0 and is the value of any unset field.
+        /// </summary>
+        LeftToRight, RightToLeft, BottomToTop, TopToBottom
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalsaNor.Code.Config
+{
+    public class AppType
+    {
+        public static ApplicationTypeVersion AppTypeVersion { get; set; }
+    }
+}

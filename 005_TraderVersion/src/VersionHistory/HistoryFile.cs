@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using HistoryEntries;
+
+namespace VersionHistory
+{
+	internal class HistoryFile
+	{
+		public bool IsValid()
+		{
+			return this.valid;
+		}
+
+		public void SetValid(bool value)
+		{
+			this.valid = value;
+		}
+
+		public bool SaveToFile(string path)
+		{
+			bool result;
+			try
+			{
+				string text = "[GaldaVanr::HistVersionHeader]\r\n";
+				for (int i = 0; i < this.Entries.Count; i++)
+				{
+					HistoryEntry entry = this.Entries[i];
+					bool flag = entry.GetName().Length > 16;
+					if (flag)
+					{
+						entry.SetName(entry.GetName().Substring(0, 16));
+					}
+					else
+					{
+						entry.SetName((entry.GetName() + "                       ").Substring(0, 16));
+					}
+					text += entry.GetName();
+					text += (entry.GetEnabled() ? "Y" : "N");
+					text += entry.GetCode();
+					text += entry.GetDescription().Replace("\r\n", "");
+					text += "\r\n";
+				}
+				File.WriteAllText(path, text);
+				result = true;
+			}
+			catch (Exception)
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		public HistoryEntry FindEntry(string name)
+		{
+			foreach (HistoryEntry entry in this.Entries)
+			{
+				bool flag = entry.GetName().Trim().ToUpper() == name.Trim().ToUpper();
+				if (flag)
+				{
+					return entry;
+				}
+			}
+			return null;
+		}
+
+		public bool AddEntry(string name, bool enabled, string description, string code)
+		{
+			bool flag = name.Length > 16;
+			if (flag)
+			{
+				name = name.Substring(0, 16);
+			}
+			foreach (HistoryEntry entry in this.Entries)
+			{
+				bool flag2 = entry.GetName().Trim().ToUpper() == name.Trim().ToUpper();
+				if (flag2)
+				{
+					return false;
+				}
+			}
+			HistoryEntry newEntry = new HistoryEntry();
+			newEntry.SetName(name);
+			newEntry.SetEnabled(enabled);
+			newEntry.SetCode(code);
+			newEntry.SetDescription(description);
+			this.Entries.Add(newEntry);
+			return true;
+		}
+
+		public HistoryFile(string path)
+		{
+			this.Entries = new List<HistoryEntry>();
+			try
+			{
+				bool flag = this.Entries != null;
+				if (flag)
+				{
+					this.Entries.Clear();
+				}
+				string[] array = File.ReadAllLines(path);
+				bool flag2 = array.Length < 1;
+				if (flag2)
+				{
+					this.SetValid(false);
+				}
+				else
+				{
+					bool flag3 = array[0].Equals("[GaldaVanr::HistVersionHeader]");
+					if (flag3)
+					{
+						for (int i = 1; i < array.Length; i++)
+						{
+							string text = array[i];
+							bool flag4 = text.Length >= 25;
+							if (flag4)
+							{
+								HistoryEntry entry = new HistoryEntry();
+								entry.SetName(text.Substring(0, 16).Trim());
+								entry.SetEnabled(text.Substring(16, 1).Trim().ToUpper() == "Y");
+								entry.SetCode(text.Substring(17, 8).Trim().ToUpper());
+								entry.SetDescription(text.Substring(25).Trim());
+								this.Entries.Add(entry);
+							}
+						}
+						this.SetValid(true);
+					}
+					else
+					{
+						this.SetValid(false);
+					}
+				}
+			}
+			catch (Exception)
+			{
+				this.SetValid(false);
+			}
+		}
+
+		public List<HistoryEntry> Entries;
+
+		private bool valid;
+	}
+}
