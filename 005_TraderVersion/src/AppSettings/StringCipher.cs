@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -64,42 +65,52 @@ namespace AppSettings
 
 		public static string GetLiteSetting()
 		{
-			return StringCipher.Decrypt("IeT+NUcfQQ2B2t9Wb8XxIA==");
+			return StringCipher.GetSetting("Server", "IeT+NUcfQQ2B2t9Wb8XxIA==");
 		}
 
 		public static string GetFullSetting()
 		{
-			return StringCipher.Decrypt("IeT+NUcfQQ2B2t9Wb8XxIA==");
+			return StringCipher.GetSetting("Server", "IeT+NUcfQQ2B2t9Wb8XxIA==");
 		}
 
 		public static string GetLiteKey()
 		{
-			return StringCipher.Decrypt("s5KfrKlAl0KvcejDJRKjQQ==");
+			return StringCipher.GetSetting("User", "s5KfrKlAl0KvcejDJRKjQQ==");
 		}
 
 		public static string GetLiteKeyAlt()
 		{
-			return StringCipher.Decrypt("WBeOlWVPOupTZELzzmalIA==");
+			return StringCipher.GetSetting("Password", "WBeOlWVPOupTZELzzmalIA==");
 		}
 
 		public static string GetLiteAltSetting()
 		{
-			return StringCipher.Decrypt("IeT+NUcfQQ2B2t9Wb8XxIA==");
+			return StringCipher.GetSetting("AltServer", "IeT+NUcfQQ2B2t9Wb8XxIA==");
 		}
 
 		public static string GetFullAltSetting()
 		{
-			return StringCipher.Decrypt("IeT+NUcfQQ2B2t9Wb8XxIA==");
+			return StringCipher.GetSetting("AltServer", "IeT+NUcfQQ2B2t9Wb8XxIA==");
 		}
 
 		public static string GetFullKey()
 		{
-			return StringCipher.Decrypt("s5KfrKlAl0KvcejDJRKjQQ==");
+			return StringCipher.GetSetting("User", "s5KfrKlAl0KvcejDJRKjQQ==");
 		}
 
 		public static string GetFullKeyAlt()
 		{
-			return StringCipher.Decrypt("WBeOlWVPOupTZELzzmalIA==");
+			return StringCipher.GetSetting("Password", "WBeOlWVPOupTZELzzmalIA==");
+		}
+
+		/// <summary>
+		/// The update server's address and login come from the updater's settings when set there,
+		/// otherwise from the built-in encrypted value.
+		/// </summary>
+		private static string GetSetting(string name, string cipherText)
+		{
+			string value = ConfigurationManager.AppSettings[name];
+			return string.IsNullOrEmpty(value) ? StringCipher.Decrypt(cipherText) : value;
 		}
 
 		public static string GetDailyKeyHash()

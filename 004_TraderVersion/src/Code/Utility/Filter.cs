@@ -4,7 +4,6 @@ using System.Linq;
 using TraderVersion.Code.Message.Trans.Filter;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Message.Trans.Response.Object;
-using TraderVersion.Message.Trans.Object;
 using TraderVersion.Consts;
 using TraderVersion.Code.Utility.Trade;
 

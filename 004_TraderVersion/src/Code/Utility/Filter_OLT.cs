@@ -3,7 +3,6 @@ using System.Linq;
 
 using TraderVersion.Code.Message.Trans.Filter;
 using TraderVersion.Message.Trans.Response.Object;
-using TraderVersion.Message.Trans.Object;
 using TraderVersion.Consts;
 
 namespace TraderVersion.Code.Utility

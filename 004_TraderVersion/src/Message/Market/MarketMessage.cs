@@ -45,6 +45,14 @@ namespace TraderVersion.Message.Market
             SetMsgCommand(arrData[2]);
         }
 
+        /// <summary>
+        /// Fills the message from a split line; each reply class reads its own fields.
+        /// </summary>
+        public virtual bool AssignValue(String[] arrData) {
+            AssignHeaderValue(arrData);
+            return true;
+        }
+
         public MarketMessage() {
             // The message type defaults to "1" until AssignHeaderValue overwrites it.
             SetMsgType("1");

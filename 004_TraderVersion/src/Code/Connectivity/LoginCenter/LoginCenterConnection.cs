@@ -1,5 +1,4 @@
 using JalsaNor.Code.Config;
-using JalsaNor.Code.Globalization;
 using System;
 using System.IO;
 using System.Net.Security;

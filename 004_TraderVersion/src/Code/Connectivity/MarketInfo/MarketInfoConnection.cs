@@ -3,7 +3,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
-using JalsaNor.Code.Globalization;
 using JalsaNor.Code.Utility;
 using TraderVersion.Code.Message.Market.Request.Object;
 using TraderVersion.Code.Message.Market.Response.Object;

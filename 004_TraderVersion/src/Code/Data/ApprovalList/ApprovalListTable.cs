@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Message.Trans.TransactionMessage;
+using static TraderVersion.Code.Message.Trans.TransactionMessage;
 
 namespace TraderVersion.Code.Data.ApprovalList
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Message.Trans.TransactionMessage;
+using TraderVersion.Code.Message.Trans;
 
 namespace TraderVersion.Code.Data.ClientNotification
 {

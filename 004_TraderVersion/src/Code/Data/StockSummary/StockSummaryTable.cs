@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using TraderVersion.Code.Consts;
 
 
 
@@ -141,7 +142,7 @@ namespace TraderVersion.Code.Data.StockSummary
             double bestPrice = 0;
             if (data != null)
             {
-                if (orderSide == (int)Message.Trans.Enum.TPlusOrderEnum.SideEnum.Buy)
+                if (orderSide == OrderConst.ORDER_SIDE_CODE.SIDE_BUY)
                 {
                     if (data.GetBestOfferPrice() != 0)
                     {
@@ -157,7 +158,7 @@ namespace TraderVersion.Code.Data.StockSummary
                             bestPrice = data.GetPrevPrice();
                     }
                 }
-                if (orderSide == (int)Message.Trans.Enum.TPlusOrderEnum.SideEnum.Sell)
+                if (orderSide == OrderConst.ORDER_SIDE_CODE.SIDE_SELL)
                 {
                     if (data.GetBestBidPrice() != 0)
                     {

@@ -10,6 +10,12 @@ namespace TraderVersion.Code.Message.Trans
         private string msgCommand;
         private string userRequest;
 
+        /// <summary>
+        /// Rows and columns of a list body: the same separators as the keyed fields.
+        /// </summary>
+        protected const char HOPSROW_DELIMITER = TraderVersion.Consts.MsgConst.MESSAGE_TRANS_INTER_FIELD_SPEARATOR;
+        protected const char HOPSCOL_DELIMITER = TraderVersion.Consts.MsgConst.MESSAGE_TRANS_INNER_FIELD_SPEARATOR;
+
         public static class TransactionRequestType
         {
             
@@ -95,6 +101,15 @@ namespace TraderVersion.Code.Message.Trans
             this.SetMsgType(arrData[1]);
             this.SetMsgCommand(arrData[2]);
             this.SetUserRequest(arrData[3]);
+        }
+
+        /// <summary>
+        /// Fills the message from a split line; each reply class reads its own fields.
+        /// </summary>
+        public virtual bool AssignValue(string[] arrData)
+        {
+            this.AssignHeaderValue(arrData);
+            return true;
         }
     }
 

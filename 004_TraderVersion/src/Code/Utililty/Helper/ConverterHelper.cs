@@ -1,4 +1,4 @@
-using TraderVersion.Consts.MsgConst;
+using static TraderVersion.Consts.MsgConst;
 
 namespace TraderVersion.Code.Utililty.Helper
 {

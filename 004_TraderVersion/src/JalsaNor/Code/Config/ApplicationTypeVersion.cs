@@ -5,6 +5,10 @@ namespace JalsaNor.Code.Config
         /// <summary>
         /// LiteVersion is 0, the default. Reordering changes the stored numeric values.
         /// </summary>
-        LiteVersion, FullVersion
+        LiteVersion, FullVersion,
+        /// <summary>
+        /// The basic edition logs in as LITE.
+        /// </summary>
+        Basic = LiteVersion
     }
 }

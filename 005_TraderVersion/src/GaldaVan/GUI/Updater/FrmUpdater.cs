@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using AppSettings;
-using FileTransfer;
+using N1gBEysH11HnbiMexu;
 using TraderVersion.Code.Utility;
 using Updating;
 

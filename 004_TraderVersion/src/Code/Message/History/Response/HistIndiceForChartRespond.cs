@@ -139,7 +139,7 @@ namespace TraderVersion.Code.Message.History.Response
 	/// The array needs at least 15 entries. Index 5 is the index code, and the numeric columns run
 	/// 6 to 14 in prev, open, high, low, last, change, freq, volume, value order.
 	/// </summary>
-	public bool AssignValue(string[] arrData)
+	public override bool AssignValue(string[] arrData)
 	{
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);

@@ -57,7 +57,7 @@ namespace TraderVersion.Code.Message.History.Response
 	/// status list, with user ID coming before the filter even though the fields are declared in a
 	/// different order.
 	/// </summary>
-	public bool AssignValue(String[] arrData)
+	public override bool AssignValue(String[] arrData)
 	{
 		AssignHeaderValue(arrData);
 		SetMsg_command_request(arrData[3]);

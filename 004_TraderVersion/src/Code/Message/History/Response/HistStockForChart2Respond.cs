@@ -153,7 +153,7 @@ namespace TraderVersion.Code.Message.History.Response
             this.value = value;
         }       
 
-        public bool AssignValue(String[] arrData) {
+        public override bool AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetDate(arrData[3]);
             SetUserID(arrData[4]);

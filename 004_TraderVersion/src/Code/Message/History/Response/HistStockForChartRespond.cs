@@ -171,7 +171,7 @@ namespace TraderVersion.Code.Message.History.Response {
 	/// The array needs at least 17 entries. Index 13 is skipped, so freq, volume and value come
 	/// from 14 to 16.
 	/// </summary>
-	public bool AssignValue(string[] arrData)
+	public override bool AssignValue(string[] arrData)
 	{
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);

@@ -1,5 +1,4 @@
 using System;
-using TraderVersion.Code.Data.Market;
 
 namespace TraderVersion.Code.Message.Market.Wrapper
 {

@@ -167,7 +167,7 @@ namespace TraderVersion.Message.History.Response.Object
         /// Note the order: the volumes and values come before the buy and sell frequencies, unlike
         /// HistBrokerSummaryRespond.
         /// </summary>
-        public bool AssignValue(String[] arrData) {
+        public override bool AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetDate(arrData[3]);
             SetUserID(arrData[4]);

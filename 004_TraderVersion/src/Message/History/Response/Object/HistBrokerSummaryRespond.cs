@@ -154,7 +154,7 @@ namespace TraderVersion.Message.History.Response.Object
         /// Needs at least 17 fields. The order is volumes, then frequencies, then values, which
         /// differs from HistBrokerRankRespond. Net value is read from field 16, not derived.
         /// </summary>
-        public bool AssignValue(String[] arrData) {
+        public override bool AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetDate(arrData[3]);
             SetUserID(arrData[4]);            

@@ -201,7 +201,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// is thrown partway through, leaving the earlier setters already applied. The method returns
 	/// true on every path that reaches the end.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

@@ -110,7 +110,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// Header values come from indices 0 to 2 and the record starts at 3. The array needs at least
 	/// 13 entries, or an exception is thrown after the earlier fields are already set.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

@@ -135,7 +135,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// The array needs at least 16 entries. The date comes first at index 3, then the user ID, and
 	/// the stock code follows at index 5.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

@@ -155,7 +155,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// The array needs at least 18 entries. The stock name at index 7 shifts every numeric column
 	/// one place later than in HistStockRespond.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

@@ -143,7 +143,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// The array needs at least 17 entries. Index 13 holds the percent change here, so freq, volume
 	/// and value fill 14 to 16.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

@@ -112,7 +112,7 @@ namespace TraderVersion.Message.History.Response.Object
 	/// low, prev, with prev last. This differs from the other stock records, so the indices must
 	/// not be copied between classes.
 	/// </summary>
-	public bool AssignValue(String[] arrData) {
+	public override bool AssignValue(String[] arrData) {
 		AssignHeaderValue(arrData);
 		SetDate(arrData[3]);
 		SetUserID(arrData[4]);

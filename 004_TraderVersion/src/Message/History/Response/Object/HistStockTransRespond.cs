@@ -307,7 +307,7 @@ namespace TraderVersion.Message.History.Response.Object
         /// Fields 0 to 2 are the header; fields 3 to 21 are required, so a shorter array throws
         /// IndexOutOfRangeException. Always returns true; failure surfaces only as an exception.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             SetDate(arrData[3]);

@@ -171,7 +171,7 @@ namespace TraderVersion.Message.History.Response.Object
         /// Fields 0 to 2 are the header and fields 3 to 16 are all required; fewer than 17 fields
         /// throws IndexOutOfRangeException. Returns true whenever it finishes.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
 

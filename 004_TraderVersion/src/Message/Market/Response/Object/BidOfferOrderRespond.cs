@@ -90,7 +90,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// The array must hold at least 11 entries, otherwise indexing throws. The method always
         /// returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetOrderType(arrData[3]);

@@ -102,7 +102,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// earlier values (zero on a new object). Any other flag also reads volume at index 8 and
         /// frequency at index 9, so those rows need at least 10 entries.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetStock(arrData[3]);

@@ -33,7 +33,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// The array must hold at least 8 entries, otherwise indexing throws. The method always
         /// returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetBrokerCode(arrData[3]);

@@ -62,7 +62,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// The array must hold at least 15 entries. The net value is taken from the feed at index
         /// 14, not computed from buyer and seller values.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetBrokerCode(arrData[3]);

@@ -55,7 +55,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// The array must hold at least 14 entries. Total and net figures are read as sent, not
         /// recalculated from the buy and sell fields.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetBrokerCode(arrData[3]);

@@ -181,7 +181,7 @@ namespace TraderVersion.Message.Market.Response.Object
     /// entries or indexing throws. Numeric fields go through StringUtil conversions, and the method
     /// always returns true.
     /// </summary>
-    public Boolean AssignValue(String[] arrData)
+    public override Boolean AssignValue(String[] arrData)
     {
         AssignHeaderValue(arrData);
 

@@ -144,7 +144,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Needs at least fourteen entries. Amount and the two ratios at 6 to 8 are parsed as
         /// double, and everything else is stored raw.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetID(arrData[3]);

@@ -167,7 +167,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Positions 5, 13 and 16 are skipped. At least sixteen entries are always needed, because
         /// the change field is read from index 15.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

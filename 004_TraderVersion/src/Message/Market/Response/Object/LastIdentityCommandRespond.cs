@@ -17,7 +17,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// <summary>
         /// Needs at least five entries; index 4 is converted with StringUtil.ToInt.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
 

@@ -71,7 +71,7 @@ namespace TraderVersion.Message.Market.Response.Object
 		/// Fields 3, 6 and 7 are skipped, and newsType is never set here, so it stays 0 unless
 		/// assigned elsewhere.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetDate(arrData[4]);

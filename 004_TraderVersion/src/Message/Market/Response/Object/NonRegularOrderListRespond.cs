@@ -121,7 +121,7 @@ namespace TraderVersion.Message.Market.Response.Object
 		/// broker, side. That differs from the order the fields are declared in, so map indices by
 		/// message position.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetBoard(arrData[3]);

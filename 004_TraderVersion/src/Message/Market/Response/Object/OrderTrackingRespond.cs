@@ -180,7 +180,7 @@ namespace TraderVersion.Message.Market.Response.Object
 		/// <summary>
 		/// Needs at least 17 fields.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetUserID(arrData[3]);

@@ -167,7 +167,7 @@ namespace TraderVersion.Message.Market.Response.Object
 		/// <summary>
 		/// Needs at least 15 fields. buySell is in 13 and board is in 14.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetTime(arrData[3]);

@@ -152,7 +152,7 @@ namespace TraderVersion.Message.Market.Response.Object
 		/// The setters run out of message order, but each one reads a fixed index, so the order
 		/// doesn't matter. Fields 6 and 11 are not read. It needs at least 16 fields.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetIndex(arrData[3]);

@@ -20,7 +20,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Index 6 is skipped. Lot comes from 7, value from 8, average from 9 and type from 10, so
         /// the array needs at least eleven entries.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

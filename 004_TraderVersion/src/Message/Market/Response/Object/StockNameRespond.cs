@@ -104,7 +104,7 @@ namespace TraderVersion.Message.Market.Response.Object
 			this.notationDesc = notationDesc;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetStock(arrData[3]);

@@ -188,7 +188,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// when the call is made through a StockRankRespond reference; a call through MarketMessage
         /// runs the base version instead.
         /// </summary>
-        public new bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             // The header is assigned first and the body starts at index 3, so indexes 0 to 2
             // belong to the header.

@@ -157,7 +157,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Needs at least fifteen entries. Stock, board and time group are at 3 to 5. Prev, open,
         /// last, high, low and avg are at 6 to 11. Frequency, volume and value are at 12 to 14.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

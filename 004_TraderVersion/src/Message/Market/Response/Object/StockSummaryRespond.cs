@@ -382,7 +382,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Hides the base AssignValue with new, so it runs only when the call is made through a
         /// StockSummaryRespond reference.
         /// </summary>
-        public new bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             // Indexes 0 to 2 belong to the header. Indexes 3 to 19 are always read, so any message

@@ -207,7 +207,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Hides the base AssignValue with new. It reads indexes 3 to 19 with no length check, so a
         /// message of fewer than 20 fields throws.
         /// </summary>
-        public new bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             // The stock, board and broker codes are stored as they arrive, without going through

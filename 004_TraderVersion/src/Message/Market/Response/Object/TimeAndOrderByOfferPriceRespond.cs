@@ -213,7 +213,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Hides the base AssignValue with new. It uses the same index layout as the bid price
         /// class, and a message of fewer than 16 fields throws.
         /// </summary>
-        public new bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             SetStockCode(arrData[3]);

@@ -163,7 +163,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Hides the base AssignValue with new. Indexes 3 to 15 are read without a length check, so
         /// a message of fewer than 16 fields throws.
         /// </summary>
-        public new bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetStockCode(arrData[3]);

@@ -127,7 +127,7 @@ namespace TraderVersion.Message.Market.Response.Object
     /// Needs at least thirteen entries. The broker code comes last at index 12, after the numeric
     /// block at 5 to 11, unlike the field order in the class.
     /// </summary>
-    public Boolean AssignValue(string[] arrData)
+    public override Boolean AssignValue(string[] arrData)
     {
         AssignHeaderValue(arrData);
 

@@ -162,7 +162,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Hides the base AssignValue with new. Indexes 3 to 14 are read without a length check, so
         /// a message of fewer than 15 fields throws.
         /// </summary>
-        public new bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetTradeTime(arrData[3]);

@@ -55,7 +55,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Field 3 carries the status code: "1" to "9", then lowercase "a" to "l". Matching is
         /// case-sensitive, so "A" is not recognised.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -378,7 +378,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Expects at least 36 fields; a shorter array throws IndexOutOfRangeException partway
         /// through, after the header and earlier fields are already set.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             // The header is read first, so fields 0 to 2 belong to it; the body starts at index 3.
             this.AssignHeaderValue(arrData);

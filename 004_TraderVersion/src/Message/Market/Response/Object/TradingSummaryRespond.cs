@@ -369,7 +369,7 @@ namespace TraderVersion.Message.Market.Response.Object
         /// Expects at least 34 fields; a shorter array throws IndexOutOfRangeException once part of
         /// the object is already filled.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             // The header takes fields 0 to 2; the board code is the first body field.

@@ -774,7 +774,7 @@ namespace TraderVersion.Message.Trans.Response.Object
         /// IndexOutOfRangeException here, because only ParseField catches exceptions. Always
         /// returns true, even when parsing stopped early.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             // The header goes first so the base message carries its header values even if the
             // payload turns out to be malformed.

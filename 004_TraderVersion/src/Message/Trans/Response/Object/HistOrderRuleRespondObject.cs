@@ -320,7 +320,7 @@ namespace TraderVersion.Message.Trans.Response.Object
         /// Requires at least six elements, with the flag at 4 and the payload at 5; a shorter array
         /// throws here. Any flag other than i, u or d is treated as INSERT. Always returns true.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

@@ -47,7 +47,7 @@ namespace TraderVersion.Message.Trans.Response.Object
 
         }
 
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -908,7 +908,7 @@ namespace TraderVersion.Message.Trans.Response.Object
         /// Expects at least six elements: index 4 holds the change flag and index 5 the tagged
         /// field block; a shorter array throws here, before parsing starts.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
 

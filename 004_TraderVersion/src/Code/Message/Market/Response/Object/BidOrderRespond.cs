@@ -90,7 +90,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
         /// The array must hold at least 10 entries; index 9 is the investor type. The method always
         /// returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetBoard(arrData[3]);

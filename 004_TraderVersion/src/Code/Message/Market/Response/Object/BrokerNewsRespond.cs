@@ -76,7 +76,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
         /// The array must hold at least 9 entries. Index 8 is the content and is stored as
         /// received.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetNewsType(arrData[3]);

@@ -36,7 +36,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
     /// Needs at least five entries; index 3 is the stock code and index 4 is the link, both stored
     /// without conversion.
     /// </summary>
-    public Boolean AssignValue(String[] arrData)
+    public override Boolean AssignValue(String[] arrData)
     {
         AssignHeaderValue(arrData);
 

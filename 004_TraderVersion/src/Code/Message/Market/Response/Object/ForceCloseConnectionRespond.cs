@@ -51,7 +51,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
     /// Needs at least six entries. Source, action and message are read from indexes 3 to 5 without
     /// any check.
     /// </summary>
-    public Boolean AssignValue(String[] arrData)
+    public override Boolean AssignValue(String[] arrData)
     {
         AssignHeaderValue(arrData);
 

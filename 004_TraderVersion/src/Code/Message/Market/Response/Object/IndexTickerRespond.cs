@@ -182,7 +182,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 		/// Expects at least 16 fields, and a shorter array throws IndexOutOfRangeException. It
 		/// always returns true, so the caller can't tell whether conversion failed.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetCurrentindex(StringUtil.ToDouble(arrData[3]));

@@ -152,7 +152,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
     /// Needs at least fourteen entries. The price at index 5 is parsed with ToLong and widened to
     /// double, so any fractional part is not kept, while open, high and low are parsed as double.
     /// </summary>
-    public Boolean AssignValue(String[] arrData)
+    public override Boolean AssignValue(String[] arrData)
     {
         AssignHeaderValue(arrData);
 

@@ -45,7 +45,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.status_list = status_list;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			// Fields 3 to 5 are stored as raw strings, with no parsing or validation.
 			AssignHeaderValue(arrData);

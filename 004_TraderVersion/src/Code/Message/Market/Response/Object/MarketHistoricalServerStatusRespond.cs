@@ -38,7 +38,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.message = message;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			// The match is exact and case-sensitive, so " 1" or an empty field becomes UNKNOWN.

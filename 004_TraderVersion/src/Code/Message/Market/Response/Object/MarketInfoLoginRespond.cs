@@ -36,7 +36,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.message = message;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetLoginStatus(arrData[3]);

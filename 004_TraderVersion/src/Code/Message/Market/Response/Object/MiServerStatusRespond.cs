@@ -39,7 +39,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.message = message;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			switch (arrData[3])

@@ -104,7 +104,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.volume = volume;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			// The layout matches the non-regular list only up to orderNo. After that, price and
 			// volume come before investorType, and there are no broker or side fields.

@@ -65,7 +65,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
     /// Needs at least seven entries. Positions 3 to 6 are time, order book, stock and board, and
     /// none of them is parsed or checked.
     /// </summary>
-    public Boolean AssignValue(String[] arrData)
+    public override Boolean AssignValue(String[] arrData)
     {
         AssignHeaderValue(arrData);
 

@@ -30,7 +30,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			set;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			// Unlike the other messages, this reads the interval from field 1 and does not call
 			// AssignHeaderValue.

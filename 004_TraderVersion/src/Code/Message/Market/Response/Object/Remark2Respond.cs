@@ -56,7 +56,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
         /// Needs at least six entries. Indexes 3 to 5 are stock, notation and description, all
         /// stored as raw strings.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

@@ -68,7 +68,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			return result;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			// The type comes from the message code in field 2, compared case-insensitively. An

@@ -31,7 +31,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 			this.link = link;
 		}
 
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			AssignHeaderValue(arrData);
 			SetStockCode(arrData[3]);

@@ -43,7 +43,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
             this.message = message;
         }
 
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             // The header fills indices 0 to 3, so the body starts at index 4; an array shorter
             // than 6 throws here.

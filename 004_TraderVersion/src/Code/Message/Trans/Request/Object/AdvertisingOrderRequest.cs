@@ -59,7 +59,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Expects at least six parts: header at 0 to 3, request type at 4 and the field block at
         /// 5; a shorter array throws.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -47,7 +47,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Reads the request type from slot 4 and the raw field section from slot 5, so arrData
         /// needs at least six entries or indexing throws before parsing starts.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

@@ -45,7 +45,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Requires at least six slots; slot 5 is stored raw but not decoded back into fields.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

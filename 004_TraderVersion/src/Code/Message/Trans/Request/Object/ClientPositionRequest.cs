@@ -46,7 +46,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Requires at least six slots; slot 5 is kept raw and not decoded.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

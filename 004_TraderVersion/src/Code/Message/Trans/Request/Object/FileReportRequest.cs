@@ -46,7 +46,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Requires at least six slots; the raw field slot is stored but never decoded.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

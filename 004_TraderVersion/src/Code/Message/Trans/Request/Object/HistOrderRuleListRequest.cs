@@ -45,7 +45,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Expects at least six slots: header values first, request type at 4, raw fields at 5.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

@@ -52,7 +52,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// request type and slot 5 holds the keyed fields. A shorter array throws here and is not
         /// caught.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

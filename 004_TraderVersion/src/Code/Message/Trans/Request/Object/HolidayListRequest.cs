@@ -58,7 +58,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 4 is the request type and slot 5 the raw field text. The raw text is kept, but
         /// nothing is read from it.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

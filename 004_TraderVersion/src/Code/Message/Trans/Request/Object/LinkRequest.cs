@@ -58,7 +58,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Needs at least six slots. Slot 5 is stored raw, and the field object is only reset.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

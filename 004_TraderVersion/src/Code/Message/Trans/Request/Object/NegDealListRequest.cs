@@ -59,7 +59,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Header, then request type in slot 4 and raw fields in slot 5. Nothing is parsed out of
         /// slot 5.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

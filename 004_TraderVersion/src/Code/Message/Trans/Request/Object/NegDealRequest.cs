@@ -203,7 +203,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
             this.field = _field;
         }
 
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

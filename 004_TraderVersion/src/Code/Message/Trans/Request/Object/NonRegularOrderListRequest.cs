@@ -73,7 +73,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Reads header, request type (slot 4) and raw fields (slot 5). The parse only resets the
         /// field object.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -83,7 +83,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 4 holds the request type and slot 5 the keyed fields. Both must be present, or
         /// indexing throws.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

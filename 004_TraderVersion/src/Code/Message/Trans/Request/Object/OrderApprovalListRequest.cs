@@ -58,7 +58,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 5 is split into key/value pairs, but this request defines no keys, so every pair is
         /// dropped.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

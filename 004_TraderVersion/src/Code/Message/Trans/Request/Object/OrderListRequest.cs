@@ -58,7 +58,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Needs six or more slots. Slot 5 is kept raw, and the field object is only reset.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

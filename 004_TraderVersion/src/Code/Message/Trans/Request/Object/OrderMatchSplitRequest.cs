@@ -135,7 +135,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Reads the header, then slot 4 as request type and slot 5 as raw field text.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -119,7 +119,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 4 is the request type and slot 5 the keyed fields. A line shorter than six slots
         /// throws.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

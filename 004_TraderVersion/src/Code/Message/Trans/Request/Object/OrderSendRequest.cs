@@ -71,7 +71,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Slot 5 holds the keyed text, and only key 0 (the order id) is read from it.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

@@ -54,7 +54,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// The header is read first by AssignHeaderValue, then slot 4 is the request type and slot
         /// 5 the raw field block, so arrData needs at least six entries or indexing throws.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -106,7 +106,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 4 of arrData is the request type and slot 5 the raw field block; fewer than six
         /// entries makes indexing throw.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -98,7 +98,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Slot 4 is the request type and slot 5 the raw field block; arrData must hold at least
         /// six entries.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

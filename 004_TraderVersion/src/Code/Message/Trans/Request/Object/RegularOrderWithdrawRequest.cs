@@ -56,7 +56,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// request type and index 5 the raw body. A shorter array throws here, before the parsing
         /// try block.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -59,7 +59,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Needs at least six array elements. The body at index 5 is stored raw, and parsing only
         /// resets the empty field object.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -63,7 +63,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// Index 4 is the request type and index 5 the body. The header indexes before them are
         /// read by the base class.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

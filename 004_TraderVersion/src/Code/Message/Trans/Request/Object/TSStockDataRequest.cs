@@ -57,7 +57,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Needs six array elements. The raw body is stored but nothing is parsed from it.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

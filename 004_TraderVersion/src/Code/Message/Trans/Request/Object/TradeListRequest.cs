@@ -68,7 +68,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// <summary>
         /// Index 5 is kept raw. ParseField clears the order id instead of reading it.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -113,7 +113,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Expects six elements, with the flag at index 4 and the body at index 5. Too short an
         /// array throws outside the parse guard.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             switch (arrData[4])

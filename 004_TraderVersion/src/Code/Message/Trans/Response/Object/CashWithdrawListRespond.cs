@@ -183,7 +183,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Index 4 is the request type text and index 5 the body. Both indexes must exist.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

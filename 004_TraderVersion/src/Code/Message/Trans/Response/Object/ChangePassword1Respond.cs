@@ -79,7 +79,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Index 4 holds the i/u/d flag, index 5 the body. An unknown flag defaults to INSERT.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -81,7 +81,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// The flag at index 4 maps i/u/d, and anything else becomes INSERT. The body is at index
         /// 5.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object
 {
@@ -201,7 +199,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// check. A shorter array throws here, since this method does not catch. It returns true
         /// whenever it finishes.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             base.AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

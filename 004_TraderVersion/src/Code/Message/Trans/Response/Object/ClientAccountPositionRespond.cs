@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object
 {
@@ -115,7 +113,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Needs at least six elements. Indexes 4 and 5 are read outside any try block.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             base.AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object
 {
@@ -65,7 +63,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// An unknown or empty flag falls back to INSERT. Fewer than six elements throws here,
         /// outside any catch.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             base.AssignHeaderValue(arrData);
             switch (arrData[4])

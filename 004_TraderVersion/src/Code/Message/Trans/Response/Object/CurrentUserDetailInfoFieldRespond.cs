@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object
 {

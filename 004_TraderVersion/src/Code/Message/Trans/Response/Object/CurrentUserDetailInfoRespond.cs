@@ -51,7 +51,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Expects at least six elements; the flag is read from index 4 and the field text from
         /// index 5, so a shorter array throws IndexOutOfRangeException out of this method.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             // Any flag other than "i", "u" or "d", including an empty one, is treated as INSERT.

@@ -74,7 +74,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six elements, since indexes 4 and 5 are read directly; unknown flags
         /// become INSERT, and the method always returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             switch (arrData[4])

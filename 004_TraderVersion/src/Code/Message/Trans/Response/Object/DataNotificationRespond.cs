@@ -56,7 +56,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Reads the flag from index 4 and the raw field text from index 5; anything other than
         /// "i", "u" or "d" becomes INSERT.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -103,7 +103,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six elements; a missing or unrecognised flag at index 4 is treated as
         /// INSERT, and the call always returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -51,7 +51,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six elements; a flag other than "i", "u" or "d" becomes INSERT, and the
         /// call always returns true.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -17,7 +17,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Needs at least three elements or an IndexOutOfRangeException escapes.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.MsgRef = arrData[1];
             this.MsgDesc = arrData[2];

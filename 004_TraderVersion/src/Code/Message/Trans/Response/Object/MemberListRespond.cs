@@ -197,7 +197,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Requires at least six entries: index 4 is stored as the request type and index 5 is
         /// parsed as the field block.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

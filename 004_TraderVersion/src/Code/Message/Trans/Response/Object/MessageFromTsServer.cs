@@ -95,7 +95,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         }
 
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
 

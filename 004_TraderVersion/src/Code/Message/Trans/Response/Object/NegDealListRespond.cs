@@ -329,7 +329,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         }
 
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
 

@@ -62,7 +62,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             this.field = _field;
         }
 
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             AssignHeaderValue(arrData);
 

@@ -123,7 +123,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six elements; a shorter array throws IndexOutOfRangeException here, which
         /// is not caught.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

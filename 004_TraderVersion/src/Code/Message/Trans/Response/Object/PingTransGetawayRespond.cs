@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object
 {
@@ -33,7 +31,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Element 1 holds the ping interval in milliseconds. It is stored both on this instance
         /// and in the shared ConfigInterval.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.Interval = StringUtil.ToInt(arrData[1]);
             ConfigInterval = this.Interval;

@@ -343,7 +343,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six elements; the header comes from the base message, element 4 is the
         /// request type and element 5 is the raw fields.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

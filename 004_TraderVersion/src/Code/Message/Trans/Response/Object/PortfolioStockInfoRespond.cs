@@ -419,7 +419,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// The flag in element 4 is "i", "u" or "d"; any other value is treated as an insert.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             this.AssignHeaderValue(arrData);
 

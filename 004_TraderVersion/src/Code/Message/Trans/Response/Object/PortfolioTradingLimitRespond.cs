@@ -306,7 +306,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 		/// Needs at least six elements; parse failures are logged and do not change the true
 		/// result.
 		/// </summary>
-		public bool AssignValue(string[] arrData)
+		public override bool AssignValue(string[] arrData)
 		{
 			this.AssignHeaderValue(arrData);
 

@@ -282,7 +282,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Expects at least six slots; a shorter array throws IndexOutOfRangeException here,
         /// outside the guarded parse. Always returns true, even when the record fails to parse.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             base.AssignHeaderValue(arrData);
 

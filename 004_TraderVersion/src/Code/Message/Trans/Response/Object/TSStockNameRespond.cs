@@ -49,7 +49,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             this.field = _field;
         }
 
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             // The flags are matched case-sensitively.

@@ -313,7 +313,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six slots, with slot 4 the flag and slot 5 the tagged record; always
         /// returns true.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             base.AssignHeaderValue(arrData);
 

@@ -174,7 +174,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// Needs at least six slots and always returns true; unknown or missing flags become
         /// INSERT.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             base.AssignHeaderValue(arrData);
 

@@ -41,7 +41,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             this.message = message;
         }
 
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             // Needs at least 6 elements, or indexing 4 and 5 throws.
             AssignHeaderValue(arrData);

@@ -88,7 +88,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// ParseField runs after the raw body is stored, so GetMsgFieldRaw always returns the text
         /// that was parsed.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

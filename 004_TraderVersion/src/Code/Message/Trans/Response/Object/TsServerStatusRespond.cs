@@ -95,7 +95,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Needs at least 6 elements; the header comes first, then the request type and the body.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

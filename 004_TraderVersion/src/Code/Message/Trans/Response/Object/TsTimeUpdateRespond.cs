@@ -80,7 +80,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Needs at least 6 elements. The request type is stored unchanged.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

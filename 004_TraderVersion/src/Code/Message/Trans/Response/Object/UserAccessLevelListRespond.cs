@@ -70,7 +70,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Needs at least 6 elements; index 4 is stored as the request type.
         /// </summary>
-        public Boolean AssignValue(String[] arrData)
+        public override Boolean AssignValue(String[] arrData)
         {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);

@@ -150,7 +150,7 @@ namespace JalsaNor.Code.Message.Market.Response.Object
         /// Unlike the other messages, this does not call AssignHeaderValue, and the news key is
         /// read from index 2. The array needs at least thirteen entries.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             SetNewsKey(arrData[2]);
             // Status, packet counts and id are converted numerically. Date, time, category,
@@ -330,7 +330,7 @@ namespace JalsaNor.Code.Message.Market.Response.Object
         /// <summary>
         /// set all value in one shot
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
 
             // No AssignHeaderValue call here. The type comes from index 1 and the code from index

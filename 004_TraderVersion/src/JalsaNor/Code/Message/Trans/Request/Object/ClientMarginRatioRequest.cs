@@ -45,7 +45,7 @@ namespace JalsaNor.Code.Message.Trans.Request.Object
         /// <summary>
         /// Still reads slots 4 and 5, so arrData needs six entries even though nothing is parsed.
         /// </summary>
-        public Boolean AssignValue(String[] arrData) {
+        public override Boolean AssignValue(String[] arrData) {
             AssignHeaderValue(arrData);
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);

@@ -138,7 +138,7 @@ namespace JalsaNor.Code.Message.Trans.Request.Object
         /// The incoming body is stored in raw form only. ParseField does not read it back into the
         /// field object, so GetFieldData returns empty values after this call.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -93,7 +93,7 @@ namespace JalsaNor.Code.Message.Trans.Request.Object
         /// Requires six array elements. Parsing recognises keys but assigns nothing, so the field
         /// stays blank after a receive.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             this.AssignHeaderValue(arrData);
             this.SetRequestType(arrData[4]);

@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 using TraderVersion.Code.Message.Trans;
 
 namespace JalsaNor.Code.Message.Trans.Response.Object
@@ -62,7 +60,7 @@ namespace JalsaNor.Code.Message.Trans.Response.Object
         /// Any flag other than i, u or d is treated as INSERT. Element 5 must exist, because it is
         /// read without a check.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             base.AssignHeaderValue(arrData);
             switch (arrData[4])

@@ -1,8 +1,6 @@
 using System;
-using TraderVersion.Model;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.FixMessaging;
 using TraderVersion.Code.Message.Trans;
 
 namespace JalsaNor.Code.Message.Trans.Response.Object
@@ -73,7 +71,7 @@ namespace JalsaNor.Code.Message.Trans.Response.Object
         /// <summary>
         /// Flags other than i, u or d count as INSERT. The array needs at least six elements.
         /// </summary>
-        public bool AssignValue(string[] arrData)
+        public override bool AssignValue(string[] arrData)
         {
             base.AssignHeaderValue(arrData);
             switch (arrData[4])

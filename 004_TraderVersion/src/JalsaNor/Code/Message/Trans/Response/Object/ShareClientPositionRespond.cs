@@ -82,7 +82,7 @@ namespace JalsaNor.Code.Message.Trans.Response.Object
         /// Needs at least six slots; returns true regardless of parse outcome. Unknown or missing
         /// flags become INSERT.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             base.AssignHeaderValue(arrData);
 

@@ -98,7 +98,7 @@ namespace JalsaNor.Code.Message.Trans.Response.Object
         /// Needs at least six slots and always returns true; unknown or missing flags map to
         /// INSERT.
         /// </summary>
-        public bool AssignValue(String[] arrData)
+        public override bool AssignValue(String[] arrData)
         {
             base.AssignHeaderValue(arrData);
 

@@ -1,0 +1,15 @@
+namespace N1gBEysH11HnbiMexu
+{
+    internal partial class RemoteFileClient
+    {
+        /// <summary>
+        /// How the client reaches the update server: SFTP, or plain FTP for anything else.
+        /// </summary>
+        public enum TransferProtocol
+        {
+            SFTP,
+            Sftp = SFTP,
+            FTP
+        }
+    }
+}

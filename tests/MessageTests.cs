@@ -1,0 +1,118 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using TraderVersion.Code.Connectivity.LoginCenter;
+using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Message.Market.Wrapper;
+using TraderVersion.Code.Message.Trans;
+using TraderVersion.Code.Message.Trans.Response.Object;
+using TraderVersion.Code.Message.Trans.Wrapper;
+using TraderVersion.Message.Market.Response.Object;
+using TraderVersion.Message.Trans.Response.Object;
+using TraderVersion.Message.Util;
+using Xunit;
+
+namespace TraderVersion.Tests
+{
+    public class MessageTests
+    {
+        [Fact]
+        public void LoginCenterLoginSendsTheSecretAndReadsTheReplyAndGateways()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string[] request = null;
+            Thread server = new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (StreamReader reader = new StreamReader(client.GetStream()))
+                using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" })
+                {
+                    writer.WriteLine("lc|x|K1");
+                    request = reader.ReadLine().Split('|');
+                    writer.WriteLine(request[0] + "|0|lgin|2|S-9|u01|Welcome|alice|Alice Smith|C|1|A|2|banner one");
+                    writer.WriteLine("x|x|ipls|127.0.0.1:7002|127.0.0.1:7001");
+                }
+            });
+            server.Start();
+
+            LoginCenterConnection connection = LoginCenterConnection.Instance;
+            connection.SSLMode = false;
+            connection.ServerIP = "127.0.0.1";
+            connection.ServerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            string error = "";
+            string message = "";
+            Assert.True(connection.Connect(ref error), error);
+            LoginCenterConnection.LoginStatus status = connection.Login("alice", "secret", ref message);
+            server.Join();
+            listener.Stop();
+
+            Assert.Equal(new[] { "0", "lgin", "alice", "9166ce6259576f23f441e8f3955444a7" }, new[] { request[1], request[2], request[3], request[4] });
+            Assert.Equal(LoginCenterConnection.LoginStatus.ACCEPTED, status);
+            Assert.Equal("Welcome", message);
+            Assert.Equal("S-9", UserData.Instance.GetUserSession());
+            Assert.Equal("u01", UserData.Instance.GetUserID());
+            Assert.Equal(2, UserData.Instance.TotalUserAccount);
+            Assert.Equal("banner one", UserData.Instance.Banner1);
+            Assert.Equal(7001, connection.MarketGatewayPort);
+            Assert.Equal(7002, connection.TransactionGatewayPort);
+        }
+
+        [Fact]
+        public void MarketStockNameLineIsParsedIntoItsReply()
+        {
+            StockNameRespond stock = Assert.IsType<StockNameRespond>(new MsgProcessor().DefineMessageMarket("r7|1|stnm|BBCA|Bank Central Asia|A|O|FIN|100|X|Special"));
+
+            Assert.Equal("r7", stock.GetMsgRef());
+            Assert.Equal("BBCA", stock.GetStock());
+            Assert.Equal("Bank Central Asia", stock.GetStockName());
+            Assert.Equal(100, stock.GetSharesPerLot());
+            Assert.Equal("Special", stock.GetNotationDesc());
+        }
+
+        [Theory]
+        [InlineData("i", TransactionMessage.ResponseFlagType.INSERT)]
+        [InlineData("u", TransactionMessage.ResponseFlagType.UPDATE)]
+        [InlineData("d", TransactionMessage.ResponseFlagType.DELETE)]
+        [InlineData("?", TransactionMessage.ResponseFlagType.INSERT)]
+        public void TransactionOrderListLineIsParsedWithItsFlag(string flag, TransactionMessage.ResponseFlagType expected)
+        {
+            string body = "0\u000312345\u00042\u0003BBCA\u000410\u00031\u000414\u0003500\u000415\u00039200.5\u000499\u0003ignored";
+
+            OrderListRespond order = Assert.IsType<OrderListRespond>(new MsgProcessor().DefineMessageTrans("r8|2|odlr|u01|" + flag + "|" + body));
+
+            Assert.Equal(expected, order.GetResponseType());
+            Assert.Equal("12345", order.GetFieldData().GetOrderID());
+            Assert.Equal("BBCA", order.GetFieldData().GetSecurityCode());
+            Assert.Equal(1, order.GetFieldData().GetSide());
+            Assert.Equal(500, order.GetFieldData().GetQtyShares());
+            Assert.Equal(9200.5, order.GetFieldData().GetPrice());
+        }
+
+        [Fact]
+        public void UnknownOrShortLinesGiveNoMessage()
+        {
+            MsgProcessor processor = new MsgProcessor();
+
+            Assert.Null(processor.DefineMessageTrans("r9|2|zzzz|u01|i|"));
+            Assert.Null(processor.DefineMessageTrans("odlr"));
+            Assert.Null(processor.DefineMessageTrans("logout"));
+            Assert.IsType<PingTransGetawayRespond>(processor.DefineMessageTrans("ping_gw|5000"));
+        }
+
+        [Fact]
+        public void RequestLinesCarryTheHeaderAndSeparators()
+        {
+            UserData.Instance.SetUserID("u01");
+
+            string[] market = MarketMessageWrapper.GetRequestMsgStockSummary("s", "BBCA", "RG").Split('|');
+            string[] trans = TransMessageWrapper.GetOrderWithdrawRequestMessage(12345).Split('|');
+
+            Assert.Equal(new[] { "1", "stsm", "u01", "s", "BBCA", "RG" }, new[] { market[1], market[2], market[3], market[4], market[5], market[6] });
+            Assert.Equal(6, trans.Length);
+            Assert.Equal(new[] { "2", "odrw", "u01", "r", "0\u000312345" }, new[] { trans[1], trans[2], trans[3], trans[4], trans[5] });
+            Assert.NotEqual(market[0], trans[0]);
+        }
+    }
+}
