@@ -10,6 +10,7 @@ namespace EvteRio.Windows.iGridLib
     /// </summary>
     [Flags]
     public enum iGCellDrawFlags {
+        NotSet = -1,
         /// <summary>
         /// Instructs the grid to get all parameters for a cell: the text, the image and <b>GetCheckState</b>.
         /// </summary>

@@ -5,7 +5,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using EvteRio.Windows.iGridLib.iGEnums;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Collections.Generic;
