@@ -146,14 +146,6 @@ namespace EvteRio.Windows.iGridLib
 	}
 
 	/// <summary>
-	/// The name under which one local in iGrid.20.cs holds an iGCustomDrawFlags value; no member is
-	/// used.
-	/// </summary>
-	public enum iGCellCustomDrawFlags
-	{
-	}
-
-	/// <summary>
 	/// Parts of a cell tested for being clipped.
 	/// </summary>
 	[Flags]
@@ -230,14 +222,6 @@ namespace EvteRio.Windows.iGridLib
 		Unavailable = Disabled,
 		// A combo button whose drop-down is open.
 		Focused = HotPressed
-	}
-
-	/// <summary>
-	/// State of the mouse data; Normal has the value of iGControlState.Normal.
-	/// </summary>
-	public enum iGState
-	{
-		Normal = (int)iGControlState.Normal
 	}
 
 	/// <summary>

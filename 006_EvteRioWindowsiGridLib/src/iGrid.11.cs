@@ -8,7 +8,6 @@ namespace EvteRio.Windows.iGridLib
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Security.Permissions;
     using System.Windows.Forms;
-    using SSС = iGInvariableStyleProps;
 
     public partial class iGrid : Control, ISupportInitialize
     {
@@ -414,7 +413,7 @@ namespace EvteRio.Windows.iGridLib
                             ungroupable = true;
                         else
                         {
-                            if (this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortType != iGSortOrder.None &&
+                            if (this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortOrder != iGSortOrder.None &&
                                 (this.fLastGroupObject.fParams[c].SortIndex == index - 1 || this.fLastGroupObject.fParams[c].SortIndex == index))
                                 ungroupable = false;
                             else ungroupable = true;
@@ -436,7 +435,7 @@ namespace EvteRio.Windows.iGridLib
 
                             // Removing the column from its own earlier group position shifts the
                             // later indexes down by one.
-                            if (this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortType != iGSortOrder.None &&
+                            if (this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortOrder != iGSortOrder.None &&
                                 index > this.fLastGroupObject.fParams[c].SortIndex)
                                 index--;
 
@@ -808,7 +807,7 @@ namespace EvteRio.Windows.iGridLib
                             this.SetGroupObjPropsFromLastGroupObj();
                             // A single column that is already grouped is moved within the groups
                             // instead of being added a second time.
-                            if (moveCount == 1 && this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortType != iGSortOrder.None)
+                            if (moveCount == 1 && this.fLastGroupObject != null && this.fLastGroupObject.fParams[c].SortOrder != iGSortOrder.None)
                                 this.GroupObject.MoveGroupCol(c, cMD.MoveToOrderOrGroupIndex);
                             else
                                 this.GroupObject.InsertVisibleCols(cMD.MoveToOrderOrGroupIndex, this.fMouseData.ColOrder, this.fMouseData.ColCount);

@@ -562,7 +562,7 @@ namespace EvteRio.Windows.iGridLib
                                     }                                    
                                     // The tree button area is taken from the tree column, which is
                                     // the first visible column when no tree column is set.
-                                    if (isTreeColumn && (rData.TreeButton & iGTreeButtonFlags.TreeCol) > 0)
+                                    if (isTreeColumn && ((iGTreeButtonFlags)rData.TreeButton & iGTreeButtonFlags.TreeCol) > 0)
                                     {
                                         width -= treeButtonAreaWidth;
                                     }
@@ -777,7 +777,7 @@ namespace EvteRio.Windows.iGridLib
                         }
                         if (isTreeColumn || isGroupRow)
                         {
-                            if ((rData.TreeButton & iGTreeButtonFlags.TreeCol) > 0)
+                            if (((iGTreeButtonFlags)rData.TreeButton & iGTreeButtonFlags.TreeCol) > 0)
                             {
                                 width += treeButtonAreaWidth;
                             }
@@ -1132,9 +1132,9 @@ namespace EvteRio.Windows.iGridLib
         /// </param>
         protected virtual void OnCustomDrawCellGetWidth(iGCustomDrawCellGetWidthEventArgs e)
         {
-            if (CustomDrawCellGetWidth != null)
+            if (fo != null)
             {
-                CustomDrawCellGetWidth(this, e);
+                fo(this, e);
             }
         }
 
@@ -1146,9 +1146,9 @@ namespace EvteRio.Windows.iGridLib
         /// </param>
         protected virtual void OnCustomDrawCellGetHeight(iGCustomDrawCellGetHeightEventArgs e)
         {
-            if (CustomDrawCellGetHeight != null)
+            if (fp != null)
             {
-                CustomDrawCellGetHeight(this, e);
+                fp(this, e);
             }
         }
 
@@ -1160,9 +1160,9 @@ namespace EvteRio.Windows.iGridLib
         /// </param>
         protected virtual void OnCustomDrawColHdrGetWidth(iGCustomDrawColHdrGetWidthEventArgs e)
         {
-            if (CustomDrawColHdrGetWidth != null)
+            if (fw != null)
             {
-                CustomDrawColHdrGetWidth(this, e);
+                fw(this, e);
             }
         }
 
@@ -1174,9 +1174,9 @@ namespace EvteRio.Windows.iGridLib
         /// </param>
         protected virtual void OnCustomDrawColHdrGetHeight(iGCustomDrawColHdrGetHeightEventArgs e)
         {
-            if (CustomDrawColHdrGetHeight != null)
+            if (fx != null)
             {
-                CustomDrawColHdrGetHeight(this, e);
+                fx(this, e);
             }
         }
 

@@ -622,7 +622,7 @@ namespace EvteRio.Windows.iGridLib
 			iGCellDrawType cellDrawType = GetCellDrawType(cellStyle, rowData.CellStyle, colData.CellStyle);
 			iGCellDrawTypeFlags cellDrawTypeFlags = GetCellDrawTypeFlags(cellStyle, rowData.CellStyle, colData.CellStyle);
 			iGCellDrawFlags cellDrawFlags = GetCellDrawFlags(cellStyle, rowData.CellStyle, colData.CellStyle);
-			iGCellCustomDrawFlags cellCustomDrawFlags = GetCellCustomDrawFlags(cellStyle, rowData.CellStyle, colData.CellStyle);
+			iGCustomDrawFlags cellCustomDrawFlags = GetCellCustomDrawFlags(cellStyle, rowData.CellStyle, colData.CellStyle);
 			IiGDropDownControl cellDropDownControl = GetCellDropDownControl(rowIndex, colIndex, false, cellStyle, rowData.CellStyle, colData.CellStyle, false);
 
 			// The order matters. The tree button comes out first, then grid lines, then group

@@ -957,7 +957,7 @@ namespace EvteRio.Windows.iGridLib
 			{
 				return Rectangle.Empty;
 			}
-			if (fLastGroupObject.fParams[colIndex].SortOrder == SortOrder.None)
+			if (fLastGroupObject.fParams[colIndex].SortOrder == iGSortOrder.None)
 			{
 				return Rectangle.Empty;
 			}

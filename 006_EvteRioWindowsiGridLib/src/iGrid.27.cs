@@ -92,28 +92,6 @@ namespace EvteRio.Windows.iGridLib
         public event iGRowVisibleChangedEventHandler RowVisibleChanged;
 
         #endregion
-
-        /// <summary>
-        /// Gets a collection containing all the rows in the grid.
-        /// </summary>
-        public iGRowCollection Rows
-        {
-            get
-            {
-                // Each read of Rows builds a new iGRowCollection over this grid, so two reads give
-                // two different objects; keep one reference rather than reading Rows repeatedly in
-                // a loop.
-                return new iGRowCollection(this);
-            }
-        }
-
-        #region Hidden base properties
-        /// <summary>
-        /// Not applicable. Do not use.
-        /// </summary>
-        public override Cursor Cursor { get { return base.Cursor; } set { base.Cursor = value; } }
-
-        #endregion
     }
 
     #region iGFillWithDataRowAddedEventArgs

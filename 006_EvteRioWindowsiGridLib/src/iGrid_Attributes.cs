@@ -395,7 +395,7 @@ namespace EvteRio.Windows.iGridLib
 					// so its indent is subtracted and grouping is redone.
 					for (i = colIndex + count - 1; i >= colIndex; i--)
 					{
-						if (fLastGroupObject.fParams[i].SortOrder != SortOrder.None)
+						if (fLastGroupObject.fParams[i].SortOrder != iGSortOrder.None)
 						{
 							fVisibleColsWidthPlusGroupObjectLevelArea -= fLevelIndent;
 							groupChanged = true;

@@ -7,7 +7,6 @@ namespace TraderVersion.GUI.Main
     using System.Timers;
     using System.Windows.Forms;
     using DevExpress.LookAndFeel;
-    using DevExpress.Skins;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using ITM.Debug;
 using ITM.Debug.DateTime;
 using ITM.ParseData;
@@ -29,7 +26,6 @@ using TraderVersion.Message.Trans.Response.Trans;
 using SyreFen.GUI.Transaction.RegularOrder.Detail;
 using SyreFen.GUI.Transaction.RegularOrder.fill;
 using SyreFen.GUI.Transaction.RegularOrder.Utils;
-using SnapFormExtender.Extender.TransitionCustom;
 
 namespace SyreFen.GUI.Transaction.RegularOrder
 {

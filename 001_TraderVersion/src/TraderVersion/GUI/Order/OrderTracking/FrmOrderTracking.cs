@@ -7,7 +7,6 @@ using DevExpress.XtraLayout;
 using EvteRio.Windows.iGridLib;
 using System.Collections.Generic;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 
 using TraderVersion.Code.Config;
