@@ -60,9 +60,14 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// Direction in which auto-scroll moves while a mouse button is held near an edge.
 	/// </summary>
+	[Flags]
 	public enum iGAutoScrollMoveDirection
 	{
-		None
+		None = 0,
+		Up = 1,
+		Down = 2,
+		Left = 4,
+		Right = 8
 	}
 
 	/// <summary>
@@ -161,7 +166,11 @@ namespace EvteRio.Windows.iGridLib
 	/// </summary>
 	public enum iGColHdrKind
 	{
-		Normal
+		Normal,
+		// the header above the row headers
+		RowHdrHdr,
+		// the empty header part after the last column
+		HeaderExtraCell
 	}
 
 	/// <summary>

@@ -25,21 +25,21 @@ namespace EvteRio.Windows.iGridLib
             // The delegate is copied to a local first, so a handler removed on another thread
             // between the check and the call cannot cause a null call. The other raisers follow
             // the same pattern.
-            var eventDeleg = ef;
+            var eventDeleg = SelectionStartChange;
             if (eventDeleg != null)
                 eventDeleg(this, e);
         }
 
         protected virtual void OnSelectionChanging(iGSelectionChangingEventArgs e)
         {
-            var eventDeleg = eg;
+            var eventDeleg = SelectionChanging;
             if (eventDeleg != null)
                 eventDeleg(this, e);
         }
 
         protected virtual void OnSelectionEndChange(iGSelectionStartEndChangeEventArgs e)
         {
-            var eventDeleg = eh;
+            var eventDeleg = SelectionEndChange;
             if (eventDeleg != null)
                 eventDeleg(this, e);
         }

@@ -351,8 +351,8 @@ namespace EvteRio.Windows.iGridLib
 
 		protected virtual void OnSelectionChanged(EventArgs e)
 		{
-			if (SelectionChanged != null)
-				SelectionChanged(this, e);
+			if (em != null)
+				em(this, e);
 		}
 
 		internal void DoCurCellChanged()
@@ -368,8 +368,8 @@ namespace EvteRio.Windows.iGridLib
 
 		protected virtual void OnCurCellChangeRequest(iGCurCellChangeRequestEventArgs e)
 		{
-			if (CurCellChangeRequest != null)
-				CurCellChangeRequest(this, e);
+			if (ej != null)
+				ej(this, e);
 		}
 
 		private void DoCurRowChanged()
@@ -379,14 +379,14 @@ namespace EvteRio.Windows.iGridLib
 
 		protected virtual void OnCurRowChanged(EventArgs e)
 		{
-			if (CurRowChanged != null)
-				CurRowChanged(this, e);
+			if (ek != null)
+				ek(this, e);
 		}
 
 		protected virtual void OnCurRowChangeRequest(iGCurRowChangeRequestEventArgs e)
 		{
-			if (CurRowChangeRequest != null)
-				CurRowChangeRequest(this, e);
+			if (el != null)
+				el(this, e);
 		}
 
 		#endregion

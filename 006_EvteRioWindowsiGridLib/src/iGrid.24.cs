@@ -571,8 +571,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="iGCustomGroupValueEventArgs"/> that contains the event data.</param>
         protected virtual void OnCustomGroupValue(iGCustomGroupValueEventArgs e)
         {
-            if (this.CustomGroupValue != null)
-                this.CustomGroupValue(this, e);
+            if (this.fy != null)
+                this.fy(this, e);
         }
  
         /// <summary>
@@ -582,8 +582,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="System.EventArgs"/> that contains the event data.</param>
         protected virtual void OnBeforeContentsGrouped(System.EventArgs e)
         {
-            if (BeforeContentsGrouped != null)
-                BeforeContentsGrouped(this, e);
+            if (ga != null)
+                ga(this, e);
         }
 
         /// <summary>
@@ -593,8 +593,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="System.EventArgs"/> that contains the event data.</param>
         protected virtual void OnBeforeContentsSorted(System.EventArgs e)
         {
-            if (BeforeContentsSorted != null)
-                BeforeContentsSorted(this, e);
+            if (gc != null)
+                gc(this, e);
         }
 
         /// <summary>
@@ -604,8 +604,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="System.EventArgs"/> that contains the event data.</param>
         protected virtual void OnAfterContentsGrouped(System.EventArgs e)
         {
-            if (AfterContentsGrouped != null)
-                AfterContentsGrouped(this, e);
+            if (gb != null)
+                gb(this, e);
         }
 
         /// <summary>
@@ -615,8 +615,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="System.EventArgs"/> that contains the event data.</param>
         protected virtual void OnAfterContentsSorted(System.EventArgs e)
         {
-            if (AfterContentsSorted != null)
-                AfterContentsSorted(this, e);
+            if (gd != null)
+                gd(this, e);
         }
 
         /// <summary>
@@ -626,8 +626,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="iGBeforeRowStateChangedEventArgs"/> that contains the event data.</param>
         protected virtual void OnBeforeRowStateChanged(iGBeforeRowStateChangedEventArgs e)
         {
-            if (BeforeRowStateChanged != null)
-                BeforeRowStateChanged(this, e);
+            if (ge != null)
+                ge(this, e);
         }
 
         /// <summary>
@@ -637,8 +637,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="iGAfterRowStateChangedEventArgs"/> that contains the event data.</param>
         protected virtual void OnAfterRowStateChanged(iGAfterRowStateChangedEventArgs e)
         {
-            if (AfterRowStateChanged != null)
-                AfterRowStateChanged(this, e);
+            if (gf != null)
+                gf(this, e);
         }
 
         /// <summary>
@@ -648,8 +648,8 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="e">A <see cref="iGAfterAutoGroupRowCreatedEventArgs"/> that contains the event data.</param>
         protected virtual void OnAfterAutoGroupRowCreated(iGAfterAutoGroupRowCreatedEventArgs e)
         {
-            if (AfterAutoGroupRowCreated != null)
-                AfterAutoGroupRowCreated(this, e);
+            if (gg != null)
+                gg(this, e);
         }
 
         #endregion On ... Events
@@ -1049,32 +1049,32 @@ namespace EvteRio.Windows.iGridLib
 
         protected virtual void OnRequestCellElemControlToolTipText(iGRequestElemControlToolTipTextEventArgs e)
         {
-            if (this.RequestCellElemControlToolTipText != null)
-                RequestCellElemControlToolTipText(this, e);
+            if (this.fs != null)
+                fs(this, e);
         }
 
         protected virtual void OnRequestColHdrElemControlToolTipText(iGRequestElemControlToolTipTextEventArgs e)
         {
-            if (this.RequestColHdrElemControlToolTipText != null)
-                RequestColHdrElemControlToolTipText(this, e);
+            if (this.ft != null)
+                ft(this, e);
         }
 
         protected virtual void OnRequestCellToolTipText(iGRequestCellToolTipTextEventArgs e)
         {
-            if (this.RequestCellToolTipText != null)
-                RequestCellToolTipText(this, e);
+            if (this.fq != null)
+                fq(this, e);
         }
 
         protected virtual void OnRequestColHdrToolTipText(iGRequestColHdrToolTipTextEventArgs e)
         {
-            if (this.RequestColHdrToolTipText != null)
-                RequestColHdrToolTipText(this, e);
+            if (this.fr != null)
+                fr(this, e);
         }
 
         protected virtual void OnCellDynamicContents(iGCellDynamicContentsEventArgs e)
         {
-            if (this.CellDynamicContents != null)
-                CellDynamicContents(this, e);
+            if (this.fn != null)
+                fn(this, e);
         }
 
         protected virtual void OnAdjustTreeButtonLocation(iGAdjustTreeButtonLocationEventArgs e)
@@ -1085,20 +1085,20 @@ namespace EvteRio.Windows.iGridLib
 
         protected virtual void OnColsAdded(iGColSetChangeEventArgs e)
         {
-            if (this.ColsAdded != null)
-                ColsAdded(this, e);
+            if (this.gi != null)
+                gi(this, e);
         }
 
         protected virtual void OnColsRemoving(iGColSetChangeEventArgs e)
         {
-            if (this.ColsRemoving != null)
-        	    ColsRemoving(this, e);
+            if (this.gj != null)
+        	    gj(this, e);
         }
 
         protected virtual void OnColsRemoved(iGColSetChangeEventArgs e)
         {
-            if (this.ColsRemoved != null)
-                ColsRemoved(this, e);
+            if (this.gk != null)
+                gk(this, e);
         }
 
         protected virtual void OnRowsAdded(iGRowSetChangeEventArgs e)

@@ -17,7 +17,7 @@ namespace EvteRio.Windows.iGridLib
             Category("Editing"),
             Description("Occurs when the mouse pointer is over the text box used to edit text cells and a mouse button is released."),
         ]
-        public event System.EventHandler TextBoxMouseUp;
+        public event System.EventHandler TextBoxMouseUp { add { CombineEventHandler(ref cf, value); } remove { RemoveEventHandler(ref cf, value); } }
 
         /// <summary>
         /// Occurs when the mouse pointer is over the text box used to edit text cells and a mouse button is pressed.
@@ -26,7 +26,7 @@ namespace EvteRio.Windows.iGridLib
             Category("Editing"),
             Description("Occurs when the mouse pointer is over the text box used to edit text cells and a mouse button is pressed."),
         ]
-        public event System.EventHandler TextBoxMouseDown;
+        public event System.EventHandler TextBoxMouseDown { add { CombineEventHandler(ref cg, value); } remove { RemoveEventHandler(ref cg, value); } }
 
         /// <summary>
         /// Occurs when the user tries to select an item in the drop-down list attached to the column header.
@@ -35,7 +35,7 @@ namespace EvteRio.Windows.iGridLib
             Category("Column Header Combo"),
             Description("Occurs when the user tries to select an item in the drop-down list attached to the column header."),
         ]
-        public event iGColHdrComboBeforeCommitEventHandler ColHdrComboBeforeCommit;
+        public event iGColHdrComboBeforeCommitEventHandler ColHdrComboBeforeCommit { add { CombineEventHandler(ref ch, value); } remove { RemoveEventHandler(ref ch, value); } }
 
         /// <summary>
         /// Occurs when the user has selected an item in the drop-down list attached to the column header.
@@ -44,7 +44,7 @@ namespace EvteRio.Windows.iGridLib
             Category("Column Header Combo"),
             Description("Occurs when the user has selected an item in the drop-down list attached to the column header."),
         ]
-        public event iGColHdrComboAfterCommitEventHandler ColHdrComboAfterCommit;
+        public event iGColHdrComboAfterCommitEventHandler ColHdrComboAfterCommit { add { CombineEventHandler(ref ci, value); } remove { RemoveEventHandler(ref ci, value); } }
 
         /// <summary>
         /// Occurs when the user has cancelled the selection of an item in the drop-down list attached to the column header.
@@ -53,7 +53,7 @@ namespace EvteRio.Windows.iGridLib
             Category("Column Header Combo"),
             Description("Occurs when the user has cancelled the selection of an item in the drop-down list attached to the column header."),
         ]
-        public event iGColHdrComboCancelEventHandler ColHdrComboCancel;
+        public event iGColHdrComboCancelEventHandler ColHdrComboCancel { add { CombineEventHandler(ref cj, value); } remove { RemoveEventHandler(ref cj, value); } }
 
         /// <summary>
         /// Determines whether the specified key is an input key handled by the grid.

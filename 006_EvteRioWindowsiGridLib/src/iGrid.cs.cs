@@ -37,7 +37,7 @@ public event iGAdjustTreeButtonLocationEventHandler AdjustTreeButtonLocation;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the width of the vertical scroll bar is changed.")]
-public event EventHandler VScrollBarWidthChanged;
+public event EventHandler VScrollBarWidthChanged { add { CombineEventHandler(ref eVScrollBarWidthChanged, value); } remove { RemoveEventHandler(ref eVScrollBarWidthChanged, value); } }
 
 // ...................................................... EVENT HScrollBarHeightChanged
 
@@ -46,7 +46,7 @@ public event EventHandler VScrollBarWidthChanged;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the height of the horizontal scroll bar is changed.")]
-public event EventHandler HScrollBarHeightChanged;
+public event EventHandler HScrollBarHeightChanged { add { CombineEventHandler(ref eHScrollBarHeightChanged, value); } remove { RemoveEventHandler(ref eHScrollBarHeightChanged, value); } }
 
 // ...................................................... EVENT VScrollBarVisibleChanged
 
@@ -55,7 +55,7 @@ public event EventHandler HScrollBarHeightChanged;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the vertical scroll bar is shown or hided.")]
-public event EventHandler VScrollBarVisibleChanged;
+public event EventHandler VScrollBarVisibleChanged { add { CombineEventHandler(ref eVScrollBarVisibleChanged, value); } remove { RemoveEventHandler(ref eVScrollBarVisibleChanged, value); } }
 
 // ...................................................... EVENT HScrollBarVisibleChanged
 
@@ -64,7 +64,7 @@ public event EventHandler VScrollBarVisibleChanged;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the horizontal scroll bar is shown or hided.")]
-public event EventHandler HScrollBarVisibleChanged;
+public event EventHandler HScrollBarVisibleChanged { add { CombineEventHandler(ref eHScrollBarVisibleChanged, value); } remove { RemoveEventHandler(ref eHScrollBarVisibleChanged, value); } }
 
 // ...................................................... EVENT VScrollBarScroll
 
@@ -74,7 +74,7 @@ public event EventHandler HScrollBarVisibleChanged;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the scroll box of the vertical scroll bar has been moved by either a mouse or keyboard action.")]
-public event iGScrollEventHandler VScrollBarScroll;
+public event iGScrollEventHandler VScrollBarScroll { add { CombineEventHandler(ref eVScrollBarScroll, value); } remove { RemoveEventHandler(ref eVScrollBarScroll, value); } }
 
 // ...................................................... EVENT HScrollBarScroll
 
@@ -84,7 +84,7 @@ public event iGScrollEventHandler VScrollBarScroll;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the scroll box of the horizontal scroll bar has been moved by either a mouse or keyboard action.")]
-public event iGScrollEventHandler HScrollBarScroll;
+public event iGScrollEventHandler HScrollBarScroll { add { CombineEventHandler(ref eHScrollBarScroll, value); } remove { RemoveEventHandler(ref eHScrollBarScroll, value); } }
 
 // ...................................................... EVENT VScrollBarValueChanged
 
@@ -94,7 +94,7 @@ public event iGScrollEventHandler HScrollBarScroll;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the Value property of the vertical scroll bar has changed, either by the user or programmatically.")]
-public event EventHandler VScrollBarValueChanged;
+public event EventHandler VScrollBarValueChanged { add { CombineEventHandler(ref eVScrollBarValueChanged, value); } remove { RemoveEventHandler(ref eVScrollBarValueChanged, value); } }
 
 // ...................................................... EVENT HScrollBarValueChanged
 
@@ -104,7 +104,7 @@ public event EventHandler VScrollBarValueChanged;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the Value property of the horizontal scroll bar has changed, either by the user or programmatically.")]
-public event EventHandler        HScrollBarValueChanged      ;
+public event EventHandler HScrollBarValueChanged { add { CombineEventHandler(ref eHScrollBarValueChanged, value); } remove { RemoveEventHandler(ref eHScrollBarValueChanged, value); } }
 
 //------------------------------------------------------------------------
 
@@ -115,7 +115,7 @@ public event EventHandler        HScrollBarValueChanged      ;
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the foreground of a custom button of the vertical scroll bar is redrawn.")]
-public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawForeground;
+public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawForeground { add { CombineEventHandler(ref eVScrollBarCustomButtonDrawForeground, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonDrawForeground, value); } }
 
 //------------------------------------------------------------------------
 
@@ -124,7 +124,7 @@ public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawF
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the background of a custom button of the vertical scroll bar is redrawn.")]
-public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawBackground;
+public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawBackground { add { CombineEventHandler(ref eVScrollBarCustomButtonDrawBackground, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonDrawBackground, value); } }
 
 //------------------------------------------------------------------------
 
@@ -136,7 +136,7 @@ public event iGScrollBarCustomButtonDrawEventHandler VScrollBarCustomButtonDrawB
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer is over a custom button of the vertical scroll bar and a mouse button is pressed.")]
-public event iGScrollBarCustomButtonMouseDownUpEventHandler    VScrollBarCustomButtonMouseDown;
+public event iGScrollBarCustomButtonMouseDownUpEventHandler VScrollBarCustomButtonMouseDown { add { CombineEventHandler(ref eVScrollBarCustomButtonMouseDown, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonMouseDown, value); } }
 /// <summary>
 /// This event has no XML summary of its own; its text is carried only by the Description attribute,
 /// which the Windows Forms designer shows in the property grid. MouseDown and MouseUp share one
@@ -144,7 +144,7 @@ public event iGScrollBarCustomButtonMouseDownUpEventHandler    VScrollBarCustomB
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer is over a custom button of the vertical scroll bar and a mouse button is released.")]
-public event iGScrollBarCustomButtonMouseDownUpEventHandler    VScrollBarCustomButtonMouseUp;
+public event iGScrollBarCustomButtonMouseDownUpEventHandler VScrollBarCustomButtonMouseUp { add { CombineEventHandler(ref eVScrollBarCustomButtonMouseUp, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonMouseUp, value); } }
 /// <summary>
 /// Enter and Leave take the enter/leave delegate type, not the down/up type used by the events
 /// above. The Category attribute only controls grouping in the designer; it has no effect at run
@@ -152,21 +152,21 @@ public event iGScrollBarCustomButtonMouseDownUpEventHandler    VScrollBarCustomB
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer enters a custom button of the vertical scroll bar.")]
-public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler VScrollBarCustomButtonMouseEnter;
+public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler VScrollBarCustomButtonMouseEnter { add { CombineEventHandler(ref eVScrollBarCustomButtonMouseEnter, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonMouseEnter, value); } }
 /// <summary>
 /// Leave uses the same delegate type as Enter. Code that tracks which custom button is under the
 /// pointer can pair the two events with one handler method.
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer leaves a custom button of the vertical scroll bar.")]
-public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler VScrollBarCustomButtonMouseLeave;
+public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler VScrollBarCustomButtonMouseLeave { add { CombineEventHandler(ref eVScrollBarCustomButtonMouseLeave, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonMouseLeave, value); } }
 /// <summary>
 /// Move has a delegate type of its own, separate from the down/up and enter/leave types. A handler
 /// for those events cannot be attached here without a matching signature.
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer passes over a custom button of the vertical scroll bar.")]
-public event iGScrollBarCustomButtonMouseMoveEventHandler       VScrollBarCustomButtonMouseMove ;
+public event iGScrollBarCustomButtonMouseMoveEventHandler VScrollBarCustomButtonMouseMove { add { CombineEventHandler(ref eVScrollBarCustomButtonMouseMove, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonMouseMove, value); } }
 
 // ................................................ EVENT VScrollBarCustomButtonClick
 
@@ -175,7 +175,7 @@ public event iGScrollBarCustomButtonMouseMoveEventHandler       VScrollBarCustom
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when a custom button of the vertical scroll bar is clicked.")]
-public event iGScrollBarCustomButtonClickEventHandler           VScrollBarCustomButtonClick     ;
+public event iGScrollBarCustomButtonClickEventHandler VScrollBarCustomButtonClick { add { CombineEventHandler(ref eVScrollBarCustomButtonClick, value); } remove { RemoveEventHandler(ref eVScrollBarCustomButtonClick, value); } }
 
 //------------------------------------------------------------------------
 
@@ -186,7 +186,7 @@ public event iGScrollBarCustomButtonClickEventHandler           VScrollBarCustom
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the foreground of a custom button of the horizontal scroll bar is redrawn.")]
-public event iGScrollBarCustomButtonDrawEventHandler            HScrollBarCustomButtonDrawForeground ;
+public event iGScrollBarCustomButtonDrawEventHandler HScrollBarCustomButtonDrawForeground { add { CombineEventHandler(ref eHScrollBarCustomButtonDrawForeground, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonDrawForeground, value); } }
 
 //------------------------------------------------------------------------
 
@@ -195,7 +195,7 @@ public event iGScrollBarCustomButtonDrawEventHandler            HScrollBarCustom
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the background of a custom button of the horizontal scroll bar is redrawn.")]
-public event iGScrollBarCustomButtonDrawEventHandler            HScrollBarCustomButtonDrawBackground ;
+public event iGScrollBarCustomButtonDrawEventHandler HScrollBarCustomButtonDrawBackground { add { CombineEventHandler(ref eHScrollBarCustomButtonDrawBackground, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonDrawBackground, value); } }
 
 //------------------------------------------------------------------------
 
@@ -207,7 +207,7 @@ public event iGScrollBarCustomButtonDrawEventHandler            HScrollBarCustom
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer is over a custom button of the horizontal scroll bar and a mouse button is pressed.")]
-public event iGScrollBarCustomButtonMouseDownUpEventHandler     HScrollBarCustomButtonMouseDown ;
+public event iGScrollBarCustomButtonMouseDownUpEventHandler HScrollBarCustomButtonMouseDown { add { CombineEventHandler(ref eHScrollBarCustomButtonMouseDown, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonMouseDown, value); } }
 /// <summary>
 /// This is the horizontal twin of VScrollBarCustomButtonMouseUp and uses the same delegate type as
 /// HScrollBarCustomButtonMouseDown. A handler written for the vertical bar's down/up events can
@@ -216,28 +216,28 @@ public event iGScrollBarCustomButtonMouseDownUpEventHandler     HScrollBarCustom
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer is over a custom button of the horizontal scroll bar and a mouse button is released.")]
-public event iGScrollBarCustomButtonMouseDownUpEventHandler     HScrollBarCustomButtonMouseUp   ;
+public event iGScrollBarCustomButtonMouseDownUpEventHandler HScrollBarCustomButtonMouseUp { add { CombineEventHandler(ref eHScrollBarCustomButtonMouseUp, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonMouseUp, value); } }
 /// <summary>
 /// This is the horizontal counterpart of VScrollBarCustomButtonMouseEnter. It has the same delegate
 /// type, so handlers are interchangeable between the two bars.
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer enters a custom button of the horizontal scroll bar.")]
-public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler HScrollBarCustomButtonMouseEnter;
+public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler HScrollBarCustomButtonMouseEnter { add { CombineEventHandler(ref eHScrollBarCustomButtonMouseEnter, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonMouseEnter, value); } }
 /// <summary>
 /// This is the horizontal counterpart of VScrollBarCustomButtonMouseLeave. It is paired with
 /// HScrollBarCustomButtonMouseEnter, which has the same delegate type.
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer leaves a custom button of the horizontal scroll bar.")]
-public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler HScrollBarCustomButtonMouseLeave;
+public event iGScrollBarCustomButtonMouseEnterLeaveEventHandler HScrollBarCustomButtonMouseLeave { add { CombineEventHandler(ref eHScrollBarCustomButtonMouseLeave, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonMouseLeave, value); } }
 /// <summary>
 /// This mirrors VScrollBarCustomButtonMouseMove with the same delegate type. The Category value
 /// must stay "Scroll Bars" so the designer keeps it grouped with the other scroll bar events.
 /// </summary>
 [Category("Scroll Bars")]
 [Description("Occurs when the mouse pointer passes over a custom button of the horizontal scroll bar.")]
-public event iGScrollBarCustomButtonMouseMoveEventHandler       HScrollBarCustomButtonMouseMove ;
+public event iGScrollBarCustomButtonMouseMoveEventHandler HScrollBarCustomButtonMouseMove { add { CombineEventHandler(ref eHScrollBarCustomButtonMouseMove, value); } remove { RemoveEventHandler(ref eHScrollBarCustomButtonMouseMove, value); } }
 
 #endregion Events
 

@@ -903,9 +903,9 @@ namespace EvteRio.Windows.iGridLib
 
         protected virtual void OnHScrollBarCustomButtonClick(iGScrollBarCustomButtonClickEventArgs e)
         {
-            if (this.eHScrollBarCustomButtonClick != null)
+            if (this.fm != null)
             {
-                this.eHScrollBarCustomButtonClick(this, e);
+                this.fm(this, e);
             }
         }
 
