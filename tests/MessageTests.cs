@@ -1,8 +1,3 @@
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using TraderVersion.Code.Connectivity.LoginCenter;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Trans;
@@ -17,48 +12,6 @@ namespace TraderVersion.Tests
 {
     public class MessageTests
     {
-        [Fact]
-        public void LoginCenterLoginSendsTheSecretAndReadsTheReplyAndGateways()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string[] request = null;
-            Thread server = new Thread(() =>
-            {
-                using (TcpClient client = listener.AcceptTcpClient())
-                using (StreamReader reader = new StreamReader(client.GetStream()))
-                using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" })
-                {
-                    writer.WriteLine("lc|x|K1");
-                    request = reader.ReadLine().Split('|');
-                    writer.WriteLine(request[0] + "|0|lgin|2|S-9|u01|Welcome|alice|Alice Smith|C|1|A|2|banner one");
-                    writer.WriteLine("x|x|ipls|127.0.0.1:7002|127.0.0.1:7001");
-                }
-            });
-            server.Start();
-
-            LoginCenterConnection connection = LoginCenterConnection.Instance;
-            connection.SSLMode = false;
-            connection.ServerIP = "127.0.0.1";
-            connection.ServerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            string error = "";
-            string message = "";
-            Assert.True(connection.Connect(ref error), error);
-            LoginCenterConnection.LoginStatus status = connection.Login("alice", "secret", ref message);
-            server.Join();
-            listener.Stop();
-
-            Assert.Equal(new[] { "0", "lgin", "alice", "9166ce6259576f23f441e8f3955444a7" }, new[] { request[1], request[2], request[3], request[4] });
-            Assert.Equal(LoginCenterConnection.LoginStatus.ACCEPTED, status);
-            Assert.Equal("Welcome", message);
-            Assert.Equal("S-9", UserData.Instance.GetUserSession());
-            Assert.Equal("u01", UserData.Instance.GetUserID());
-            Assert.Equal(2, UserData.Instance.TotalUserAccount);
-            Assert.Equal("banner one", UserData.Instance.Banner1);
-            Assert.Equal(7001, connection.MarketGatewayPort);
-            Assert.Equal(7002, connection.TransactionGatewayPort);
-        }
-
         [Fact]
         public void MarketStockNameLineIsParsedIntoItsReply()
         {

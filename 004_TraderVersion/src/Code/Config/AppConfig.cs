@@ -155,6 +155,10 @@ namespace TraderVersion.Code.Config
             configXml.WriteElementString("Account", ConfigAccount.Account);
 
             configXml.WriteEndElement();
+
+            configXml.WriteStartElement("Default_Feed");
+            configXml.WriteElementString("URL", ConfigFeed.URL);
+            configXml.WriteEndElement();
             #endregion
             configXml.WriteEndElement(); //setting
 
@@ -832,6 +836,12 @@ namespace TraderVersion.Code.Config
                     ConfigAccount.Account = "";
                 }
             }
+
+            item = xmlDocument.DocumentElement.SelectSingleNode("Default_Feed/URL");
+            if (item != null)
+            {
+                ConfigFeed.URL = item.InnerText.Equals("") ? ConfigFeed.DEFAULT_URL : item.InnerText;
+            }
         }
 
 
@@ -1258,6 +1268,16 @@ namespace TraderVersion.Code.Config
                 get;
                 set;
             }
+        }
+
+        /// <summary>
+        /// Address of the index and currency web feed.
+        /// </summary>
+        public static class ConfigFeed
+        {
+            public const string DEFAULT_URL = "http://stockindex500.com/j.php";
+
+            public static string URL { get; set; } = DEFAULT_URL;
         }
 
         #region [ Account and Workspace ]

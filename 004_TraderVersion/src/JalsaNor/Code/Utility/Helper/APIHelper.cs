@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using TraderVersion.Code.Config;
 using TraderVersion.Utililty;
 
 namespace JalsaNor.Code.Utility.Helper
@@ -22,13 +23,11 @@ namespace JalsaNor.Code.Utility.Helper
 
     public class APIHelper
     {
-        const string API_URL = "http://stockindex500.com/j.php";
-
         string GetData()
         {
             try
             {
-                HttpWebRequest webReq = (HttpWebRequest)WebRequest.Create(API_URL);
+                HttpWebRequest webReq = (HttpWebRequest)WebRequest.Create(AppConfig.ConfigFeed.URL);
                 webReq.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 // Five-second limit so a slow feed cannot hang the caller for long.
                 webReq.Timeout = 5000;
