@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Resources;
 using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
 
 [assembly: AssemblyTitle("EvteRio.Windows.iGridLib.iGrid")]
 [assembly: AssemblyDescription("Fast, versatile, and full-featured WinForms grid.")]

@@ -305,16 +305,64 @@ namespace EvteRio.Windows.iGridLib
 	}
 
 	/// <summary>
-	/// Shows drop-down controls of cells and column headers in a borderless popup under them.
+	/// Shows drop-down controls of cells and column headers in a popup form under them. The popup
+	/// hides when it loses focus (unless DoNotHideWhenDeactivate) or is closed, and then raises
+	/// Hidden.
 	/// </summary>
 	internal class iGDropDownManager : IDisposable
 	{
 		private Form fForm;
 		public bool DoNotHideWhenDeactivate;
+		public event EventHandler Hidden;
 
 		public bool IsDropDownFormVisible
 		{
 			get { return fForm != null && fForm.Visible; }
+		}
+
+		public void Show(IiGDropDownControl dropDownControl, Control control, Rectangle screenBounds)
+		{
+			if (fForm == null)
+			{
+				fForm = new Form();
+				fForm.ShowInTaskbar = false;
+				fForm.StartPosition = FormStartPosition.Manual;
+				fForm.TopMost = true;
+				fForm.Deactivate += delegate
+				{
+					if (!DoNotHideWhenDeactivate)
+						Hide();
+				};
+				fForm.FormClosing += delegate(object sender, FormClosingEventArgs e)
+				{
+					e.Cancel = true;
+					Hide();
+				};
+			}
+			string text = dropDownControl.Text;
+			if (text == null)
+				fForm.FormBorderStyle = dropDownControl.Sizeable ? FormBorderStyle.SizableToolWindow : FormBorderStyle.None;
+			else
+				fForm.FormBorderStyle = dropDownControl.Sizeable ? FormBorderStyle.SizableToolWindow : FormBorderStyle.FixedToolWindow;
+			fForm.Text = text;
+			fForm.ControlBox = dropDownControl.CloseButton;
+			fForm.Controls.Clear();
+			control.Dock = DockStyle.Fill;
+			fForm.Controls.Add(control);
+			fForm.Bounds = screenBounds;
+			fForm.ClientSize = screenBounds.Size;
+			fForm.Show();
+			fForm.Activate();
+		}
+
+		public void Hide()
+		{
+			if (!IsDropDownFormVisible)
+				return;
+			fForm.Hide();
+			fForm.Controls.Clear();
+			if (Hidden != null)
+				Hidden(this, EventArgs.Empty);
 		}
 
 		public void Dispose()
@@ -342,6 +390,24 @@ namespace EvteRio.Windows.iGridLib
 			label.Text = typeof(iGrid).Assembly.GetName().Name + " " + typeof(iGrid).Assembly.GetName().Version;
 			Controls.Add(label);
 		}
+	}
+
+	/// <summary>
+	/// Names the licence class the assembly comes with.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Assembly)]
+	public class INeedThirdPartyLicenseAttribute : Attribute
+	{
+		public INeedThirdPartyLicenseAttribute(Type licenseType)
+		{
+		}
+	}
+
+	/// <summary>
+	/// The grid's licence class, named by the assembly attribute.
+	/// </summary>
+	public class iGGlobalThirdPartyLicense
+	{
 	}
 
 	/// <summary>

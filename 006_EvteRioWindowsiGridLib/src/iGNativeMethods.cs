@@ -13,7 +13,6 @@ namespace EvteRio.Windows.iGridLib
 	/// </summary>
 	internal static class iGNativeMethods
 	{
-		private const string cNoMemoryDC = "No memory device context without gdi32: draw into a Bitmap through Graphics.FromImage.";
 
 		/// <summary>
 		/// A rectangle in the layout of the Win32 RECT.
@@ -89,27 +88,6 @@ namespace EvteRio.Windows.iGridLib
 		/// </summary>
 		public static void SelectClipRgn(IntPtr hdc, IntPtr hrgn)
 		{
-		}
-
-		/// <summary>
-		/// Memory bitmaps and device contexts have no managed equivalent that Graphics.FromHdc and
-		/// Image.FromHbitmap would accept (they read the handle as native memory), so these refuse
-		/// rather than hand one out. Off-screen drawing goes into a Bitmap through
-		/// Graphics.FromImage instead.
-		/// </summary>
-		public static IntPtr CreateCompatibleBitmap(IntPtr hdc, int width, int height)
-		{
-			throw new NotSupportedException(cNoMemoryDC);
-		}
-
-		public static IntPtr CreateCompatibleDC(IntPtr hdc)
-		{
-			throw new NotSupportedException(cNoMemoryDC);
-		}
-
-		public static void SelectObject(IntPtr hdc, IntPtr hObject)
-		{
-			throw new NotSupportedException(cNoMemoryDC);
 		}
 
 		/// <summary>

@@ -688,7 +688,7 @@ namespace EvteRio.Windows.iGridLib
 			set
 			{
 				fAppearance = value;
-				fGrid.Invalidate();
+				Changed();
 			}
 		}
 
@@ -698,7 +698,7 @@ namespace EvteRio.Windows.iGridLib
 			set
 			{
 				fUseXPStyles = value;
-				fGrid.Invalidate();
+				Changed();
 			}
 		}
 
@@ -710,7 +710,7 @@ namespace EvteRio.Windows.iGridLib
 				fGrid.fVScrollBar.BackColor = value;
 				fGrid.fHScrollBar.BackColor = value;
 				fGrid.fSpecifiedColors |= iGSpecifiedColors.ScrollBackColor;
-				fGrid.Invalidate();
+				Changed();
 			}
 		}
 
@@ -722,7 +722,7 @@ namespace EvteRio.Windows.iGridLib
 				fGrid.fVScrollBar.ForeColor = value;
 				fGrid.fHScrollBar.ForeColor = value;
 				fGrid.fSpecifiedColors |= iGSpecifiedColors.ScrollForeColor;
-				fGrid.Invalidate();
+				Changed();
 			}
 		}
 
@@ -735,7 +735,7 @@ namespace EvteRio.Windows.iGridLib
 			set
 			{
 				fImageList = value;
-				fGrid.Invalidate();
+				Changed();
 			}
 		}
 
@@ -745,8 +745,18 @@ namespace EvteRio.Windows.iGridLib
 			set
 			{
 				fGrid.fScrollBarOpacity = value;
-				fGrid.Invalidate();
+				Changed();
 			}
+		}
+
+		/// <summary>
+		/// The bars are child controls of the grid, so they are repainted too.
+		/// </summary>
+		private void Changed()
+		{
+			fGrid.Invalidate();
+			fGrid.fVScrollBar.Invalidate();
+			fGrid.fHScrollBar.Invalidate();
 		}
 	}
 

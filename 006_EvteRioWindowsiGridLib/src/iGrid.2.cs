@@ -654,28 +654,12 @@ namespace EvteRio.Windows.iGridLib
 			// otherwise the image is drawn directly and the cost is avoided.
 			if (x < lxl || y < lxy || ((x + imageSize.Width) > (lxl + width)) || ((y + imageSize.Height) > (lxy + height)))
 			{
-				// The old clip region is saved through GDI and put back after the image is drawn.
-				// If the DC had no clip region, GetClipRgn does not return 1 and the clip is
-				// cleared instead, so the next cell is not clipped to this one.
-				System.IntPtr pOldClip = iGNativeMethods.CreateRectRgn(0, 0, 0, 0);
-				System.IntPtr hdc = g.GetHdc();
-				bool hasOldClip = iGNativeMethods.GetClipRgn(hdc, pOldClip) == 1;
-				iGNativeMethods.IntersectClipRect(hdc, lxl, lxy, lxl + width, lxy + height);
-				// The HDC must be released before the Graphics draws again, and fetched again to
-				// restore the clip.
-				g.ReleaseHdc(hdc);
+				// The image is clipped to the indented cell area, and the old clip is put back after
+				// it is drawn, so the next cell is not clipped to this one.
+				System.Drawing.Region oldClip = g.Clip;
+				g.SetClip(new System.Drawing.Rectangle(lxl, lxy, width, height), System.Drawing.Drawing2D.CombineMode.Intersect);
 				DrawImage(g, x, y, imageList, imageIndex, hot);
-				hdc = g.GetHdc();
-				if (hasOldClip)
-				{
-					iGNativeMethods.SelectClipRgn(hdc, pOldClip);
-				}
-				else
-				{
-					iGNativeMethods.SelectClipRgn(hdc, System.IntPtr.Zero);
-				}
-				g.ReleaseHdc(hdc);
-				iGNativeMethods.DeleteObject(pOldClip);
+				g.Clip = oldClip;
 			}
 			else
 			{

@@ -13,12 +13,11 @@ namespace EvteRio.Windows.iGridLib
         iGCellDynamicFormattingEventHandler cellDynamicFormattingEventHandler;
 
         /// <summary>
-        /// Both resize cursors are loaded once from embedded resources and shared by every grid. If
-        /// a resource is missing, the type initializer throws and no iGrid can be created. This one
-        /// is internal so other types in the assembly can use it.
+        /// Both resize cursors are the system's split cursors, shared by every grid. This one is
+        /// internal so other types in the assembly can use it.
         /// </summary>
-        internal static Cursor fCursorRowResize = new Cursor(typeof(iGrid), "Resources.row_resize.cur");
-        private static Cursor fCursorColResize = new Cursor(typeof(iGrid), "Resources.header_resize.cur");
+        internal static Cursor fCursorRowResize = Cursors.HSplit;
+        private static Cursor fCursorColResize = Cursors.VSplit;
 
         // Some default values
         private static readonly Color cDefaultBorderColor = SystemColors.ControlDark;

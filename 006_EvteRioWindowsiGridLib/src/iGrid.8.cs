@@ -631,7 +631,7 @@ namespace EvteRio.Windows.iGridLib
         protected override void OnMouseLeave(EventArgs e) {
             // During auto-scroll in the normal state the mouse data is kept so that scrolling can
             // continue after the pointer leaves the control.
-            if (!IsAutoScroll() || fMouseData.State != iGState.Normal)
+            if (!IsAutoScroll() || fMouseData.State != iGControlState.Normal)
                 EmptyMouse();
             ResetChangeSelectionOnMouseUp();
             base.OnMouseLeave(e);

@@ -500,34 +500,15 @@ namespace EvteRio.Windows.iGridLib
         }
 
         /// <summary>
-        /// paint draws at (0, 0) on a GDI bitmap the size of bounds, and the result is copied into
+        /// paint draws at (0, 0) on a bitmap the size of bounds, and the result is copied into
         /// bounds through attributes.
         /// </summary>
         private void DrawTransparent(Graphics g, Rectangle bounds, ImageAttributes attributes, iGDrawTransparentDelegate paint) {
-            IntPtr hBitmap;
-            IntPtr hDC;
-            // The HDC is released as soon as the compatible objects exist, because the Graphics
-            // cannot be drawn on while its HDC is held.
-            IntPtr tempHandle = g.GetHdc();
-            try {
-                hBitmap = iGNativeMethods.CreateCompatibleBitmap(tempHandle, bounds.Width, bounds.Height);
-                hDC = iGNativeMethods.CreateCompatibleDC(tempHandle);
-            } finally {
-                g.ReleaseHdc(tempHandle);
-            }
-            try {
-                iGNativeMethods.SelectObject(hDC, hBitmap);
-                using (Graphics tempGraphics = Graphics.FromHdc(hDC)) {
+            using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height)) {
+                using (Graphics tempGraphics = Graphics.FromImage(bitmap)) {
                     paint(tempGraphics, 0, 0);
                 }
-                // The image is disposed before the GDI bitmap is deleted in the finally block.
-                using (Image img = Image.FromHbitmap(hBitmap)) {
-                    g.DrawImage(img, bounds, 0, 0, bounds.Width, bounds.Height, GraphicsUnit.Pixel, attributes);
-                }
-            } finally {
-                // The DC is deleted before the bitmap that is selected into it.
-                iGNativeMethods.DeleteObject(hDC);
-                iGNativeMethods.DeleteObject(hBitmap);
+                g.DrawImage(bitmap, bounds, 0, 0, bounds.Width, bounds.Height, GraphicsUnit.Pixel, attributes);
             }
         }
         /// <summary>
