@@ -206,20 +206,20 @@ namespace EvteRio.Windows.iGridLib
 		public int OldX;
 		public int LastRight;
 		public int VisibleAllowedCount;
-		public int MaxWidth;
 		public int MinWidth;
+		public int MaxWidth;
 		public int ColsX;
 		public int ColsWidth;
 
-		public iGColResizeData(int[] oldWidths, int deltaScrollPos, int oldX, int lastRight, int visibleAllowedCount, int maxWidth, int minWidth, int colsX, int colsWidth)
+		public iGColResizeData(int[] oldWidths, int deltaScrollPos, int oldX, int lastRight, int visibleAllowedCount, int minWidth, int maxWidth, int colsX, int colsWidth)
 		{
 			OldWidths = oldWidths;
 			DeltaScrollPos = deltaScrollPos;
 			OldX = oldX;
 			LastRight = lastRight;
 			VisibleAllowedCount = visibleAllowedCount;
-			MaxWidth = maxWidth;
 			MinWidth = minWidth;
+			MaxWidth = maxWidth;
 			ColsX = colsX;
 			ColsWidth = colsWidth;
 		}
