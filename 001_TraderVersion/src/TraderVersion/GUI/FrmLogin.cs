@@ -3,9 +3,6 @@ using SyreFen.GUI;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using JalsaNor.Code.Config;
-using JalsaNor.Code.Connectivity.Event.Management;
-using JalsaNor.Code.Symbol.Exchange;
-using JalsaNor.Code.Data.InputLimit;
 using TraderVersion.Code.Data.Link;
 using JalsaNor.Code.Data.UserShortcut;
 using JalsaNor.Code.Utility;
@@ -20,29 +17,16 @@ using System.Text;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.LoginCenter;
 using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Data.Account;
 using TraderVersion.Code.Data.Broker;
 using TraderVersion.Code.Data.BrokerNews;
-using TraderVersion.Code.Data.ClientContact;
-using TraderVersion.Code.Data.ClientContact.List;
 using TraderVersion.Code.Data.Company;
-using TraderVersion.Code.Data.CriticalSetting;
 using TraderVersion.Code.Data.FavouriteStock;
-using TraderVersion.Code.Data.Ipo;
-using TraderVersion.Code.Data.News;
-using TraderVersion.Code.Data.Order;
-using TraderVersion.Code.Data.Portfolio.InputLimit;
-using TraderVersion.Code.Data.Portfolio.List;
 using TraderVersion.Code.Data.Server;
 using TraderVersion.Code.Data.Stock;
 using DevExpress.Utils;
 using TraderVersion.Code.Data.StockSummary;
-using TraderVersion.Code.Data.Trading;
 using TraderVersion.Code.Data.TradingLimit;
-using TraderVersion.Code.Data.TradingSetup;
-using TraderVersion.Code.Data.Type;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Message.Account.Object;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Trans.Request.Object;
@@ -58,7 +42,6 @@ using TraderVersion.GUI.File.ChangePassword;
 using TraderVersion.GUI.Main;
 using TraderVersion.Message.Market.Response.Object;
 using JalsaNor.Code.Data.TradingStatus;
-using TraderVersion.Code.Data.Emiten;
 using SyreFen.Properties;
 
 namespace TraderVersion.GUI
@@ -303,7 +286,7 @@ namespace TraderVersion.GUI
 
                 LoginCenterConnection.LoginStatus loginStatus = conn.Login(username, password, ref message);
 
-                if (loginStatus == LoginCenterConnection.LoginStatus.LOGIN_SUCCESS)
+                if (loginStatus == LoginCenterConnection.LoginStatus.ACCEPTED)
                 {
                     AppLogger.Instance.AddLog("INFO-LOGIN", this.txtmUser.Text + " - Login accepted from Login Center...");
 
@@ -329,7 +312,7 @@ namespace TraderVersion.GUI
                     }
                  
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_PASS_EXPIRED)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.PASSWORD_EXPIRED)
                 {
                     AppLogger.Instance.AddLog("INFO-LOGIN", this.txtmUser.Text + " - Password Expired...");
 
@@ -339,7 +322,7 @@ namespace TraderVersion.GUI
                     InvokeDelStopProgressBar();
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_INVALID_USER)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECTED)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - Login Rejected...");
 
@@ -350,7 +333,7 @@ namespace TraderVersion.GUI
                     inLoginProcess = false;
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_CONCURRENT_USER)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.CONCURRENT_LOGIN_REJECTED)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - Concurrent User Rejected...");
 
@@ -361,7 +344,7 @@ namespace TraderVersion.GUI
                     inLoginProcess = false;
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_INVALID_VERSION)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECTED_INVALID_VERSION)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - Rejected due invalid version...");
 
@@ -372,7 +355,7 @@ namespace TraderVersion.GUI
                     inLoginProcess = false;
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_INACTIVE_USER)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.USER_INACTIVE)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - User In Active...");
 
@@ -383,7 +366,7 @@ namespace TraderVersion.GUI
                     inLoginProcess = false;
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_MOCK_TRADING)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.USER_NOT_ALLOW_MOCK)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - User Not Allow Mock...");
 
@@ -394,7 +377,7 @@ namespace TraderVersion.GUI
                     inLoginProcess = false;
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.REJECT_END_DATE)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.USER_EXPIRED)
                 {
                     AppLogger.Instance.AddLog("ERROR-LOGIN", this.txtmUser.Text + " - User has Expired...");
 
@@ -407,7 +390,7 @@ namespace TraderVersion.GUI
                     MessageBox.Show("you are no longer able to log in", "User Expired", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                else if (loginStatus == LoginCenterConnection.LoginStatus.LOGIN_SUCCESS_CONCURRENT)
+                else if (loginStatus == LoginCenterConnection.LoginStatus.CONCURRENT_LOGIN_ACCEPTED)
                 {
                     AppLogger.Instance.AddLog("INFO-LOGIN", this.txtmUser.Text + " - Concurrent LOGIN Accepted...");
 
@@ -463,7 +446,7 @@ namespace TraderVersion.GUI
                     MarketInfoConnection.LoginStatus MIGLoginStatus = mig.Login(UserData.Instance.GetUserID(),
                         UserData.Instance.GetUserSession(), ref message1);
 
-                    if (MIGLoginStatus == MarketInfoConnection.LoginStatus.REJECT_INVALID_USER)
+                    if (MIGLoginStatus == MarketInfoConnection.LoginStatus.ACCEPTED)
                     {
                         //Show Login Validation as OK
                         UpdateLabelStatus("Market Gateway - [OK]");
@@ -507,7 +490,7 @@ namespace TraderVersion.GUI
                             ThreadUtil.SleepThread(150);
 
                             TransactionConnection.LoginStatus loginStatus_tg = tg.Login(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession(), ref message1);
-                            if (loginStatus_tg == TransactionConnection.LoginStatus.REJECT_INVALID_USER)
+                            if (loginStatus_tg == TransactionConnection.LoginStatus.ACCEPTED)
                             {
                                 UpdateLabelStatus("Trans Gateway - [OK]");
                                 ThreadUtil.SleepThread(150);
@@ -552,14 +535,14 @@ namespace TraderVersion.GUI
                                 Settings.Default.Save();
 
                             }
-                            else if (loginStatus_tg == TransactionConnection.LoginStatus.LOGIN_SUCCESS)
+                            else if (loginStatus_tg == TransactionConnection.LoginStatus.SERVER_ID_FAIL)
                             {
                                 ThreadUtil.SleepThread(150);
 
                                 this.flagLoginTG = false;
                                 return ;
                             }
-                            else if (loginStatus_tg == TransactionConnection.LoginStatus.REJECT_INVALID_SESSION)
+                            else if (loginStatus_tg == TransactionConnection.LoginStatus.REJECTED)
                             {
                                 ThreadUtil.SleepThread(150);
                                 InvokeDelStopProgressBar();
@@ -578,7 +561,7 @@ namespace TraderVersion.GUI
                             return;
                         }
                     }
-                    else if (MIGLoginStatus == MarketInfoConnection.LoginStatus.LOGIN_FAIL)
+                    else if (MIGLoginStatus == MarketInfoConnection.LoginStatus.SERVER_ID_FAIL)
                     {
                         UpdateLabelStatus("[Market Gateway] - Server Identify Fail");
                         ThreadUtil.SleepThread(150);
@@ -587,7 +570,7 @@ namespace TraderVersion.GUI
                         this.flagLoginMIG = false;
                         return;
                     }
-                    else if (MIGLoginStatus == MarketInfoConnection.LoginStatus.REJECT_INVALID_SESSION)
+                    else if (MIGLoginStatus == MarketInfoConnection.LoginStatus.REJECTED)
                     {
                         ThreadUtil.SleepThread(150);
 
@@ -851,10 +834,10 @@ namespace TraderVersion.GUI
                     TsListIdentityRespond Msg = (TsListIdentityRespond)data;
                     if (Msg.GetFieldData().GetMsgCommandID() == "mlst")
                     {
-                        // An approved "mlst" reply sets flagLoginTG, which together with
+                        // The end of the "mlst" list sets flagLoginTG, which together with
                         // flagLoginMIG lets the timer open the main window. The 150 ms and 500 ms
                         // pauses both hold up the thread that delivered the message.
-                        if (Msg.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.APPROVED)
+                        if (Msg.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.END)
                         {
                             ThreadUtil.SleepThread(150);
 
@@ -868,7 +851,7 @@ namespace TraderVersion.GUI
 
                             this.flagLoginTG = true;
                         }
-                        else if (Msg.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.REJECTED)
+                        else if (Msg.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.START)
                         {
                             ThreadUtil.SleepThread(150);
                         }
@@ -903,9 +886,9 @@ namespace TraderVersion.GUI
                 {
                     FavouriteStockRespond Msg = (FavouriteStockRespond)data;
 
-                    // An unsubscribe removes the group by name. Any other response type adds the
+                    // A delete removes the group by name. Any other response type adds the
                     // group, keyed by its group name.
-                    if (Msg.GetResponseType() == TraderVersion.Code.Message.Trans.TransactionMessage.ResponseFlagType.UNSUBSCRIBED)
+                    if (Msg.GetResponseType() == TraderVersion.Code.Message.Trans.TransactionMessage.ResponseFlagType.DELETE)
                     {
                         FavouriteStockTable.Instance.RemoveFavStock(Msg.GetFieldData().GetGroupName());
                     }

@@ -18,7 +18,12 @@ namespace TraderVersion.Code.Utililty
         {
             NEUTRAL,
             POSITIVE,
-            NEGATIVE
+            NEGATIVE,
+            // Coloured against the first value passed (the previous price), as POSITIVE does.
+            RELATIVE_TO_FIRST_VALUE = POSITIVE,
+            BASE_VALUE = POSITIVE,
+            // Volumes: the colour is left as it is.
+            LOSZ = NEUTRAL
         }
 
         public enum COLOR_MODE
@@ -26,7 +31,15 @@ namespace TraderVersion.Code.Utililty
             COLOR_DARK,
             COLOR_LIGHT,
             COLOR_DEFAULT,
-            COLOR_DEFAULT_WITH_FONT
+            COLOR_DEFAULT_WITH_FONT,
+            // The forms' own names for the three looks ApplyColorToControls has: dark, light, and
+            // the designer's colours and font kept.
+            Dark = COLOR_DARK, DARK = COLOR_DARK, Black = COLOR_DARK, BLACK = COLOR_DARK, LATE_NIGHT = COLOR_DARK,
+            MODERN_DARK = COLOR_DARK, MODE_BRATARA = COLOR_DARK,
+            LIGHT = COLOR_LIGHT, White = COLOR_LIGHT, MODERN_LIGHT = COLOR_LIGHT, MODE_ITMTRADE = COLOR_LIGHT,
+            DEFAULT = COLOR_DEFAULT, Normal = COLOR_DEFAULT, Classic = COLOR_DEFAULT, CLASSIC = COLOR_DEFAULT,
+            GENERAL = COLOR_DEFAULT, Blue = COLOR_DEFAULT, BLUE = COLOR_DEFAULT, TABLE_HARMONIZE = COLOR_DEFAULT,
+            BLUE_GREEN_AND_WHITE = COLOR_DEFAULT
         }
 
         public static void ApplyFontToIgrid(iGrid grid, Font font)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SyreFen.GUI.Helper;
 using EvteRio.Windows.iGridLib;
-using JalsaNor.Code.Data.Client;
 
 namespace SyreFen.GUI.Helper
 {

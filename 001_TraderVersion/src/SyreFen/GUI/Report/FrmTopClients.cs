@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Utililty.LanguageResource;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Transaction.Trade;

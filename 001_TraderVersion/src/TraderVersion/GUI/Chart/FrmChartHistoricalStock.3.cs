@@ -9,22 +9,11 @@ using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TraderVersion.Code.License.Handler;
-using TraderVersion.Code.License.Constant;
-using TraderVersion.Code.License.Model;
-using TraderVersion.Code.Connectivity.LicenseServer;
-using TraderVersion.Code.Message.Account.Wrapper;
-using TraderVersion.Code.Connectivity.Server;
 using TraderVersion.Message.Market.Response;
-using TraderVersion.Engine.Common;
-using TraderVersion.Engine.Structure;
 using TraderVersion.Message.Market.Response.Object;
-using TraderVersion.Connectivity.Event.Group.Trade;
 using STOCKCHARTXLib;
-using TraderVersion.Code.Connectivity.TradingInfo;
 using System.Collections;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.GUI.FundamentalAnalysis;
 
 namespace TraderVersion.GUI.Chart
 {

@@ -3,21 +3,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TraderVersion.Connectivity.Socket.Management.Model;
-using TraderVersion.Connectivity.Socket.Management.Object;
-using TraderVersion.Connectivity.Socket.Management.Support;
-using TraderVersion.GUI.Helper;
-using TraderVersion.GUI.Objects;
-using TraderVersion.GUI.Supporting;
-using TraderVersion.Network.Money.Objects;
-using TraderVersion.Utility.Convertion;
-using TraderVersion.Utility.Formater;
-using TraderVersion.Utility.Themes;
 using EvteRio.Windows.iGridLib;
 using AxSTOCKCHARTXLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using TraderWorldWin.GUI;
 
 #endregion
 

@@ -132,7 +132,7 @@ namespace TraderVersion.GUI.Chart
             this.ToDateEdit = new DevExpress.XtraEditors.DateEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.fromDateEdit = new DevExpress.XtraEditors.DateEdit();
-            this.cboStock = new JalsaNor.Code.Utility.ITMComboBox.ITMComboBox2();
+            this.cboStock = new JalsaNor.Code.Utility.QUALEFENComboBox.QUALEFENComboBox2();
             this.mainPanel = new DevExpress.XtraEditors.SidePanel();
             this.sidePanel2 = new DevExpress.XtraEditors.SidePanel();
             this.histStockChart = new AxSTOCKCHARTXLib.AxStockChartX();
@@ -1693,7 +1693,7 @@ namespace TraderVersion.GUI.Chart
         private DevExpress.XtraEditors.SimpleButton buttonReset;
         private DevExpress.XtraEditors.SimpleButton buttonMoveLeft;
         private DevExpress.XtraEditors.SimpleButton buttonMoveRight;
-        private JalsaNor.Code.Utility.ITMComboBox.ITMComboBox2 cboStock;
+        private JalsaNor.Code.Utility.QUALEFENComboBox.QUALEFENComboBox2 cboStock;
         private DevExpress.XtraEditors.DateEdit ToDateEdit;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.DateEdit fromDateEdit;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using TraderVersion.Connectivity.Protocol;
 
 namespace TraderVersion.GUI.Main
 {

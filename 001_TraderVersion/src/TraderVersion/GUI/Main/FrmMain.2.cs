@@ -224,7 +224,7 @@ namespace TraderVersion.GUI.Main
 		/// Every handled key returns true even when the edition check fails. The key is then
 		/// consumed and never reaches the focused child form; F11 is swallowed outright.
 		/// </summary>
-		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
 		{
 			switch (keyData)
 			{

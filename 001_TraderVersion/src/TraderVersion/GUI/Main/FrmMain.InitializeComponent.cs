@@ -12,7 +12,6 @@ namespace TraderVersion.GUI.Main
     using DevExpress.XtraLayout;
     using EvteRio.Windows.iGridLib;
     using TraderVersion.Code.Utililty.Controls.Custom;
-    using TraderVersion.Properties;
     using SnapFormExtender;
 
     public partial class FrmMain : XtraForm

@@ -43,7 +43,8 @@ namespace TraderVersion.Code.Message.Trans
         {
             INSERT = 0,
             UPDATE = 1,
-            DELETE = 2
+            DELETE = 2,
+            DELETED = DELETE
         }
 
         public TransactionMessage()

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Data.BrokerNews;
 using TraderVersion.Code.Utililty;

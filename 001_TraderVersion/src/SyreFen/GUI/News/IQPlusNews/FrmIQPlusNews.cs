@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using JalsaNor.Code.Data.IQPlusNews;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Utililty.ColumnSelector;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utility;
 using DevExpress.XtraEditors;

@@ -10,7 +10,7 @@ using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Utililty;
 using DevExpress.XtraEditors;

@@ -2,30 +2,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using ITM.Debug;
-using ITM.Debug.DateTime;
-using ITM.ParseData;
-using SyreFen.Common;
-using SyreFen.Control;
-using SyreFen.GUI.Other.Portfolio.Actions;
-using SyreFen.GUI.Other.Report.Actions;
 using TraderVersion;
-using TraderVersion.Code.Control.Components;
-using TraderVersion.Code.General.Permission.Role;
-using TraderVersion.Code.General.Permission.Role2;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Message.Trans.Response.Trans;
-using TraderVersion.Connectivity.Socket.Abstract.Handle;
-using TraderVersion.Connectivity.Socket.Concrete.Trans;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Message.Market.Response.Object;
-using TraderVersion.Message.Trans.Request.Object;
-using TraderVersion.Message.Trans.Response.FIX;
-using TraderVersion.Message.Trans.Response.Trans;
-using SyreFen.GUI.Transaction.RegularOrder.Detail;
-using SyreFen.GUI.Transaction.RegularOrder.fill;
-using SyreFen.GUI.Transaction.RegularOrder.Utils;
 
 namespace SyreFen.GUI.Transaction.RegularOrder
 {

@@ -2,29 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TraderVersion.Code.Data.GUI;
-using TraderVersion.Code.Data.Security;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Data.ListSecurity;
-using TraderVersion.Code.Logging;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Utililty;
-using TraderVersion.GUI.Logon;
 using TraderVersion.Code.Constant;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.GUI.Main;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Utililty.ColumnSelector;
-using JalsaNor.Code.Components;
-using SyreFen.Langauage;
-using TraderVersion.Code.Security.Encryption;
 using TraderVersion.Connectivity.Socket;
-using TraderVersion.Code.Message.Trans.Request.Object.CashTransfer;
 using TraderVersion.GUI.Transaction.Trade;
-using SyreFen.GUI.AdvService;
 
 namespace SyreFen.GUI.Transaction.Trade_OLT
 {

@@ -221,7 +221,7 @@ namespace TraderVersion.GUI.Help.Bandwidth {
 			}
 		}
 
-		protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData) {
 			if (keyData == Keys.Escape) {
 				this.Close();
 				return true;

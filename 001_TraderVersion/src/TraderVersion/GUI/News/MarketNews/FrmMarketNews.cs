@@ -6,7 +6,7 @@ using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.BrokerNews;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Message.Market.Response.Object;

@@ -20,7 +20,7 @@ namespace TraderVersion.GUI.News.Research
             this.btnReload = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
-            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
             this.SuspendLayout();
             // 
             // btnReload
@@ -92,7 +92,7 @@ namespace TraderVersion.GUI.News.Research
 
         private System.Windows.Forms.Button btnReload;
         private System.Windows.Forms.Label label2;
-        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
         private System.Windows.Forms.WebBrowser webBrowser1;
     }
 }

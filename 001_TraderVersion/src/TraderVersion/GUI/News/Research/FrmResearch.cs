@@ -155,7 +155,7 @@ namespace TraderVersion.GUI.News.Research
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // process key here
             if (keyData == Keys.Escape)

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using EvteRio.Windows.iGridLib.Filtering;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.StockSummary;
@@ -21,7 +21,7 @@ using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Message.Market;
 using TraderVersion.Message.Market.Response.Object;
-using TraderVersion.Code.Config.AppConfig;
+using static TraderVersion.Code.Config.AppConfig;
 using SyreFen.Properties;
 
 

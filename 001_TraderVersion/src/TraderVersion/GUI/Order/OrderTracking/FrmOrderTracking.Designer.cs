@@ -67,7 +67,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
             this.cboSecond = new DevExpress.XtraEditors.ComboBoxEdit();
             this.ckReload = new DevExpress.XtraEditors.CheckEdit();
             this.txtOrderNo = new DevExpress.XtraEditors.TextEdit();
-            this.cboAccount = new JalsaNor.Code.Utility.ITMComboBox.ITMComboBox2();
+            this.cboAccount = new JalsaNor.Code.Utility.QUALEFENComboBox.QUALEFENComboBox2();
             this.btnAmend = new DevExpress.XtraEditors.SimpleButton();
             this.btnWithdraw = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridOrderTracking)).BeginInit();
@@ -458,7 +458,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
         private DevExpress.XtraEditors.ComboBoxEdit cboSecond;
         private DevExpress.XtraEditors.CheckEdit ckReload;
         private DevExpress.XtraEditors.TextEdit txtOrderNo;
-        private JalsaNor.Code.Utility.ITMComboBox.ITMComboBox2 cboAccount;
+        private JalsaNor.Code.Utility.QUALEFENComboBox.QUALEFENComboBox2 cboAccount;
         private DevExpress.XtraEditors.SimpleButton btnAmend;
         private DevExpress.XtraEditors.SimpleButton btnWithdraw;
 

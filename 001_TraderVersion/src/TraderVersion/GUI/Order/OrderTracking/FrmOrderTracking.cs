@@ -92,7 +92,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
 
             this.txtOrderNo.Focus();
             // Registers for transaction socket events. FormClosed removes the same registration.
-            SocketEvent.Instance.AddEventListener(SocketConnType.Trans, (System.Object)this);
+            SocketEvent.Instance.AddEventListener(SocketConnType.Market, (System.Object)this);
             PrepareForm();
         }
 
@@ -326,7 +326,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
                 // The flag is set before the listener is removed, so a message already in flight
                 // is skipped rather than invoked on a closed form.
                 isDisposed = true;
-                SocketEvent.Instance.RemoveEventListener(SocketConnType.Trans, (System.Object)this);
+                SocketEvent.Instance.RemoveEventListener(SocketConnType.Market, (System.Object)this);
                 formAttribute.UpdateAttributeOnClosed(this);
             }
             catch (Exception)

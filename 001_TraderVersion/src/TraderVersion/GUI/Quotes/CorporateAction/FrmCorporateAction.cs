@@ -11,17 +11,13 @@ using System.Linq;
 using EvteRio.Windows.iGridLib;
 
 using TraderVersion.Code.Message.Market.Wrapper;
-using TraderVersion.Code.Message.Market.Object;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Debug;
 using TraderVersion.Code.Data.FavouriteStock;
-using Com.Integrated.i18n;
-using Com.Integrated.WTIControl;
 
 using TraderVersion.Code.Utililty.ColumnSelector;
 

@@ -255,7 +255,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
         /// <summary>
         /// Escape closes the form without saving.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

@@ -21,17 +21,10 @@ using TraderVersion.Code.Transaction.Connectivity;
 
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Message.Market.Wrapper;
-using TraderVersion.Code.Message.Market.Info.Object;
-using TraderVersion.Code.Message.Market.Subscribe.Object;
 
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.StockSummary;
 using TraderVersion.Code.Data.FavouriteStock;
-using TraderVersion.Code.Data.PortfolioInfo;
-using TraderVersion.Code.Data.OrderBook;
-using TraderVersion.Code.Data.Account;
-using TraderVersion.Code.Data.AdminServer;
-using TraderVersion.Code.Data.RealtimeChart;
 
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utility;
@@ -39,7 +32,6 @@ using TraderVersion.Code.Utility;
 using SyreFen.GUI.Transaction.Portfolio.OLT;
 using System.Resources;
 using System.Threading;
-using TraderVersion.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
@@ -611,7 +603,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

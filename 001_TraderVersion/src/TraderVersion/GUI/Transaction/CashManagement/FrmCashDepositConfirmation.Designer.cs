@@ -17,7 +17,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement
         private System.Windows.Forms.Label lblClientAccount;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
-        private Code.Utililty.ITMComboBox.MultiColumnComboBox cboClientAcc;
+        private Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClientAcc;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtOtherBank;
        
@@ -63,7 +63,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement
             this.lblClientAccount = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.cboClientAcc = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClientAcc = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtOtherBank = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.numDepositAmount)).BeginInit();

@@ -11,7 +11,6 @@ using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using DevExpress.XtraEditors;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Utililty.ITMComboBox;
 
 namespace TraderVersion.GUI.Transaction.CashManagement {
     public partial class FrmCashDepositConfirmation : XtraForm, IGeneralSocket {
@@ -49,7 +48,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement {
                 return;
             }
 
-            UserMember userInfo = UserMemberTable.Instance.GetUserMember(UserData.Instance.GetUserID());
+            UserMemberData userInfo = UserMemberTable.Instance.GetUserMember(UserData.Instance.GetUserID());
             if (userInfo == null) {
                 MessageBox.Show("User Information not found", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -298,7 +297,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement {
         /// <summary>
         /// Escape closes the form from any control before the control itself handles the key.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData) {
             if (keyData == (Keys.Escape)) {
                 Close();
                 return true;

@@ -180,7 +180,7 @@ namespace TraderVersion.GUI.Transaction.Limit
         /// <summary>
         /// Process CMD key
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape is handled here, before any control gets it, and always closes the form.
             if (keyData == Keys.Escape)

@@ -5,20 +5,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
-using ITMTradeLib;
 using EvteRio.Windows.iGridLib;
-using EvteRio.Windows.iGridLib.Editors;
 using TraderVersion.Connectivity.Socket.Management;
-using TraderVersion.Connectivity.Socket.Management.Handler;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Code.Message;
-using TraderVersion.Code.Message.Flag;
-using TraderVersion.Code.Message.Info;
-using TraderVersion.Code.Message.Trans.Request.RequestObj;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Utililty;
-using TraderVersion.GUI.Input;
-using TraderVersion.GUI.Message;
 using Timer = System.Timers.Timer;
 
 namespace TraderVersion.GUI.Transaction.Portfolio

@@ -64,9 +64,9 @@ namespace TraderVersion.GUI.Transaction.Portfolio
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.flpInput = new System.Windows.Forms.FlowLayoutPanel();
             this.label1 = new System.Windows.Forms.Label();
-            this.cboClient = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClient = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
             this.lblClientAccID = new System.Windows.Forms.Label();
-            this.cboClientAcc = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClientAcc = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.txtFullName = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();

@@ -11,8 +11,8 @@ using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.Controls;
 using SyreFen.Properties;
 using TraderVersion.Code.Message.Trans.Wrapper;
-using TraderVersion.Consts.MsgConst;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Consts.MsgConst;
+using static TraderVersion.Code.Config.AppSetting;
 
 namespace TraderVersion.GUI.Transaction.RuleOrder
 {
@@ -61,7 +61,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             this.Icon = Resources.Icon;
             this.MdiParent = mdiParent;
             ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.Dark);
-            ColumnSelector.ColumnSelector colselect = new ColumnSelector.ColumnSelector(gridRuleOrderList);
+            Code.Utililty.ColumnSelector.ColumnSelector colselect = new Code.Utililty.ColumnSelector.ColumnSelector(gridRuleOrderList);
             formAttribute.ApplyAttributeOnConstructor(this);
         }
         private void FrmRuleOrderWithdrawList_Load(object sender, EventArgs e)
@@ -307,7 +307,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             UpdateLabelCheckedCount();
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes without sending anything.
             if (keyData == Keys.Escape)

@@ -15,6 +15,7 @@ using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utility;
 using TraderVersion.Utililty;
+using static TraderVersion.Code.Constant.TransactionConstant;
 
 namespace TraderVersion.GUI.Transaction.Trade
 {

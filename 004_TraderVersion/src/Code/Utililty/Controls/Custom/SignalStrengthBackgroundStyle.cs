@@ -5,6 +5,10 @@ namespace TraderVersion.Code.Utililty.Controls.Custom
         /// <summary>
         /// Normal is 0 and is the value of any unset field.
         /// </summary>
-        Normal, Transparent
+        Normal, Transparent,
+        /// <summary>
+        /// A drawn (not transparent) background.
+        /// </summary>
+        Emboss = Normal
     }
 }

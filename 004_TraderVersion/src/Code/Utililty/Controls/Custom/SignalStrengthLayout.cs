@@ -5,6 +5,10 @@ namespace TraderVersion.Code.Utililty.Controls.Custom
         /// <summary>
         /// LeftToRight is 0 and is the value of any unset field.
         /// </summary>
-        LeftToRight, RightToLeft, BottomToTop, TopToBottom
+        LeftToRight, RightToLeft, BottomToTop, TopToBottom,
+        /// <summary>
+        /// Bars growing from left to right.
+        /// </summary>
+        Ascending = LeftToRight
     }
 }

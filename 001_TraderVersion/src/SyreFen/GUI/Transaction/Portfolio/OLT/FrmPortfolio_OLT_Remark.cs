@@ -4,19 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using QUALEFENTradeLib;
 using JalsaNor.Code.Config;
 using JalsaNor.Code.Data;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Data.Stock;
-using TraderVersion.Code.SystemConfig;
-using TraderVersion.Code.User;
 using TraderVersion.Code.Utililty;
 using TraderVersion.GUI.Transaction.Portfolio;
-using TraderVersion.Locale;
-using TraderVersion.Net;
-using TraderVersion.Trading.Portfolio;
-using RenbevexPortfolioData = QUALEFENTradeLib.PortfolioData;
 
 namespace SyreFen.GUI.Transaction.Portfolio.OLT
 {

@@ -23,7 +23,11 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         {
             INSERT,
             UPDATE,
-            DELETE
+            DELETE,
+            /// <summary>
+            /// Asks for the PIN2 again (logout PIN2, idle session): sent as "d", which turns PIN2 off.
+            /// </summary>
+            ASK = DELETE
         }
 
         public string GetUserSession()

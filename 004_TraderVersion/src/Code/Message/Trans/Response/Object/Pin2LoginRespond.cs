@@ -25,7 +25,11 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             INVALID_DB_NOT_ACCESSIBLE = 4,
             INVALID_USER_NOT_ACCESSIBLE = 5,
             INVALID_SESSION = 6,
-            PIN2_EXPIRED = 7
+            PIN2_EXPIRED = 7,
+            /// <summary>
+            /// PIN2 entered and accepted.
+            /// </summary>
+            CONFIRM = ENABLED
         }
         #endregion
 

@@ -5,7 +5,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 {
     public class TsServerStatusField
     {
-        public enum EServerType { MARTINS, JATS, TS, TRADING }
+        public enum EServerType { MARTINS, JATS, TS, TRADING, TRANSACTION_SERVER = TS, RMS_MARTIN_SERVER = MARTINS, RMS_JATS_SERVER = JATS, TRADING_SERVER = TRADING }
         /// <summary>
         /// UNKNOWN covers any status code that has no match below.
         /// </summary>
