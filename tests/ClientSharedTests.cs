@@ -7,6 +7,10 @@ using SyreFen.Properties;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using Xunit;
 
+// Windows Forms and GDI+ under Mono are not thread-safe: test classes that make controls must not
+// run side by side, so every test runs in turn.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TraderVersion.Tests
 {
     public class ClientSharedTests
