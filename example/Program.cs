@@ -1,13 +1,16 @@
 using System;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
+using EvteRio.Windows.iGridLib.Filtering;
+using EvteRio.Windows.iGridLib.Printing;
 
 namespace GridExample
 {
     /// <summary>
     /// A form with a grid of stock quotes: click a header to sort, double-click a price to edit it,
     /// drag a header into the box above to group by it, and open or close the sector rows with
-    /// their tree buttons.
+    /// their tree buttons. A header's filter button filters the rows by that column; Print Preview
+    /// shows the grid's pages.
     /// </summary>
     static class Program
     {
@@ -50,7 +53,20 @@ namespace GridExample
                 }
             }
 
+            // a filter button in each column header opens the column's filter box
+            iGAutoFilterManager filter = new iGAutoFilterManager();
+            filter.Grid = grid;
+
+            iGPrintManager printer = new iGPrintManager();
+            printer.PageHeader.MiddleSection.Text = "Stock quotes";
+            printer.PageFooter.RightSection.Text = "Page [Page] of [PageCount]";
+            Button preview = new Button();
+            preview.Text = "Print Preview";
+            preview.Dock = DockStyle.Top;
+            preview.Click += delegate { printer.PrintPreview(grid); };
+
             form.Controls.Add(grid);
+            form.Controls.Add(preview);
             Application.Run(form);
         }
     }

@@ -1,10 +1,5 @@
 namespace EvteRio.Windows.iGridLib.Filtering
 {
-    [System.ComponentModel.DefaultProperty("Grid")]
-    [System.ComponentModel.DefaultEvent("FilterApplied")]
-    [System.ComponentModel.ToolboxItem(true)]
-    [System.ComponentModel.Description("AutoFilter add-in for iGrid.NET")]
-    [System.Drawing.ToolboxBitmap(typeof(iGAutoFilterManager), "ToolBoxIcon.bmp")]
     public partial class iGAutoFilterManager : System.ComponentModel.Component
     {
         private partial class iGDropDownFilterBox : System.ComponentModel.Component, IiGDropDownControl

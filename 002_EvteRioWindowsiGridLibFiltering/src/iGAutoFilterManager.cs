@@ -690,7 +690,8 @@ namespace EvteRio.Windows.iGridLib.Filtering
             Check = 0,
             Text = 1,
             Number = 2,
-            Date = 3
+            Date = 3,
+            Icon = 4
         }
 
         private iGAFMValueType GetCellValueAFMType(object val)
@@ -1470,8 +1471,9 @@ namespace EvteRio.Windows.iGridLib.Filtering
 
         private class AFMNoBorderToolStripRenderer : System.Windows.Forms.ToolStripProfessionalRenderer
         {
+            // No table means the standard professional colors (Mono keeps a null table and fails on it).
             public AFMNoBorderToolStripRenderer(System.Windows.Forms.ProfessionalColorTable professionalColorTable)
-                : base(professionalColorTable)
+                : base(professionalColorTable ?? new System.Windows.Forms.ProfessionalColorTable())
             {
             }
 

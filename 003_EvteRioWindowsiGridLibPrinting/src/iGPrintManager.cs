@@ -39,6 +39,7 @@ namespace EvteRio.Windows.iGridLib.Printing
         private const iGPrintOrder cDefaultPrintOrder = iGPrintOrder.RightDown;
         private const iGPrintingOptions cPlainViewPrintingOptions = iGPrintingOptions.None;
         private const iGPrintingOptions cScreenViewPrintingOptions = iGPrintingOptions.All;
+        private const iGPrintingOptions cCellStylePrintingOptions = iGPrintingOptions.FillCellBackground | iGPrintingOptions.FillGroupRowBackground;
         private const iGPrintingOptions cDefaultPrintingOptions = iGPrintingOptions.None;
         private const bool cDefaultFitColWidths = false;
         private const bool cDefaultForceExpandGroups = false;
@@ -387,6 +388,11 @@ namespace EvteRio.Windows.iGridLib.Printing
                 {
                     return iGPrintingStyle.ScreenView;
                 }
+                else if (fPrintCellControls == iGPrintCellControls.None &&
+                    fPrintingOptions == cCellStylePrintingOptions)
+                {
+                    return iGPrintingStyle.CellStyle;
+                }
                 return iGPrintingStyle.Custom;
             }
             set
@@ -400,6 +406,11 @@ namespace EvteRio.Windows.iGridLib.Printing
                 {
                     fPrintCellControls = iGPrintCellControls.All;
                     fPrintingOptions = iGPrintingOptions.All;
+                }
+                if (value == iGPrintingStyle.CellStyle)
+                {
+                    fPrintCellControls = iGPrintCellControls.None;
+                    fPrintingOptions = cCellStylePrintingOptions;
                 }
             }
         }
@@ -894,10 +905,14 @@ namespace EvteRio.Windows.iGridLib.Printing
             // Starts from the first row and first column band, so a previous run or preview does
             // not shift the count.
             ResetPrinting();
+            // The page size is taken from the paper size, because Mono's Bounds already leaves the
+            // margins out.
+            PaperSize paperSize = Document.DefaultPageSettings.PaperSize;
+            bool landscape = Document.DefaultPageSettings.Landscape;
             fPageBounds = new Rectangle(Document.DefaultPageSettings.Margins.Left,
                 Document.DefaultPageSettings.Margins.Top,
-                Document.DefaultPageSettings.Bounds.Width - Document.DefaultPageSettings.Margins.Left - Document.DefaultPageSettings.Margins.Right,
-                Document.DefaultPageSettings.Bounds.Height - Document.DefaultPageSettings.Margins.Top - Document.DefaultPageSettings.Margins.Bottom); 
+                (landscape ? paperSize.Height : paperSize.Width) - Document.DefaultPageSettings.Margins.Left - Document.DefaultPageSettings.Margins.Right,
+                (landscape ? paperSize.Width : paperSize.Height) - Document.DefaultPageSettings.Margins.Top - Document.DefaultPageSettings.Margins.Bottom); 
             // fPageCount is left set after the loop, so bands with a page-count tag can print
             // "page N of M" during the real run.
             fPageCount = 1;
@@ -1550,11 +1565,12 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         /// <summary>
         /// Includes both indents, because this is the full vertical space the footer takes under
-        /// the last row.
+        /// the last row. An empty footer is not drawn and takes no space.
         /// </summary>
         private int GetDocumentFooterHeight()
         {
-            return GetPageBandHeight(fDocumentFooter) + fDocumentFooter.Indent.Top + fDocumentFooter.Indent.Bottom;
+            int bandHeight = GetPageBandHeight(fDocumentFooter);
+            return bandHeight <= 0 ? 0 : bandHeight + fDocumentFooter.Indent.Top + fDocumentFooter.Indent.Bottom;
         }
         #endregion Print Document Sections
 

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using EvteRio.Windows.iGridLib.iGInternalInfrastructure;
+using static EvteRio.Windows.iGridLib.iGInternalInfrastructure;
 
 //##############################################################################################
 //

@@ -149,6 +149,10 @@ namespace EvteRio.Windows.iGridLib.Printing {
         /// Indicates that the grid is printed using the specified print options.
         /// </summary>
         Custom,
+        /// <summary>
+        /// Indicates that the cells are printed with their own styles: their back colors are filled.
+        /// </summary>
+        CellStyle,
     }
 
 //==============================================================================================
@@ -255,6 +259,10 @@ namespace EvteRio.Windows.iGridLib.Printing {
         /// Indicates that the group box is printed on each page.
         /// </summary>
         OnEachPage,
+        /// <summary>
+        /// The same as OnEachPage.
+        /// </summary>
+        Always = OnEachPage,
         /// <summary>
         /// Indicates that the group box is printed on the first page only.
         /// </summary>

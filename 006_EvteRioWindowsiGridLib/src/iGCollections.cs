@@ -451,6 +451,18 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		/// <summary>
+		/// The cells of the column, one per row.
+		/// </summary>
+		public IEnumerable Cells
+		{
+			get
+			{
+				for (int i = 0; i < fGrid.fRowCount; i++)
+					yield return new iGCell(fGrid, i, fIndex);
+			}
+		}
+
+		/// <summary>
 		/// The place of the column among the grouped columns, or -1.
 		/// </summary>
 		public int GroupIndex
@@ -710,6 +722,20 @@ namespace EvteRio.Windows.iGridLib
 			get { return (iGCellType)fGrid.GetCellDrawType(Style, fGrid.GetRowData(fRowIndex).CellStyle, fGrid.GetColData(fColIndex).CellStyle); }
 		}
 
+		/// <summary>
+		/// The cell's own type flags. Setting them gives the cell a style of its own.
+		/// </summary>
+		public iGCellTypeFlags TypeFlags
+		{
+			get { return Style == null ? (iGCellTypeFlags)iGCellDrawTypeFlags.NotSet : Style.TypeFlags; }
+			set
+			{
+				iGCellStyle style = OwnStyle();
+				style.TypeFlags = value;
+				Style = style;
+			}
+		}
+
 		public iGCellTypeFlags EffectiveTypeFlags
 		{
 			get { return (iGCellTypeFlags)fGrid.GetCellDrawTypeFlags(Style, fGrid.GetRowData(fRowIndex).CellStyle, fGrid.GetColData(fColIndex).CellStyle); }
@@ -829,16 +855,18 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		/// <summary>
-		/// The control shown when the header's combo button is pressed.
+		/// The control shown when the header's combo button is pressed. It is kept in the
+		/// header's own style, where the grid looks for it; setting it gives the header a style
+		/// of its own.
 		/// </summary>
 		public IiGDropDownControl DropDownControl
 		{
-			get { return fGrid.GetColHdrData(fRowIndex, fColIndex).DropDownControl; }
+			get { return Style == null ? null : Style.DropDownControl; }
 			set
 			{
-				iGColHdrData data = fGrid.GetColHdrData(fRowIndex, fColIndex);
-				data.DropDownControl = value;
-				fGrid.SetColHdr(fRowIndex, fColIndex, data);
+				iGColHdrStyle style = Style == null ? new iGColHdrStyle() : Style.Clone();
+				style.DropDownControl = value;
+				Style = style;
 			}
 		}
 

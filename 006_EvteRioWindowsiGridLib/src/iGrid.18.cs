@@ -589,6 +589,16 @@ namespace EvteRio.Windows.iGridLib
 		}
 		#endregion
 
+		/// <summary>
+		/// A graphics to measure and draw with. Before the grid has a window one of the screen is
+		/// used, so measuring makes no window: under Mono a window made before the grid is placed
+		/// stays outside its parent's window when the grid is shown later.
+		/// </summary>
+		private new Graphics CreateGraphics()
+		{
+			return IsHandleCreated ? base.CreateGraphics() : Graphics.FromHwnd(IntPtr.Zero);
+		}
+
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			HeaderOnHandleCreated();

@@ -696,7 +696,9 @@ namespace EvteRio.Windows.iGridLib
             fAdjustDrawingForPrinter = adjustForPrinter;
             fDisplayVerticalResolution = CreateGraphics().DpiY;
 
-			bool isEnabled = Enabled && GetCellEnabled(cellData.Style, rowData.CellStyle, colStyle);
+			// On paper the grid counts as enabled: under Mono a modal print preview disables the
+			// grid's form, and its cells would print greyed.
+			bool isEnabled = (adjustForPrinter || Enabled) && GetCellEnabled(cellData.Style, rowData.CellStyle, colStyle);
 			iGControlState controlState = isEnabled ? iGControlState.Normal : iGControlState.Unavailable;
 
 			Color backColor, foreColor;
