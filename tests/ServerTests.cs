@@ -27,25 +27,8 @@ namespace TraderVersion.Tests
     /// </summary>
     public class ServerTests : IDisposable, IGeneralSocket
     {
-        private readonly StandIn server = new StandIn();
+        private readonly StandIn server = StandInSession.StartServer();
         private readonly List<object> received = new List<object>();
-
-        public ServerTests()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "TraderVersion.sln")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            Dictionary<string, string> settings = StandInServer.Program.Defaults();
-            settings["seed"] = Path.Combine(root, "stubs", "Server", "seed");
-            settings["certificate"] = Path.Combine(root, "run", "cert", "login-center.pfx");
-            foreach (string port in new[] { "login", "market", "transaction", "feed" })
-            {
-                settings[port] = "0";
-            }
-            this.server.Start(settings);
-        }
 
         public void Dispose()
         {

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using StandInServer;
+using TraderVersion.Code.Connectivity.LoginCenter;
+using TraderVersion.Code.Connectivity.MarketInfo;
+using TraderVersion.Code.Data.Broker;
+using TraderVersion.Code.Data.Stock;
+using TraderVersion.Code.Data.StockSummary;
+using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Message.Market.Wrapper;
+using TraderVersion.Code.Message.Trans.Response.Object;
+using TraderVersion.Code.Message.Trans.Wrapper;
+using TraderVersion.Code.Transaction.Connectivity;
+using TraderVersion.Connectivity.Socket.Management.Event;
+using TraderVersion.Connectivity.Socket.Management.Interface;
+using TraderVersion.Message.Market.Response.Object;
+using Xunit;
+
+namespace TraderVersion.Tests
+{
+    /// <summary>
+    /// The stand-in servers started here on free ports, and a user logged in to both gateways
+    /// through the client's own connection classes, as the login window does. Until the login
+    /// window is in the build, the master data it keeps (stocks, brokers, summaries, accounts) is
+    /// stored here the same way.
+    /// </summary>
+    public sealed class StandInSession : IDisposable, IGeneralSocket
+    {
+        public readonly StandIn Server;
+        private readonly List<object> received = new List<object>();
+
+        public StandInSession()
+        {
+            this.Server = StartServer();
+            SocketEvent.Instance.AddEventListener(SocketConnType.General, this);
+        }
+
+        public static StandIn StartServer()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "TraderVersion.sln")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            Dictionary<string, string> settings = StandInServer.Program.Defaults();
+            settings["seed"] = Path.Combine(root, "stubs", "Server", "seed");
+            settings["certificate"] = Path.Combine(root, "run", "cert", "login-center.pfx");
+            foreach (string port in new[] { "login", "market", "transaction", "feed" })
+            {
+                settings[port] = "0";
+            }
+            StandIn server = new StandIn();
+            server.Start(settings);
+            return server;
+        }
+
+        /// <summary>
+        /// Logs in to the login center, then both gateways, and asks for the master data.
+        /// </summary>
+        public void LogIn(string user, string password)
+        {
+            LoginCenterConnection center = LoginCenterConnection.Instance;
+            center.ServerIP = "127.0.0.1";
+            center.ServerPort = this.Server.LoginPort;
+            string message = "";
+            Assert.True(center.Connect(ref message), message);
+            Assert.Equal(LoginCenterConnection.LoginStatus.ACCEPTED, center.Login(user, password, ref message));
+            center.Close();
+
+            MarketInfoConnection market = MarketInfoConnection.Instance;
+            market.ServerIP = center.MarketGatewayIP;
+            market.ServerPort = center.MarketGatewayPort;
+            Assert.True(market.Connect(ref message), message);
+            Assert.Equal(MarketInfoConnection.LoginStatus.ACCEPTED, market.Login(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession(), ref message));
+            market.StartThread();
+            market.WriteSocketData(MarketMessageWrapper.GetRequestMsgBrokerName("l", "*"));
+            market.WriteSocketData(MarketMessageWrapper.GetRequestMsgStockName("l", "*"));
+            market.WriteSocketData(MarketMessageWrapper.GetRequestMsgStockSummary("l", "*", "RG"));
+
+            TransactionConnection trans = TransactionConnection.Instance;
+            trans.ServerIP = center.TransactionGatewayIP;
+            trans.ServerPort = center.TransactionGatewayPort;
+            Assert.True(trans.Connect(ref message), message);
+            Assert.Equal(TransactionConnection.LoginStatus.ACCEPTED, trans.Login(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession(), ref message));
+            trans.StartThread();
+            trans.WriteSocketData(TransMessageWrapper.GetTSStockDataSubscribe());
+            WaitFor(() => StockTable.Instance.GetStockList().Count > 0 && UserMemberTable.Instance.GetListUserAccountAll().Count > 0);
+        }
+
+        /// <summary>
+        /// Pumps the window messages until the condition holds, and fails after the timeout.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, int timeoutMilliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMilliseconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public List<T> Received<T>()
+        {
+            lock (this.received)
+            {
+                return this.received.OfType<T>().ToList();
+            }
+        }
+
+        public void Dispose()
+        {
+            SocketEvent.Instance.RemoveEventListener(SocketConnType.General, this);
+            MarketInfoConnection.Instance.Close();
+            TransactionConnection.Instance.Close();
+            this.Server.Stop();
+        }
+
+        void IGeneralSocket.OnConnected(object data, SocketConnType sockType)
+        {
+        }
+
+        void IGeneralSocket.OnDisconnected(object data, SocketConnType sockType)
+        {
+        }
+
+        void IGeneralSocket.OnError(object data, SocketConnType sockType)
+        {
+        }
+
+        void IGeneralSocket.OnMessage(object data, SocketConnType sockType)
+        {
+            lock (this.received)
+            {
+                this.received.Add(data);
+            }
+            BrokerNameRespond broker = data as BrokerNameRespond;
+            if (broker != null)
+            {
+                BrokerData brokerData = new BrokerData();
+                brokerData.SetBrokerCode(broker.GetBrokerCode());
+                brokerData.SetBrokerName(broker.GetBrokerName());
+                brokerData.SetBrokerType(broker.GetBrokerType());
+                BrokerTable.Instance.AddBroker(broker.GetBrokerCode(), brokerData);
+            }
+            StockNameRespond stock = data as StockNameRespond;
+            if (stock != null)
+            {
+                StockData stockData = new StockData();
+                stockData.SetStockCode(stock.GetStock());
+                stockData.SetStockName(stock.GetStockName());
+                stockData.SetSharePerLot(stock.GetSharesPerLot());
+                StockTable.Instance.AddStock(stock.GetStock(), stockData);
+            }
+            StockSummaryRespond summary = data as StockSummaryRespond;
+            if (summary != null)
+            {
+                StockSummaryTable.Instance.AddStockSum(summary.GetStock(), new StockSummaryData(summary));
+            }
+            MemberListRespond member = data as MemberListRespond;
+            if (member != null)
+            {
+                UserMemberData memberData = new UserMemberData();
+                memberData.SetUserid(member.GetFieldData().GetUserid());
+                memberData.SetUsername(member.GetFieldData().GetUsername());
+                memberData.SetFullname(member.GetFieldData().GetFullname());
+                memberData.SetUserAccountid(member.GetFieldData().GetUserAccountId());
+                memberData.SetUserAccountName(member.GetFieldData().GetUserAccountName());
+                memberData.SetAccount(member.GetFieldData().GetAccount());
+                UserMemberTable.Instance.AddMemberAccount(member.GetFieldData().GetUserid(), memberData);
+            }
+        }
+    }
+}
