@@ -172,6 +172,8 @@ namespace TraderVersion.Tests
                 memberData.SetUserAccountid(member.GetFieldData().GetUserAccountId());
                 memberData.SetUserAccountName(member.GetFieldData().GetUserAccountName());
                 memberData.SetAccount(member.GetFieldData().GetAccount());
+                memberData.SetUserType(member.GetFieldData().GetUserType());
+                memberData.SetIsActive(member.GetFieldData().GetIsActive());
                 UserMemberTable.Instance.AddMemberAccount(member.GetFieldData().GetUserid(), memberData);
             }
         }

@@ -108,6 +108,8 @@ namespace StandInServer
             v[13] = o.Board;
             v[14] = o.Volume;
             v[15] = o.Price;
+            // Orders on the negotiated board come only from advertising requests; the client reads HandlInst 2 as one.
+            v[16] = o.Board == "NG" ? "2" : "";
             v[18] = o.LastUpdate;
             v[19] = o.PrevId;
             v[21] = o.Done;
@@ -501,6 +503,21 @@ namespace StandInServer
                     this.Deliver(peer, f[0], user, this.House.Place(user, order, b.Get("10") == "1"), mark);
                     break;
                 case "odra":
+                    // A negotiated deal is amended in place while unconfirmed; its quantity is in shares.
+                    record = this.House.Kept("negdeal").FirstOrDefault(n => n["id"] == b.Get("0") && this.House.Sees(user, n["6"]));
+                    if (record != null)
+                    {
+                        if (record["status"] != "0")
+                        {
+                            tell("e", "Negotiated deal " + record["id"] + " can't be amended");
+                            break;
+                        }
+                        record["3"] = b.Get("1");
+                        record["4"] = b.Get("2");
+                        this.Notify(p => this.House.Sees(p, record["6"]), "nglr", "u", this.DealBody(record), peer, f[0]);
+                        tell("i", "Negotiated deal " + record["id"] + " amended");
+                        break;
+                    }
                     this.Deliver(peer, f[0], user, this.House.Amend(user, b.Get("0"), (long)Wire.Number(b.Get("1")), Wire.Number(b.Get("2"))), mark);
                     break;
                 case "odrw":
@@ -535,14 +552,15 @@ namespace StandInServer
                     break;
                 case "odnr":
                     kept = this.House.Kept("negdeal");
-                    record = new Record(b) { ["id"] = this.House.NextId(), ["status"] = "O", ["time"] = DateTime.Now.ToString("HH:mm:ss") };
+                    // Deal status as the client reads it: 0 unconfirmed, 2 a deal.
+                    record = new Record(b) { ["id"] = this.House.NextId(), ["status"] = "0", ["time"] = DateTime.Now.ToString("HH:mm:ss") };
                     if (!this.House.Sees(user, b.Get("6")) || !this.House.Exchange.Stocks.ContainsKey(b.Get("1")))
                     {
                         tell("e", "Negotiated deal refused: unknown account or stock");
                         break;
                     }
                     // A confirmation matches an open deal of the same stock, price and quantity from the other side.
-                    Record other = b.Get("0") == "1" ? kept.FirstOrDefault(n => n["status"] == "O" && n["1"] == b.Get("1") && n["3"] == b.Get("3")
+                    Record other = b.Get("0") == "1" ? kept.FirstOrDefault(n => n["status"] == "0" && n["1"] == b.Get("1") && n["3"] == b.Get("3")
                         && n["4"] == b.Get("4") && n["2"] != b.Get("2")) : null;
                     if (b.Get("0") == "1" && other == null)
                     {
@@ -552,7 +570,7 @@ namespace StandInServer
                     kept.Add(record);
                     foreach (Record n in new[] { record, other }.Where(n => n != null))
                     {
-                        n["status"] = other == null ? "O" : "M";
+                        n["status"] = other == null ? "0" : "2";
                         this.Notify(p => this.House.Sees(p, n["6"]), "nglr", other == null || n == record ? "i" : "u", this.DealBody(n), peer, f[0]);
                     }
                     tell("i", "Negotiated deal " + record["id"] + (other == null ? " entered" : " matched"));
@@ -600,8 +618,8 @@ namespace StandInServer
         private string DealBody(Record n)
         {
             Account a = this.House.Accounts[n["6"]];
-            return Wire.Keyed(n["id"], n["id"], n["time"], n["status"] == "M" ? n["id"] : "", n["9"], n["8"], n["4"], n["3"], n["1"], n["2"], n["7"],
-                n["status"], "", a.Name, n["11"], n["12"], a.Name, "NG", n["status"] == "M" ? n["3"] : "0", n["status"] == "M" ? "2" : "0",
+            return Wire.Keyed(n["id"], n["id"], n["time"], n["status"] == "2" ? n["id"] : "", n["9"], n["8"], n["4"], n["3"], n["1"], n["2"], n["7"],
+                n["status"], "", a.Name, n["11"], n["12"], a.Name, "NG", n["status"] == "2" ? n["3"] : "0", n["status"] == "2" ? "2" : "0",
                 this.House.UserById(a.UserId).FullName);
         }
 
