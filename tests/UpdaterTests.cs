@@ -1,6 +1,9 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Microsoft.CSharp;
 using TraderVersion.Code.Utility;
 using Updating;
 using VersionHistory;
@@ -84,6 +87,23 @@ namespace TraderVersion.Tests
             Directory.Delete(folder, true);
 
             Assert.Equal(new[] { "412e195aedf895912d130db749a91e35", "d1dc79e64289f3ce195c9b9f5534090b", "28d5c2d8ca1b5b30d89ac2cbf07f14fc" }, hashes);
+        }
+
+        [Fact]
+        public void ProgramRunByMonoIsFoundByItsExeName()
+        {
+            string name = "w" + Guid.NewGuid().ToString("N");
+            string path = Path.Combine(Path.GetTempPath(), name + ".exe");
+            CompilerParameters program = new CompilerParameters { GenerateExecutable = true, OutputAssembly = path };
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(program, "class W { static void Main() { System.Threading.Thread.Sleep(20000); } }").Errors);
+            using (Process waiter = Process.Start(new ProcessStartInfo("mono", path) { UseShellExecute = false }))
+            {
+                Process found = FileUtil.FindProcessByName(name + ".exe");
+                waiter.Kill();
+                File.Delete(path);
+
+                Assert.Equal(waiter.Id, found != null ? found.Id : 0);
+            }
         }
 
         private static byte[] Letters(int count)

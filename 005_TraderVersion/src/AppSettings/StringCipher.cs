@@ -113,6 +113,15 @@ namespace AppSettings
 			return string.IsNullOrEmpty(value) ? StringCipher.Decrypt(cipherText) : value;
 		}
 
+		/// <summary>
+		/// The update server's SFTP port: the setting Port when set, otherwise 9122.
+		/// </summary>
+		public static int GetPort()
+		{
+			string value = ConfigurationManager.AppSettings["Port"];
+			return string.IsNullOrEmpty(value) ? 9122 : int.Parse(value);
+		}
+
 		public static string GetDailyKeyHash()
 		{
 			FileUtil fileUtil = new FileUtil();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GaldaVan.GUI.Updater;
+using TraderVersion.GUI.Updater;
 
 namespace GaldaVan
 {
@@ -8,7 +9,9 @@ namespace GaldaVan
     {
         /// <summary>
         /// Starts the updater in the folder of the client it updates. The first argument is the
-        /// launch key the client passes on.
+        /// launch key the client passes on: with it the update runs by itself. The plain update key
+        /// "$QualefenAppUpdate4teKey$", which both forms take as "no automatic update", opens the
+        /// update manager, where the user checks, updates or skips.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -16,7 +19,8 @@ namespace GaldaVan
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmUpdater(args.Length > 0 ? args[0] : ""));
+            string key = args.Length > 0 ? args[0] : "";
+            Application.Run("$QualefenAppUpdate4teKey$".Equals(key) ? (Form)new FrmListClientUpdate(key) : new FrmUpdater(key));
         }
     }
 }

@@ -65,10 +65,24 @@ namespace N1gBEysH11HnbiMexu
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.ToString());
+                ShowMessage(e.ToString());
             }
 
             return sftpClient;
+        }
+
+        /// <summary>
+        /// Shows an error on the thread of the open form: transfers may run on a worker thread.
+        /// </summary>
+        private static void ShowMessage(string text)
+        {
+            Form form = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (form != null && form.InvokeRequired)
+            {
+                form.Invoke(new Action<string>(ShowMessage), new object[] { text });
+                return;
+            }
+            MessageBox.Show(text);
         }
 
         public bool DownloadFile(string remoteDir, string fileName, string localPath)
@@ -120,11 +134,11 @@ namespace N1gBEysH11HnbiMexu
             }
             catch (WebException ex2)
             {
-                MessageBox.Show(ex2.Message.ToString());
+                ShowMessage(ex2.Message.ToString());
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.ToString());
+                ShowMessage(e.ToString());
             }
             return result;
         }
@@ -152,12 +166,12 @@ namespace N1gBEysH11HnbiMexu
                     }
                 }
                 else
-                    MessageBox.Show("sftp is null");
+                    ShowMessage("sftp is null");
 
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.ToString());
+                ShowMessage(e.ToString());
             }
             return result;
         }

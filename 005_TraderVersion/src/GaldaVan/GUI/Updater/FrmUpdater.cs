@@ -120,14 +120,14 @@ namespace GaldaVan.GUI.Updater
         public FrmUpdater(string scretParam)
         {
             //
-            // Create SFTP Handler for server 1, port 9122
+            // Create SFTP Handler for server 1, port from the settings
             //
-            _ftpHandler = new RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + "9122", StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), RemoteFileClient.TransferProtocol.SFTP);
+            _ftpHandler = new RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + StringCipher.GetPort(), StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), RemoteFileClient.TransferProtocol.SFTP);
 
             //
-            // Create SFTP INACTIVE Handler for server 2, port 9122
+            // Create SFTP INACTIVE Handler for server 2, port from the settings
             //
-            _ftpHandlerInactive = new RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + "9122", StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), RemoteFileClient.TransferProtocol.SFTP);
+            _ftpHandlerInactive = new RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + StringCipher.GetPort(), StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), RemoteFileClient.TransferProtocol.SFTP);
 
             _isDownloaded = true;
             _isHistoryDownloaded = true;
@@ -227,10 +227,10 @@ namespace GaldaVan.GUI.Updater
                 //
                 // Check remote connection
                 //
-                bool hasConnect = FileUtil.TestConnection(StringCipher.SelectSetting(), 9122, 2);
+                bool hasConnect = FileUtil.TestConnection(StringCipher.SelectSetting(), StringCipher.GetPort(), 2);
                 if (!hasConnect)
                 {
-                    hasConnect = FileUtil.TestConnection(StringCipher.SelectAltSetting(), 9122, 2); //Try to test connection another server
+                    hasConnect = FileUtil.TestConnection(StringCipher.SelectAltSetting(), StringCipher.GetPort(), 2); //Try to test connection another server
                 }
 
                 //
@@ -253,7 +253,7 @@ namespace GaldaVan.GUI.Updater
                             _isDownloaded = false;
                             _isUpdateServer1 = false;
 
-                            MessageBox.Show("Can't find update information (" + _updaterInfo.GetFileServer() + ") from server 2 !", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            ShowMessage("Can't find update information (" + _updaterInfo.GetFileServer() + ") from server 2 !", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         else
                         {
@@ -274,7 +274,7 @@ namespace GaldaVan.GUI.Updater
                 }
                 else
                 {
-                    MessageBox.Show("Can't connect to update server(s) [Server1] and [Server2] !", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowMessage("Can't connect to update server(s) [Server1] and [Server2] !", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     
                     _isDownloaded = false;
                     _isHistoryDownloaded = false;
@@ -311,6 +311,7 @@ namespace GaldaVan.GUI.Updater
                                 _updaterInfo.GetUpdateVersionDate().Replace("-", "").Equals(_updateManifest.GetReleaseDate().ToString("yyyyMMdd")))
                         {
                             KillMainApp();    //Current version is up to date, start Main Application.
+                            return;
                         }
                         else
                         {
@@ -319,6 +320,7 @@ namespace GaldaVan.GUI.Updater
                                 )
                             {
                                 KillMainApp(); //Remote version is skipped, start Main Application.
+                                return;
                             }
                             else
                             {
@@ -449,11 +451,11 @@ namespace GaldaVan.GUI.Updater
                                 DialogResult result;
                                 if (!isMainApp)
                                 {
-                                    result = MessageBox.Show(bfile + " >> process is still running." + Environment.NewLine + " Terminate this process ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                                    result = ShowMessage(bfile + " >> process is still running." + Environment.NewLine + " Terminate this process ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                                 }
                                 else
                                 {
-                                    result = MessageBox.Show(bfile + " >> process of [Main Application] still running. You must terminate this process to continue update." + Environment.NewLine + "Terminate this process ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                                    result = ShowMessage(bfile + " >> process of [Main Application] still running. You must terminate this process to continue update." + Environment.NewLine + "Terminate this process ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                                 }
 
                                 if (result == DialogResult.Yes)
@@ -543,7 +545,7 @@ namespace GaldaVan.GUI.Updater
                     //
                     DialogResult result;
                     logStrings = logStrings + "Update will be apply in next update time for file(s) above." + Environment.NewLine + "Continue for update ?";
-                    result = MessageBox.Show(logStrings, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    result = ShowMessage(logStrings, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                     if (result == DialogResult.Yes)
                     {
                         i_file = UpdateLocalFileUpdate(bakFiles, "update");
@@ -551,7 +553,7 @@ namespace GaldaVan.GUI.Updater
                     else
                     {
                         _SetLabel("[WARN] - Status Apply Update is Cancelled", 25);
-                        MessageBox.Show("Apply update cancelled.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        ShowMessage("Apply update cancelled.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         return;
                     }
@@ -636,7 +638,7 @@ namespace GaldaVan.GUI.Updater
                             continue;
                         }
 
-                        string localFilenPath = localStorePendingUpdateDir + "\\" + fileNameSub;
+                        string localFilenPath = localStorePendingUpdateDir + Path.DirectorySeparatorChar + fileNameSub;
                         string localFilenPathDir = Path.GetDirectoryName(localFilenPath);
                         try
                         {
@@ -771,6 +773,16 @@ namespace GaldaVan.GUI.Updater
         }
 
 
+        private DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            if (this.InvokeRequired)
+            {
+                return (DialogResult)this.Invoke(new Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult>(ShowMessage), new object[] { text, caption, buttons, icon });
+            }
+            return MessageBox.Show(this, text, caption, buttons, icon);
+        }
+
+
         private void ResetProgress()
         {
             this.pb1.MarqueeAnimationSpeed = 0;
@@ -835,9 +847,9 @@ namespace GaldaVan.GUI.Updater
             if ((!(strRelativeFilename.Substring(0, 1) == "/")) 
                 && (!(strRelativeFilename.Substring(0, 1) == "\\")))
             {
-                return "update" + "\\" + strRelativeFilename.Replace('/', '\\');
+                return "update" + Path.DirectorySeparatorChar + strRelativeFilename.Replace('/', Path.DirectorySeparatorChar);
             }
-            return "update" + strRelativeFilename.Replace('/', '\\');
+            return "update" + strRelativeFilename.Replace('/', Path.DirectorySeparatorChar);
         }
         
 
@@ -860,12 +872,12 @@ namespace GaldaVan.GUI.Updater
                 }
                 catch (System.Exception ex)
                 {
-                    MessageBox.Show("Fail start application : " + StringCipher.GetExecutableName() + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowMessage("Fail start application : " + StringCipher.GetExecutableName() + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
             {
-                MessageBox.Show("Can't start main application, because file " + StringCipher.GetExecutableName() + " doesn't exist", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowMessage("Can't start main application, because file " + StringCipher.GetExecutableName() + " doesn't exist", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private bool IsUpdateMainApplicationFile(string filename)
@@ -903,9 +915,9 @@ namespace GaldaVan.GUI.Updater
             foreach (string item in fileToUpdate)
             {
                 ret = false;
-                if (_fUtil.CopyFile(fromPath + "\\" + item, item))
+                if (_fUtil.CopyFile(fromPath + Path.DirectorySeparatorChar + item, item))
                 {
-                    ret = _fUtil.DeleteFile(fromPath + "\\" + item);
+                    ret = _fUtil.DeleteFile(fromPath + Path.DirectorySeparatorChar + item);
                     _SetLabel("[INFO] - " + item + " (copy = success, delete = " + ret + ")", 25);
                     result = result + 1;
                 }

@@ -10,7 +10,7 @@ namespace TraderVersion.Code.Utility
         {
             try
             {
-                if (File.Exists(filePathRelative.Replace('/', '\\')))
+                if (File.Exists(filePathRelative.Replace('/', Path.DirectorySeparatorChar)))
                 {
                     return true;
                 }
@@ -25,7 +25,7 @@ namespace TraderVersion.Code.Utility
         {
             try
             {
-                FileInfo info = new FileInfo(filePathRelative.Replace('/', '\\'));
+                FileInfo info = new FileInfo(filePathRelative.Replace('/', Path.DirectorySeparatorChar));
                 return info.Length;
             }
             catch
@@ -44,7 +44,7 @@ namespace TraderVersion.Code.Utility
                 }
                 foreach (var item in System.Diagnostics.Process.GetProcesses())
                 {
-                    if (item.ProcessName.ToUpper().Equals(name.ToUpper()))
+                    if (item.ProcessName.ToUpper().Equals(name.ToUpper()) || IsMonoProcessOf(item, name))
                     {
                         return item;
                     }
@@ -56,6 +56,26 @@ namespace TraderVersion.Code.Utility
             return null;
         }
 
+        /// <summary>
+        /// Under Mono a program runs as "mono NAME.exe": the process bears mono's name and NAME is in its command line.
+        /// </summary>
+        private static bool IsMonoProcessOf(System.Diagnostics.Process process, string name)
+        {
+            string commandLine = "/proc/" + process.Id + "/cmdline";
+            if (!process.ProcessName.StartsWith("mono") || !File.Exists(commandLine))
+            {
+                return false;
+            }
+            foreach (string arg in File.ReadAllText(commandLine).Split('\0'))
+            {
+                if (arg.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && Path.GetFileNameWithoutExtension(arg).Equals(name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public string GetHashFile(string filePathRelative)
         {
             var fileHash = "";
@@ -65,7 +85,7 @@ namespace TraderVersion.Code.Utility
                 var fileSize = GetFileSize(filePathRelative);
                 if (IsFilePE(filePathRelative))
                 {
-                    PeHeaderReader pehead = new PeHeaderReader(filePathRelative.Replace('/', '\\'));
+                    PeHeaderReader pehead = new PeHeaderReader(filePathRelative.Replace('/', Path.DirectorySeparatorChar));
                     string head = "";
                     int bytesToHash = 4096;
                     string tail = "";
@@ -131,7 +151,7 @@ namespace TraderVersion.Code.Utility
 
         public string GetPEFileVersion(string filePathRelative)
         {
-            var pFilePath = filePathRelative.Replace('/', '\\');
+            var pFilePath = filePathRelative.Replace('/', Path.DirectorySeparatorChar);
             var myFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(pFilePath);
             return myFileVersionInfo.FileVersion;
         }
@@ -229,7 +249,7 @@ namespace TraderVersion.Code.Utility
         public string ReadFile(string filePathRelative, int startOffset, int length)
         {
             string data = "";
-            string filePath = filePathRelative.Replace('/', '\\');
+            string filePath = filePathRelative.Replace('/', Path.DirectorySeparatorChar);
 
             try
             {
@@ -280,7 +300,7 @@ namespace TraderVersion.Code.Utility
         public bool IsFilePE(string filePathRelative)
         {
             string data = "";
-            string filePath = filePathRelative.Replace('/', '\\');
+            string filePath = filePathRelative.Replace('/', Path.DirectorySeparatorChar);
             FileInfo info = new FileInfo(filePath);
             if (info.Length < 1024)
             {

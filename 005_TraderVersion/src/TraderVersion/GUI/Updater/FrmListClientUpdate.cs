@@ -42,8 +42,8 @@ namespace TraderVersion.GUI.Updater
 
             _lstFileUpdate = new System.Collections.Generic.List<FileUpdate>();
 
-            _oSftpClient = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + 9122, StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
-            _oSftpClient2 = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + 9122, StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
+            _oSftpClient = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + StringCipher.GetPort(), StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
+            _oSftpClient2 = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + StringCipher.GetPort(), StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
 
             _bUpdateAvailable = true;
             _bHistExist = true;
@@ -88,11 +88,11 @@ namespace TraderVersion.GUI.Updater
         {
             if ((p.Substring(0, 1) == "/") || (p.Substring(0, 1) == "\\"))
             {
-                return "update" + p.Replace('/', '\\');
+                return "update" + p.Replace('/', Path.DirectorySeparatorChar);
             }
             else
             {
-                return "update" + "\\" + p.Replace('/', '\\');
+                return "update" + Path.DirectorySeparatorChar + p.Replace('/', Path.DirectorySeparatorChar);
             }
         }
 
@@ -126,8 +126,8 @@ namespace TraderVersion.GUI.Updater
 
                 bool bServerConnect = false;
 
-                bServerConnect = FileUtil.TestConnection(StringCipher.SelectSetting(), 9122, 2);
-                if (bServerConnect == false) { bServerConnect = FileUtil.TestConnection(StringCipher.SelectAltSetting(), 9122, 2); }
+                bServerConnect = FileUtil.TestConnection(StringCipher.SelectSetting(), StringCipher.GetPort(), 2);
+                if (bServerConnect == false) { bServerConnect = FileUtil.TestConnection(StringCipher.SelectAltSetting(), StringCipher.GetPort(), 2); }
 
                 _bUpdateAvailable = true;
 
@@ -680,9 +680,9 @@ namespace TraderVersion.GUI.Updater
             foreach (String sFile in fileToUpdate)
             {
                 bool bDeleteTemp = false;
-                if (fileUtil.CopyFile(source + "\\" + sFile, sFile) == true)
+                if (fileUtil.CopyFile(source + Path.DirectorySeparatorChar + sFile, sFile) == true)
                 {
-                    bDeleteTemp = fileUtil.DeleteFile(source + "\\" + sFile);
+                    bDeleteTemp = fileUtil.DeleteFile(source + Path.DirectorySeparatorChar + sFile);
                     UpdateUtil(" > [INFO]" + "\t" + @" - " + sFile + " (copy = success, delete = " + bDeleteTemp + @")", 25);
                     iUpdated++;
                 }
@@ -726,7 +726,7 @@ namespace TraderVersion.GUI.Updater
                 if (oRow.Cells["File"].Value != null)
                 {
                     String sFile = oRow.Cells["File"].Value.ToString();
-                    String sFilePath = sUpdateSource + @"\" + sFile;
+                    String sFilePath = sUpdateSource + Path.DirectorySeparatorChar + sFile;
 
                     if (IsPathInFolder(".", sFile) == false || IsPathInFolder(sUpdateSource, sFilePath) == false)
                     {
@@ -990,11 +990,11 @@ namespace TraderVersion.GUI.Updater
             bool bStatus = false;
             if (cboServer.Text.ToUpper().Equals("[SERVER 1]") == true)
             {
-                bStatus = FileUtil.TestConnection(StringCipher.SelectSetting(), 9122, 3);
+                bStatus = FileUtil.TestConnection(StringCipher.SelectSetting(), StringCipher.GetPort(), 3);
             }
             else if (cboServer.Text.ToUpper().Equals("[SERVER 2]") == true)
             {
-                bStatus = FileUtil.TestConnection(StringCipher.SelectAltSetting(), 9122, 3);
+                bStatus = FileUtil.TestConnection(StringCipher.SelectAltSetting(), StringCipher.GetPort(), 3);
             }
 
             if (bStatus == true)
@@ -1388,7 +1388,7 @@ namespace TraderVersion.GUI.Updater
             // btnUpdate
             // 
             this.btnUpdate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnUpdate.Location = new System.Drawing.Point(668, 373);
+            this.btnUpdate.Location = new System.Drawing.Point(668, 503);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(87, 26);
             this.btnUpdate.TabIndex = 1;
@@ -1436,7 +1436,7 @@ namespace TraderVersion.GUI.Updater
             // 
             this.txtLog.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtLog.Location = new System.Drawing.Point(12, 180);
+            this.txtLog.Location = new System.Drawing.Point(12, 310);
             this.txtLog.Multiline = true;
             this.txtLog.Name = "txtLog";
             this.txtLog.ReadOnly = true;
@@ -1465,7 +1465,7 @@ namespace TraderVersion.GUI.Updater
             // btnSkip
             // 
             this.btnSkip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSkip.Location = new System.Drawing.Point(761, 373);
+            this.btnSkip.Location = new System.Drawing.Point(761, 503);
             this.btnSkip.Name = "btnSkip";
             this.btnSkip.Size = new System.Drawing.Size(87, 26);
             this.btnSkip.TabIndex = 10;
@@ -1495,7 +1495,7 @@ namespace TraderVersion.GUI.Updater
             // 
             this.pbProcess.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pbProcess.Location = new System.Drawing.Point(12, 244);
+            this.pbProcess.Location = new System.Drawing.Point(12, 374);
             this.pbProcess.Name = "pbProcess";
             this.pbProcess.Size = new System.Drawing.Size(836, 19);
             this.pbProcess.TabIndex = 13;
@@ -1505,7 +1505,7 @@ namespace TraderVersion.GUI.Updater
             this.lstInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lstInfo.FormattingEnabled = true;
-            this.lstInfo.Location = new System.Drawing.Point(12, 270);
+            this.lstInfo.Location = new System.Drawing.Point(12, 400);
             this.lstInfo.Name = "lstInfo";
             this.lstInfo.Size = new System.Drawing.Size(836, 95);
             this.lstInfo.TabIndex = 14;
@@ -1513,7 +1513,7 @@ namespace TraderVersion.GUI.Updater
             // btnCheckUpdate
             // 
             this.btnCheckUpdate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnCheckUpdate.Location = new System.Drawing.Point(575, 373);
+            this.btnCheckUpdate.Location = new System.Drawing.Point(575, 503);
             this.btnCheckUpdate.Name = "btnCheckUpdate";
             this.btnCheckUpdate.Size = new System.Drawing.Size(87, 26);
             this.btnCheckUpdate.TabIndex = 15;
@@ -1524,7 +1524,7 @@ namespace TraderVersion.GUI.Updater
             // btnTestConnection
             // 
             this.btnTestConnection.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnTestConnection.Location = new System.Drawing.Point(12, 373);
+            this.btnTestConnection.Location = new System.Drawing.Point(12, 503);
             this.btnTestConnection.Name = "btnTestConnection";
             this.btnTestConnection.Size = new System.Drawing.Size(101, 26);
             this.btnTestConnection.TabIndex = 16;
@@ -1541,7 +1541,7 @@ namespace TraderVersion.GUI.Updater
             this.cboServer.Items.AddRange(new object[] {
             "[Server 1]",
             "[Server 2]"});
-            this.cboServer.Location = new System.Drawing.Point(120, 376);
+            this.cboServer.Location = new System.Drawing.Point(120, 506);
             this.cboServer.Name = "cboServer";
             this.cboServer.Size = new System.Drawing.Size(96, 21);
             this.cboServer.TabIndex = 17;
@@ -1561,8 +1561,7 @@ namespace TraderVersion.GUI.Updater
             // 
             // iGridVersionHist
             // 
-            this.iGridVersionHist.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.iGridVersionHist.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.iGridVersionHist.AutoResizeCols = true;
             iGColPattern16.CellStyle = this.iGridVersionHistCol0CellStyle;
@@ -1606,7 +1605,7 @@ namespace TraderVersion.GUI.Updater
             this.iGridVersionHist.Header.Height = 20;
             this.iGridVersionHist.HighlightSelCells = false;
             this.iGridVersionHist.HotTracking = false;
-            this.iGridVersionHist.Location = new System.Drawing.Point(13, 37);
+            this.iGridVersionHist.Location = new System.Drawing.Point(13, 180);
             this.iGridVersionHist.Name = "iGridVersionHist";
             this.iGridVersionHist.RowMode = true;
             this.iGridVersionHist.Size = new System.Drawing.Size(835, 123);
@@ -1638,7 +1637,7 @@ namespace TraderVersion.GUI.Updater
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 405);
+            this.ClientSize = new System.Drawing.Size(860, 535);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.iGridVersionHist);
             this.Controls.Add(this.ckAll);
