@@ -260,13 +260,14 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		/// <summary>
-		/// Adds a row for each pattern, its cells taken in turn from cells, one per column.
+		/// Adds a row for each pattern, its cells taken in turn from cells: the row text cell, then
+		/// one per column.
 		/// </summary>
 		public void AddRange(iGRowPattern[] rows, iGCellPattern[] cells)
 		{
 			if (rows == null)
 				throw new ArgumentNullException();
-			int colCount = fGrid.fColCount - 1;
+			int colCount = fGrid.fColCount;
 			if (cells != null && cells.Length != rows.Length * colCount)
 				throw new ArgumentException();
 			fGrid.BeginUpdate();
@@ -278,7 +279,7 @@ namespace EvteRio.Windows.iGridLib
 					if (cells == null)
 						continue;
 					for (int c = 0; c < colCount; c++)
-						rowIndex = fGrid.SetCellData(rowIndex, c + 1, cells[i * colCount + c].fData, false);
+						rowIndex = fGrid.SetCellData(rowIndex, c, cells[i * colCount + c].fData, false);
 				}
 			}
 			finally

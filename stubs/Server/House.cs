@@ -63,7 +63,7 @@ namespace StandInServer
     public class House
     {
         public readonly Exchange Exchange;
-        public readonly Dictionary<string, User> Users = new Dictionary<string, User>();
+        public readonly Dictionary<string, User> Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
         public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         public readonly Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         public readonly Dictionary<string, Dictionary<string, double[]>> Holdings = new Dictionary<string, Dictionary<string, double[]>>();

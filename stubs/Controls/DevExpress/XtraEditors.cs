@@ -513,7 +513,7 @@ namespace DevExpress.XtraEditors
 
         public SeparatorControl()
         {
-            this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public bool AutoSizeMode { get; set; }

@@ -41,5 +41,16 @@ namespace SyreFen.Properties
             get { return (string)this["Password"]; }
             set { this["Password"] = value; }
         }
+
+        /// <summary>
+        /// The app type the client last started with (see Program.GetAppType).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("OL")]
+        public string AppType
+        {
+            get { return (string)this["AppType"]; }
+            set { this["AppType"] = value; }
+        }
     }
 }
