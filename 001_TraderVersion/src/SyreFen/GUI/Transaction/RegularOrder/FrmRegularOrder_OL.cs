@@ -460,10 +460,10 @@ namespace SyreFen.GUI.Transaction.RegularOrder
         {
             if (txtBInputValue.Text != "")
             {
-                // Dots are treated as thousands separators and removed before parsing. For
-                // example, "1.250.000" becomes 1250000. "N0" then puts the separators back in the
-                // current culture's style.
-                int value = StringUtil.ToInt(txtBInputValue.Text.Replace(".", ""));
+                // Dots and commas are treated as thousands separators and removed before parsing.
+                // For example, "1.250.000" becomes 1250000. "N0" then puts the separators back in
+                // the current culture's style, so the text reads back the same on the next leave.
+                int value = StringUtil.ToInt(txtBInputValue.Text.Replace(".", "").Replace(",", ""));
                 txtBInputValue.Text = value.ToString("N0");
             }
         }
@@ -474,7 +474,7 @@ namespace SyreFen.GUI.Transaction.RegularOrder
             {
                 // Same rule as the buy field. The value must fit in an int, which tops out at
                 // 2,147,483,647.
-                int value = StringUtil.ToInt(txtSInputValue.Text.Replace(".", ""));
+                int value = StringUtil.ToInt(txtSInputValue.Text.Replace(".", "").Replace(",", ""));
                 txtSInputValue.Text = value.ToString("N0");
             }
         }

@@ -1,0 +1,283 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Reflection;
+using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
+using SyreFen.GUI.Transaction.Order.OLT;
+using SyreFen.GUI.Transaction.Portfolio.OLT;
+using SyreFen.GUI.Transaction.RegularOrder;
+using TraderVersion.GUI.Transaction.Order;
+using TraderVersion.GUI.Transaction.RegularOrder;
+using TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend;
+using TraderVersion.GUI.Transaction.RuleOrder;
+using TraderVersion.GUI.Transaction.Trade;
+using TraderVersion.Message.Trans.Response.Object;
+using Xunit;
+
+namespace TraderVersion.Tests
+{
+    /// <summary>
+    /// The order, trade, rule order and portfolio forms against the stand-in servers, driven as a
+    /// dealer or an online client drives them.
+    /// </summary>
+    public class OrderFormTests
+    {
+        /// <summary>
+        /// Answers the next message box as the user does, with the button of this text (else the
+        /// first), and keeps what the box said.
+        /// </summary>
+        private sealed class Answer : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            public string Text = "";
+
+            public Answer(string button)
+            {
+                this.timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        this.timer.Stop();
+                        this.Text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        Button[] buttons = box.Controls.OfType<Button>().ToArray();
+                        (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == button) ?? buttons[0]).PerformClick();
+                    }
+                };
+                this.timer.Start();
+            }
+
+            public void Dispose()
+            {
+                this.timer.Dispose();
+            }
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Clicks a button that must show no message box (one that shows up is closed, and fails the test).
+        /// </summary>
+        private static void Click(Form form, string button)
+        {
+            Assert.Equal("", Click(form, button, null));
+        }
+
+        private static string Click(Form form, string button, string answer)
+        {
+            using (Answer box = new Answer(answer))
+            {
+                Find<Button>(form, button).PerformClick();
+                return box.Text;
+            }
+        }
+
+        private static iGRow Row(Form form, string grid, Func<iGRow, bool> match)
+        {
+            return Find<iGrid>(form, grid).Rows.Cast<iGRow>().FirstOrDefault(match);
+        }
+
+        private static Func<iGRow, bool> Cells(params object[] keysAndValues)
+        {
+            return r => Enumerable.Range(0, keysAndValues.Length / 2).All(i => keysAndValues[2 * i + 1].Equals(r.Cells[(string)keysAndValues[2 * i]].Value));
+        }
+
+        /// <summary>
+        /// Enters an order on the buy or sell page of the order entry and confirms it.
+        /// </summary>
+        private static void EnterOrder(FrmRegularOrder_OL entry, string side, string account, string stock, decimal price, decimal lots)
+        {
+            Find<ComboBox>(entry, "cbo" + side + "Client").SelectedValue = account;
+            Find<ComboBox>(entry, "cbo" + side + "Stock").Text = stock;
+            Find<NumericUpDown>(entry, "numPrice" + side).Value = price;
+            Find<NumericUpDown>(entry, "numQty" + side).Value = lots;
+            Assert.StartsWith("Order Confirmation", Click(entry, "btn" + side + "Send", "Yes"));
+        }
+
+        [Fact]
+        public void DealerEntersAnOrderThatTheOrderListShowsAndAmendsThenWithdrawsIt()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmOrderList list = new FrmOrderList(null);
+                list.Show();
+                FrmRegularOrder_OL entry = new FrmRegularOrder_OL(null, 1, "BNKA");
+                entry.Show();
+                EnterOrder(entry, "B", "ALC01", "BNKA", 9000, 10);
+                StandInSession.WaitFor(() => Row(list, "gridOrderList", Cells("Stock", "BNKA", "Price", 9000.0, "Status", "O")) != null);
+                iGRow row = Row(list, "gridOrderList", Cells("Stock", "BNKA", "Price", 9000.0));
+                Assert.Equal(new object[] { "Alice Wijaya", "B", "RG", 10L }, new[] { "Client", "BS", "Board", "Lot" }.Select(c => row.Cells[c].Value));
+                Assert.True(FrmOrderList.OrderListData.ContainsKey((string)row.Key));
+
+                Find<iGrid>(list, "gridOrderList").SetCurRow((string)row.Key);
+                Click(list, "btnAmend");
+                FrmRegularOrderAmend amend = Application.OpenForms.OfType<FrmRegularOrderAmend>().Single();
+                Assert.Equal(10m, Find<NumericUpDown>(amend, "numQty").Value);
+                Find<NumericUpDown>(amend, "numNewPrice").Value = 9100;
+                Assert.StartsWith("Amend Confirmation", Click(amend, "btnSend", "Yes"));
+                StandInSession.WaitFor(() => "A".Equals(row.Cells["Status"].Value));
+                StandInSession.WaitFor(() => Row(list, "gridOrderList", Cells("Stock", "BNKA", "Price", 9100.0, "Status", "O")) != null);
+
+                iGRow amended = Row(list, "gridOrderList", Cells("Stock", "BNKA", "Price", 9100.0));
+                Find<iGrid>(list, "gridOrderList").SetCurRow((string)amended.Key);
+                Click(list, "btnWithdraw");
+                FrmOrderWithdrawList withdraw = Application.OpenForms.OfType<FrmOrderWithdrawList>().Single();
+                Assert.Equal(amended.Key, Find<iGrid>(withdraw, "gridOrderList").Rows.Cast<iGRow>().Single().Key);
+                Assert.StartsWith("Order Withdraw", Click(withdraw, "btnWithdraw", "OK"));
+                StandInSession.WaitFor(() => "W".Equals(amended.Cells["Status"].Value));
+
+                // A withdrawn order is no longer amended: the list says so and opens nothing.
+                Assert.Equal("Order can not be Amend", Click(list, "btnAmend", "OK"));
+                Assert.Empty(Application.OpenForms.OfType<FrmRegularOrderAmend>());
+                entry.Close();
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void OrderEntryRefusesAnOrderWithoutPriceAndSendsNothing()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmRegularOrder_OL entry = new FrmRegularOrder_OL(null, 2);
+                entry.Show();
+                Find<ComboBox>(entry, "cboSClient").SelectedValue = "BMA01";
+                Find<ComboBox>(entry, "cboSStock").Text = "SMRA";
+                Find<NumericUpDown>(entry, "numPriceS").Value = 0;
+                Find<NumericUpDown>(entry, "numQtyS").Value = 5;
+                Assert.Equal("Invalid price", Click(entry, "btnSSend", "OK"));
+                Find<NumericUpDown>(entry, "numPriceS").Value = 6800;
+                Find<ComboBox>(entry, "cboSStock").Text = "SMRX";
+                Assert.Equal("Invalid stock", Click(entry, "btnSSend", "OK"));
+                DateTime end = DateTime.Now.AddMilliseconds(500);
+                while (DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Empty(session.Received<OrderListRespond>());
+                entry.Close();
+            }
+        }
+
+        [Fact]
+        public void OnlineClientAmendsAndWithdrawsFromTheOrderListInTheOrderEntry()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("alice", "alice123");
+                FrmOrderList_OLT list = new FrmOrderList_OLT(null);
+                list.Show();
+                FrmRegularOrder_OL entry = new FrmRegularOrder_OL(null, 2);
+                entry.Show();
+                EnterOrder(entry, "S", "ALC01", "BNKA", 9400, 5);
+                StandInSession.WaitFor(() => Row(list, "gridOrderList", Cells("Stock", "BNKA", "Price", 9400.0, "Status", "O")) != null);
+                entry.Close();
+
+                Find<iGrid>(list, "gridOrderList").SetCurRow((string)Row(list, "gridOrderList", Cells("Price", 9400.0)).Key);
+                Click(list, "btnAmend");
+                FrmRegularOrder_OL amend = Application.OpenForms.OfType<FrmRegularOrder_OL>().Single();
+                Assert.Equal("SELL", Find<Label>(amend, "lblAmendCodeBS").Text);
+                Find<NumericUpDown>(amend, "numANewQty").Value = 3;
+                Assert.StartsWith("Amend Confirmation", Click(amend, "btnSend", "Yes"));
+                StandInSession.WaitFor(() => Row(list, "gridOrderList", Cells("Price", 9400.0, "Lot", 3L, "Status", "O")) != null);
+                amend.Close();
+
+                iGRow amended = Row(list, "gridOrderList", Cells("Price", 9400.0, "Lot", 3L));
+                Find<iGrid>(list, "gridOrderList").SetCurRow((string)amended.Key);
+                Click(list, "btnWithdraw");
+                FrmRegularOrder_OL withdraw = Application.OpenForms.OfType<FrmRegularOrder_OL>().Single();
+                Assert.Equal(new[] { amended.Key }, Find<iGrid>(withdraw, "gridOrderListWithdraw").Rows.Cast<iGRow>()
+                    .Where(r => true.Equals(r.Cells["Check"].Value)).Select(r => r.Key));
+                Assert.StartsWith("Order Withdraw", Click(withdraw, "btnWSend", "Yes"));
+                StandInSession.WaitFor(() => "W".Equals(amended.Cells["Status"].Value));
+                withdraw.Close();
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void TradeListShowsTheTradeOfAMatchedOrder()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmTradeList trades = new FrmTradeList(null);
+                trades.Show();
+                FrmRegularOrder_OL entry = new FrmRegularOrder_OL(null, 1);
+                entry.Show();
+                // The best offer is 150 lots at 9275: a buy of 5 lots there matches at once.
+                EnterOrder(entry, "B", "BMA01", "BNKA", 9275, 5);
+                StandInSession.WaitFor(() => Row(trades, "gridTradeList", Cells("Stock", "BNKA", "Client", "Bima Santoso")) != null);
+                iGRow row = Row(trades, "gridTradeList", Cells("Stock", "BNKA", "Client", "Bima Santoso"));
+                Assert.Equal(new object[] { "B", 9275.0, 5L, 9275.0 * 500 }, new[] { "BS", "Price", "Lot", "Value" }.Select(c => row.Cells[c].Value));
+                Assert.True(FrmTradeList.allData.ContainsKey((string)row.Key));
+                entry.Close();
+                trades.Close();
+            }
+        }
+
+        [Fact]
+        public void RuleOrderIsEnteredListedAndAmended()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmRuleOrderList list = new FrmRuleOrderList(null);
+                list.Show();
+                FrmRegularOrderRule entry = new FrmRegularOrderRule(null, 2);
+                entry.Show();
+                Find<ComboBox>(entry, "cboClient").SelectedValue = "BMA01";
+                Find<ComboBox>(entry, "cboStock").Text = "SMRA";
+                Find<NumericUpDown>(entry, "numPrice").Value = 7000;
+                Find<NumericUpDown>(entry, "numQty").Value = 10;
+                Find<NumericUpDown>(entry, "numRulePrice").Value = 6950;
+                Assert.StartsWith("Rule Order Confirmation", Click(entry, "btnSend", "Yes"));
+                StandInSession.WaitFor(() => Row(list, "gridRuleOrderList", Cells("Stock", "SMRA", "Price", 7000.0)) != null);
+                iGRow row = Row(list, "gridRuleOrderList", Cells("Stock", "SMRA", "Price", 7000.0));
+                Assert.Equal(new object[] { "S", 10, ">=6950", "" }, new[] { "BS", "Lot", "Rule", "Amended" }.Select(c => row.Cells[c].Value));
+                Assert.True(FrmRuleOrderList.OrderRuleListData.ContainsKey((string)row.Key));
+
+                Find<iGrid>(list, "gridRuleOrderList").SetCurRow((string)row.Key);
+                Click(list, "btnAmend");
+                FrmRegularOrderRule amend = Application.OpenForms.OfType<FrmRegularOrderRule>().Single();
+                Assert.Equal(6950m, Find<NumericUpDown>(amend, "numRulePrice").Value);
+                Find<NumericUpDown>(amend, "numPrice").Value = 7100;
+                Assert.StartsWith("Amend Rule Order Confirmation", Click(amend, "btnSend", "Yes"));
+                StandInSession.WaitFor(() => 7100.0.Equals(row.Cells["Price"].Value));
+                Assert.NotEqual("", row.Cells["Amended"].Value);
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void PortfolioShowsTheHoldingsOfTheChosenAccount()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("alice", "alice123");
+                FrmPortfolio_OLT portfolio = new FrmPortfolio_OLT(null);
+                ComboBox account = Find<ComboBox>(portfolio, "cboClientAcc");
+                account.SelectedValue = "ALC01";
+                portfolio.Show();
+                StandInSession.WaitFor(() => Row(portfolio, "gridPortfolioStock", Cells("Stock", "TLKA")) != null && Row(portfolio, "gridSummary", r => r.Key == "Limit") != null);
+                Assert.Equal(500.0, Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")).Cells["Lot"].Value);
+                Assert.Equal(200.0, Row(portfolio, "gridPortfolioStock", Cells("Stock", "TLKA")).Cells["Lot"].Value);
+                StandInSession.WaitFor(() => Find<Label>(portfolio, "lblName").Text == "Alice Wijaya");
+
+                account.SelectedValue = "ALC02";
+                Click(portfolio, "btnRefresh");
+                StandInSession.WaitFor(() => Row(portfolio, "gridPortfolioStock", Cells("Stock", "TAMB")) != null);
+                Assert.Equal(1000.0, Row(portfolio, "gridPortfolioStock", Cells("Stock", "TAMB")).Cells["Lot"].Value);
+                Assert.Null(Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")));
+                portfolio.Close();
+            }
+        }
+    }
+}
