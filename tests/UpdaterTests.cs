@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Microsoft.CSharp;
 using TraderVersion.Code.Utility;
 using Updating;
@@ -98,7 +99,12 @@ namespace TraderVersion.Tests
             Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(program, "class W { static void Main() { System.Threading.Thread.Sleep(20000); } }").Errors);
             using (Process waiter = Process.Start(new ProcessStartInfo("mono", path) { UseShellExecute = false }))
             {
-                Process found = FileUtil.FindProcessByName(name + ".exe");
+                Process found = null;
+                for (int wait = 0; wait < 50 && found == null; wait++)
+                {
+                    Thread.Sleep(100);
+                    found = FileUtil.FindProcessByName(name + ".exe");
+                }
                 waiter.Kill();
                 File.Delete(path);
 
