@@ -48,6 +48,8 @@ namespace TraderVersion.GUI
             this.label1 = new System.Windows.Forms.Label();
             this.btnTooglePassword = new System.Windows.Forms.Button();
             this.cboDefaultServer = new System.Windows.Forms.ComboBox();
+            this.linkSignUp = new System.Windows.Forms.LinkLabel();
+            this.lnkFogetPass = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this.tsRememberMe.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -157,6 +159,28 @@ namespace TraderVersion.GUI
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // linkSignUp
+            // 
+            this.linkSignUp.BackColor = System.Drawing.Color.Transparent;
+            this.linkSignUp.AutoSize = true;
+            this.linkSignUp.Location = new System.Drawing.Point(95, 440);
+            this.linkSignUp.Name = "linkSignUp";
+            this.linkSignUp.TabIndex = 22;
+            this.linkSignUp.TabStop = true;
+            this.linkSignUp.Text = "Sign Up";
+            this.linkSignUp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSignUp_LinkClicked);
+            // 
+            // lnkFogetPass
+            // 
+            this.lnkFogetPass.BackColor = System.Drawing.Color.Transparent;
+            this.lnkFogetPass.AutoSize = true;
+            this.lnkFogetPass.Location = new System.Drawing.Point(190, 440);
+            this.lnkFogetPass.Name = "lnkFogetPass";
+            this.lnkFogetPass.TabIndex = 23;
+            this.lnkFogetPass.TabStop = true;
+            this.lnkFogetPass.Text = "Forgot Password?";
+            this.lnkFogetPass.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkFogetPass_LinkClicked);
+            // 
             // txtmPassword
             // 
             this.txtmPassword.Depth = 0;
@@ -257,6 +281,8 @@ namespace TraderVersion.GUI
             this.BackgroundImage = global::SyreFen.Properties.Resources.Login1___4_M2S;
             this.ClientSize = new System.Drawing.Size(400, 600);
             this.Controls.Add(this.cboDefaultServer);
+            this.Controls.Add(this.linkSignUp);
+            this.Controls.Add(this.lnkFogetPass);
             this.Controls.Add(this.btnTooglePassword);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.tsRememberMe);
@@ -305,5 +331,7 @@ namespace TraderVersion.GUI
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnTooglePassword;
         private System.Windows.Forms.ComboBox cboDefaultServer;
+        private System.Windows.Forms.LinkLabel linkSignUp;
+        private System.Windows.Forms.LinkLabel lnkFogetPass;
     }
 }

@@ -15,6 +15,7 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Text;
 using TraderVersion.Code.Config;
+using TraderVersion.Code.Consts;
 using TraderVersion.Code.Connectivity.LoginCenter;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Broker;
@@ -1027,8 +1028,22 @@ namespace TraderVersion.GUI
 
         private delegate void DelWebRegistration(int par1);
 
+        /// <summary>
+        /// Opens a page of the broker's web site in the browser: 1 links the user to an account,
+        /// 2 signs up, 3 resets a forgotten password. Without a browser the address is shown.
+        /// </summary>
         private void ShowWebRegistration(int par1)
         {
+            string url = par1 == 2 ? AppWebLinkConst.WEB_REGISTER : par1 == 3 ? AppWebLinkConst.WEB_FORGET_PASSWORD : AppWebLinkConst.WEB_LOGIN_FRONT;
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                AppLogger.Instance.AddLog("ERROR-Application", "Web page " + url + " : " + ex.Message);
+                UpdateLabelStatus(url);
+            }
         }
 
         private delegate void DelChgPassword();

@@ -21,7 +21,6 @@ namespace TraderVersion.GUI.Chart
 {
     public partial class FrmChartHistoricalStock : DevExpress.XtraEditors.XtraForm, Connectivity.Socket.Management.Interface.IGeneralSocket
     {
-        AxSTOCKCHARTXLib.AxStockChartX histStockChart;
 
         private void LoadChart(string Symbol)
         {

@@ -13,7 +13,6 @@ using DevExpress.XtraNavBar;
 namespace TraderVersion.GUI.Chart {
     public partial class FrmChartHistoricalStock : XtraForm,IGeneralSocket
     {
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Turns an index or sector code into the full name shown to the user. The match is exact

@@ -77,12 +77,12 @@ namespace TraderVersion.GUI.Main
 				double p7 = (xElement.Attribute("WidthP") != null) ? double.Parse(xElement.Attribute("WidthP").Value) : 0.0;
 				double p8 = (xElement.Attribute("HeightP") != null) ? double.Parse(xElement.Attribute("HeightP").Value) : 0.0;
 				// Placement comes from the XP/YP/WidthP/HeightP percent attributes, converted to
-				// pixels of the MDI container. Any absent attribute falls back to 0, so a layout
-				// that only has X/Y/Width/Height passes 0.0 to these converters.
-				int x = this.GetPixelByMDIContainerWidthPercent(p5);
-				int y = this.GetPixelByMDIContainerHeightPercent(p6);
-				int w = this.GetPixelByMDIContainerWidthPercent(p7);
-				int h = this.GetPixelByMDIContainerHeightPercent(p8);
+				// pixels of the MDI container; a layout that only has X/Y/Width/Height (the default
+				// workspaces) is placed by those pixels.
+				int x = (xElement.Attribute("XP") != null) ? this.GetPixelByMDIContainerWidthPercent(p5) : p;
+				int y = (xElement.Attribute("YP") != null) ? this.GetPixelByMDIContainerHeightPercent(p6) : p2;
+				int w = (xElement.Attribute("WidthP") != null) ? this.GetPixelByMDIContainerWidthPercent(p7) : p3;
+				int h = (xElement.Attribute("HeightP") != null) ? this.GetPixelByMDIContainerHeightPercent(p8) : p4;
 				string param = null;
 				if (xElement.Attribute("Param") != null)
 				{
@@ -325,9 +325,10 @@ namespace TraderVersion.GUI.Main
 				}
 				return true;
 			case Keys.Alt | Keys.X:
-				// Application.Exit still raises FormClosing on this form, so the exit confirmation
-				// and the logout messages in FrmMain_FormClosing still run.
-				Application.Exit();
+				// Closing the main window raises FormClosing, so the exit confirmation and the
+				// logout messages in FrmMain_FormClosing run; its close ends the program. (A message
+				// box shown while Application.Exit runs answers Cancel at once under Mono.)
+				this.Close();
 				return true;
 			// Alt+D opens the same form with the same argument as F7.
 			case Keys.Alt | Keys.D:
@@ -439,7 +440,7 @@ namespace TraderVersion.GUI.Main
 			{
 				return;
 			}
-			Application.Exit();
+			this.Close();
 		}
 
 		private void btnWorkspace1_Click(object sender, EventArgs e)
@@ -575,6 +576,7 @@ namespace TraderVersion.GUI.Main
 			}
 			else
 			{
+				this.isLogout = true;
 				TransactionConnection.Instance.SendLogout();
 				MarketInfoConnection.Instance.SendLogout();
 				Thread.Sleep(4000);

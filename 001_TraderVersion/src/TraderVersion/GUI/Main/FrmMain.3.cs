@@ -26,15 +26,11 @@ namespace TraderVersion.GUI.Main
 
         private delegate void ControlVisibleConsumer(Control control, bool visible);
 
-        private delegate void DelApiCurrencyUpdate();
-
         private delegate void DelConfirmRelogin(string message, string caption);
 
         private delegate void DelHandleNewDataNotificationRespond();
 
         private delegate void DelIndexTickerRespond(IndexTickerRespond itr);
-
-        private delegate void DelSetMenuItem(object menu, bool enable);
 
         private delegate void DelShowFormByType(Type formType);
 

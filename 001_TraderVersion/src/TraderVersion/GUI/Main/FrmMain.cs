@@ -25,6 +25,8 @@ using SyreFen.GUI.Report;
 using SyreFen.GUI.Transaction.Portfolio.RM;
 using SyreFen.GUI.Transaction.Trade_OLT;
 using MessageBox = System.Windows.Forms.MessageBox;
+using ApiCurrencyRespond = JalsaNor.Code.Utility.Helper.IndexApiObject;
+using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using System.Net.Sockets;
 

@@ -32,10 +32,13 @@ namespace TraderVersion.GUI.News.Notification
 
         private void FrmNotificationList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form only hides, so one instance is reused; hiding
-            // fires VisibleChanged, which clears the grid.
-            e.Cancel = true;
-            this.Hide();
+            // The user's close is cancelled and the form only hides, so one instance is reused;
+            // hiding fires VisibleChanged, which clears the grid. The main window's close goes on.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void FrmNotificationList_VisibleChanged(object sender, EventArgs e)

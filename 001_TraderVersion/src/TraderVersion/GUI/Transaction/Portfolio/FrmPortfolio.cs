@@ -7,6 +7,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Connectivity.Socket.Management;
+using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Code.Message;
 using TraderVersion.Code.Message.Trans.Response.Object;
@@ -51,5 +52,25 @@ namespace TraderVersion.GUI.Transaction.Portfolio
                 return originalSellValue - ((fCommisionPercent + fCapitalGainTax)*originalSellValue);
             }
         }
+
+        #region IGeneralSocket Members
+
+        public void OnConnected(object data, SocketConnType sockType)
+        {
+        }
+
+        public void OnMessage(object data, SocketConnType sockType)
+        {
+        }
+
+        public void OnDisconnected(object data, SocketConnType sockType)
+        {
+        }
+
+        public void OnError(object data, SocketConnType sockType)
+        {
+        }
+
+        #endregion
     }
 }
