@@ -9,10 +9,15 @@ using DevExpress.XtraBars;
 using JalsaNor.Code.Config;
 using SyreFen.GUI;
 using TraderVersion.Code.Config;
+using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Message.Trans.Request.Object;
+using TraderVersion.Code.Transaction.Connectivity;
+using TraderVersion.Code.Utililty;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI;
 using TraderVersion.GUI.Main;
+using TraderVersion.GUI.Other;
 using TraderVersion.GUI.Transaction.Trade;
 using Xunit;
 
@@ -190,6 +195,30 @@ namespace TraderVersion.Tests
                 Assert.Equal(new System.Drawing.Point(40, 30), reopened.Location);
                 Assert.Equal(typeof(FrmTradeList).FullName, (string)XElement.Load(path).Element("Form").Attribute("Type"));
                 File.Delete(path);
+                Discard(main);
+            });
+        }
+
+        [Fact]
+        public void TradingServersMessageIsShown()
+        {
+            WithStandIn(session =>
+            {
+                FrmMain main = LogIn(session, ApplicationTypeVersion.RT, "rudi", "rudi123");
+                // An order for a stock the exchange does not list is refused with a message.
+                RegularOrderRequest request = new RegularOrderRequest();
+                request.SetMsgRef(AppUtil.GenerateNumber());
+                request.SetUserRequest(UserData.Instance.GetUserID());
+                request.SetRequestType("r");
+                RegularOrderField field = new RegularOrderField();
+                field.SetOrderCode("NONE");
+                field.SetOrderSide(1);
+                field.SetOrderQuantity(1);
+                field.SetOrderPrice(100);
+                field.SetUserAccount("ALC01");
+                request.SetFieldData(field);
+                TransactionConnection.Instance.WriteSocketData(request.MsgToString());
+                StandInSession.WaitFor(() => Application.OpenForms.OfType<FrmListMessageTS>().Any(f => f.Visible && f.Owner == main));
                 Discard(main);
             });
         }
