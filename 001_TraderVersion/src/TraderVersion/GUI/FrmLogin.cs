@@ -977,7 +977,7 @@ namespace TraderVersion.GUI
         /// </summary>
         private void UpdateLabelStatus(string message)
         {
-            if (lblStatus.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 delUpdateLabelStatus = new DelUpdateLabelStatus(UpdateLabelStatus);
                 this.BeginInvoke(delUpdateLabelStatus, message);
