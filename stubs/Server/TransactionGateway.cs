@@ -347,11 +347,13 @@ namespace StandInServer
                     break;
                 case "cspr":
                 case "scpr":
-                    foreach (Account a in this.Accounts(user, b.Get("0")))
+                    // User account 0 is every account; the share position request (with a stock type, key 4) is answered as scpr.
+                    string position = b.ContainsKey("4") ? "scpr" : cmd;
+                    foreach (Account a in this.Accounts(user, b.Get("0") == "0" ? "" : b.Get("0")))
                     {
                         foreach (string s in this.House.StocksOf(a.Id).Where(s => Exchange.Match(b.Get("5"), s)))
                         {
-                            reply(cmd, "i", this.PositionBody(a, s, cmd == "scpr"));
+                            reply(position, "i", this.PositionBody(a, s, position == "scpr"));
                         }
                     }
                     break;

@@ -21,16 +21,21 @@ using SyreFen.GUI.Transaction.RegularOrder;
 using SyreFen.GUI.Transaction.Trade_OLT;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Chart;
+using TraderVersion.GUI.Help.About;
 using TraderVersion.GUI.Help.Bandwidth;
+using TraderVersion.GUI.History;
 using TraderVersion.GUI.Index;
 using TraderVersion.GUI.News.MarketNews;
 using TraderVersion.GUI.Order.BidOffer;
 using TraderVersion.GUI.Order.OrderTracking;
 using TraderVersion.GUI.Order.TimeOrderBid;
 using TraderVersion.GUI.Order.TradeDone;
+using TraderVersion.GUI.Other;
+using TraderVersion.GUI.Preferences;
 using TraderVersion.GUI.Quotes.FavoriteStock;
 using TraderVersion.GUI.Trade;
 using TraderVersion.GUI.Trade.RunningTrade;
@@ -42,6 +47,7 @@ using TraderVersion.GUI.Transaction.NegotiatedDeal.Input;
 using TraderVersion.GUI.Transaction.Negotiation;
 using TraderVersion.GUI.Transaction.Order;
 using TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend;
+using TraderVersion.GUI.Transaction.Report;
 using TraderVersion.GUI.Transaction.Trade;
 
 namespace TraderVersion.GUI.Main
@@ -59,6 +65,11 @@ namespace TraderVersion.GUI.Main
         private const string WORKSPACE_FOCUS = "FOCUS";
         private const string WORKSPACE_TRANSACTION = "TRANSACTION";
 
+        /// <summary>
+        /// The open forms of a form class that serves several menu items, one list per parameter.
+        /// </summary>
+        private readonly Dictionary<string, List<Form>> paramFormLists = new Dictionary<string, List<Form>>();
+
         private Form OpenForm(Type formType)
         {
             return this.GetFormStart(formType, null, -1, -1, true, -1, -1);
@@ -67,6 +78,22 @@ namespace TraderVersion.GUI.Main
         private Form OpenForm(Type formType, object param)
         {
             return this.GetFormStart(formType, param, -1, -1, true, -1, -1);
+        }
+
+        /// <summary>
+        /// Opens a form of a class that serves several menu items by a parameter: each parameter
+        /// keeps its own C_MAX_FORM_* limit.
+        /// </summary>
+        private Form OpenForm(Type formType, object param, int max)
+        {
+            string key = formType.FullName + "|" + param;
+            List<Form> list;
+            if (!this.paramFormLists.TryGetValue(key, out list))
+            {
+                list = new List<Form>();
+                this.paramFormLists[key] = list;
+            }
+            return this.StartForm(list, max, formType, false, param, -1, -1, true, -1, -1);
         }
 
         #region Workspaces
@@ -299,10 +326,12 @@ namespace TraderVersion.GUI.Main
 
         private void menuPreferences_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmPreferences), null, 1);
         }
 
         private void menuShortcut_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmShortcutKey), null, C_MAX_FORM_SHORTCUT);
         }
 
         private void menuCloseAll_O_ItemClick(object sender, ItemClickEventArgs e)
@@ -464,6 +493,7 @@ namespace TraderVersion.GUI.Main
 
         private void menuCashWithdrawal_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmCashWithdrawal), null, C_MAX_FORM_CASH_WITHDRAWAL);
         }
 
         private void menuCashWithdrawalList_O_ItemClick(object sender, ItemClickEventArgs e)
@@ -477,26 +507,32 @@ namespace TraderVersion.GUI.Main
 
         private void menuReportListOfOrder_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmReportFile), (int)FileReportRequestField.EReportType.RPT_DAFTAR_PESANAN, C_MAX_FORM_REPORT_LISTOFORDER);
         }
 
         private void menuListOfExecute_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmReportFile), (int)FileReportRequestField.EReportType.RPT_TRADE_LIST, C_MAX_FORM_REPORT_LISTOFEXECUTED);
         }
 
         private void menuReport_ListofOrder_R_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmReportFile), (int)FileReportRequestField.EReportType.RPT_DAFTAR_PESANAN, C_MAX_FORM_REPORT_LISTOFORDER);
         }
 
         private void menuReport_ListofExecuted_R_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmReportFile), (int)FileReportRequestField.EReportType.RPT_TRADE_LIST, C_MAX_FORM_REPORT_LISTOFEXECUTED);
         }
 
         private void menuReport_ClientStockPosition_R_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmClientPosition), "cspr", C_MAX_FORM_REPORT_LISTCLIENTSTOCKPOSITION);
         }
 
         private void menuReport_ClientSharePosition_R_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmClientPosition), "scpr", C_MAX_FORM_REPORT_LISTCLIENTSHAREPOSITION);
         }
 
         private void menuReport_ClientMarginRatio_R_ItemClick(object sender, ItemClickEventArgs e)
@@ -840,34 +876,42 @@ namespace TraderVersion.GUI.Main
 
         private void HistoricalIndex_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hidx", C_MAX_FORM_HIST_INDEX);
         }
 
         private void HistoricalStock_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hstd", C_MAX_FORM_HIST_STOCK);
         }
 
         private void HistoricalBrokerRank_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hbrk", C_MAX_FORM_HIST_BROKER_RANK);
         }
 
         private void HistoricalStockRank_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hsrk", C_MAX_FORM_HIST_STOCK_RANK);
         }
 
         private void HistoricalBrokerTrans_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hbta", C_MAX_FORM_HIST_BROKER_TRANS);
         }
 
         private void HistoricalStockTrans_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "hsta", C_MAX_FORM_HIST_STOCK_TRANS);
         }
 
         private void historicalTradingSummary_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "htrs", C_MAX_FORM_TRADINGSUMMARYHISTORICAL);
         }
 
         private void menuTradingSummaryHistorical_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmHistorical), "htrs", C_MAX_FORM_TRADINGSUMMARYHISTORICAL);
         }
 
         private void menuDailyReport_O_ItemClick(object sender, ItemClickEventArgs e)
@@ -926,10 +970,26 @@ namespace TraderVersion.GUI.Main
 
         private void menuManual_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            string path = Path.Combine(GlobalVariable.BINARY_PATH, AppConst.USER_GUIDE_FILE);
+            if (!System.IO.File.Exists(path))
+            {
+                MessageBox.Show("The user guide (" + AppConst.USER_GUIDE_FILE + ") is not installed.", "Manual Book", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            try
+            {
+                System.Diagnostics.Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                AppLogger.Instance.AddLog("ERROR-Application", "Manual " + path + " : " + ex.Message);
+                MessageBox.Show("The user guide can't be opened: " + path, "Manual Book", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void menuAbout_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmAbout), null, C_MAX_FORM_ABOUT);
         }
 
         private void manuAboutBandwith_ItemClick(object sender, ItemClickEventArgs e)
@@ -1053,6 +1113,7 @@ namespace TraderVersion.GUI.Main
 
         private void btnToolbarReportLOE_RT_Click(object sender, EventArgs e)
         {
+            this.OpenForm(typeof(FrmReportFile), (int)FileReportRequestField.EReportType.RPT_TRADE_LIST, C_MAX_FORM_REPORT_LISTOFEXECUTED);
         }
 
         private void btnToolbarBuyNego_RT_Click(object sender, EventArgs e)
