@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using StandInServer;
@@ -116,6 +118,13 @@ namespace TraderVersion.Tests
         public void Dispose()
         {
             SocketEvent.Instance.RemoveEventListener(SocketConnType.General, this);
+            // The windows a test has disposed stop listening, as they do when the program ends: the
+            // login window listens (and pauses on each member list) for the whole session.
+            ArrayList listeners = (ArrayList)typeof(SocketEvent).GetField("_listenersGeneral", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (Control window in listeners.OfType<Control>().Where(c => c.IsDisposed).ToList())
+            {
+                SocketEvent.Instance.RemoveEventListener(SocketConnType.General, window);
+            }
             MarketInfoConnection.Instance.Close();
             TransactionConnection.Instance.Close();
             this.Server.Stop();

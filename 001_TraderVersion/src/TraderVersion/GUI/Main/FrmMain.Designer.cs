@@ -9,6 +9,18 @@ using DevExpress.XtraEditors;
 
 namespace TraderVersion.GUI.Main{
     public partial class FrmMain : DevExpress.XtraEditors.XtraForm, TraderVersion.Connectivity.Socket.Management.Interface.IGeneralSocket{
+        /// <summary>
+        /// Clean up any resources being used: the timers stop with the window.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
