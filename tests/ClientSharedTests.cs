@@ -38,7 +38,7 @@ namespace TraderVersion.Tests
                 Assert.Empty(selector.fMenu.Items);
 
                 PressHeader(grid, MouseButtons.Right);
-                ToolStripMenuItem[] items = selector.fMenu.Items.Cast<ToolStripMenuItem>().ToArray();
+                ToolStripMenuItem[] items = selector.fMenu.Items.OfType<ToolStripMenuItem>().Where(i => i.Tag is iGCol).ToArray();
                 Assert.Equal(new[] { "Stock", "Price", "Board" }, items.Select(i => i.Text));
                 Assert.All(items, i => Assert.True(i.Checked));
 
@@ -47,7 +47,7 @@ namespace TraderVersion.Tests
                 Assert.True(grid.Cols["Stock"].Visible);
 
                 PressHeader(grid, MouseButtons.Right);
-                items = selector.fMenu.Items.Cast<ToolStripMenuItem>().ToArray();
+                items = selector.fMenu.Items.OfType<ToolStripMenuItem>().Where(i => i.Tag is iGCol).ToArray();
                 Assert.False(items[1].Checked);
                 items[1].PerformClick();
                 Assert.True(grid.Cols["Price"].Visible);

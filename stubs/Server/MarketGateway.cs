@@ -305,8 +305,10 @@ namespace StandInServer
                     {
                         List<Order> queue = this.x.Book(o.Stock, o.Board, o.Side).Where(q => q.Price == o.Price).ToList();
                         int lot = this.x.Stocks[o.Stock].Lot;
+                        // Status as the tracking reads it: Q open, P partly done, D fully done, C cancelled.
                         return R(o.UserId, o.No, o.Stock, o.Board, o.Side == 1 ? "B" : "S", o.Price, o.Volume / lot, queue.IndexOf(o) + 1,
-                            o.Remaining / lot, o.Done / lot, o.Status, "", queue.Count, queue.Sum(q => q.Remaining) / lot);
+                            o.Remaining / lot, o.Done / lot, o.Open ? (o.Done > 0 ? "P" : "Q") : o.Remaining == 0 ? "D" : "C", "", queue.Count,
+                            queue.Sum(q => q.Remaining) / lot);
                     });
                 case "idxt":
                     return this.Indices(a[0]).Select(this.Index).Select(i => R(i[4], i[5], i[6], i[1], i[2], i[3], i[0], i[7], i[8], i[9], i[10], i[11], i[12]));
@@ -487,6 +489,10 @@ namespace StandInServer
                     else if (s[0] == "bdof" && Exchange.Match(s[1], stock) && Exchange.Match(s[2], board))
                     {
                         rows = levels;
+                    }
+                    else if (s[0] == "nrol" && board != "RG" && Exchange.Match(s[1], stock))
+                    {
+                        rows = this.Rows(s[0], new[] { stock });
                     }
                     else if ((s[0] == "idxt" || s[0] == "idxu" || s[0] == "intk") && trades.Count > 0 && board == "RG")
                     {

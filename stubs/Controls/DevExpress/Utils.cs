@@ -182,6 +182,8 @@ namespace DevExpress.Utils
         public ToolTipController()
         {
             this.Appearance = new AppearanceObject();
+            // Shown whether or not the window is active: Mono shows no tooltip over an MDI child otherwise.
+            this.toolTip.ShowAlways = true;
             this.toolTip.Popup += this.OnPopup;
         }
 

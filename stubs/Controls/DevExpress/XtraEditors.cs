@@ -157,6 +157,7 @@ namespace DevExpress.XtraEditors
         private int itemIndex = -1;
         private bool showing;
         private bool loaded;
+        private string shownText;
 
         public LookUpEdit()
         {
@@ -206,9 +207,10 @@ namespace DevExpress.XtraEditors
             set { this.SetItemIndex(this.IndexOf(value)); }
         }
 
+        /// <summary>The box's text; the chosen row's text already while the box is still to show it.</summary>
         public override string Text
         {
-            get { return this.box.Text; }
+            get { return this.shownText ?? this.box.Text; }
             set { this.box.Text = value; }
         }
 
@@ -339,6 +341,7 @@ namespace DevExpress.XtraEditors
             string text = this.itemIndex >= 0
                 ? this.Properties.RaiseCustomDisplayText(this, this.rows[this.itemIndex].Value, this.rows[this.itemIndex].Display)
                 : this.Properties.NullText;
+            this.shownText = text;
             if (this.box.IsHandleCreated)
                 this.box.BeginInvoke((MethodInvoker)delegate { this.PutText(text); });
             else
@@ -351,6 +354,7 @@ namespace DevExpress.XtraEditors
             this.box.Text = text;
             this.box.SelectionStart = this.box.Text.Length;
             this.showing = false;
+            this.shownText = null;
         }
 
         /// <summary>One row of the list: its value, its display value and the text of all its shown columns.</summary>

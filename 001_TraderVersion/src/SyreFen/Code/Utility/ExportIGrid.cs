@@ -22,9 +22,8 @@ namespace SyreFen.Code.Utility
                 string header = "";
                 for (int i = 0; i < igrid.Cols.Count; i++)
                 {
-                    // The separator is added only once the header is non-empty, so a blank first
-                    // column title shifts the commas.
-                    header = header + (string.IsNullOrEmpty(header) ? "" : ",") + igrid.Cols[i].Text;
+                    // Every column after the first is preceded by a comma, a blank title too.
+                    header = header + (i == 0 ? "" : ",") + igrid.Cols[i].Text;
                 }
                 output[0] = header;
 
@@ -39,7 +38,7 @@ namespace SyreFen.Code.Utility
                     // splits into extra columns.
                     foreach (iGCell cell in igrid.Rows[i].Cells)
                     {
-                        row = row + (string.IsNullOrEmpty(row) ? "" : ",") + StringUtil.CastToString(cell.Value);
+                        row = row + (cell.ColIndex == 0 ? "" : ",") + StringUtil.CastToString(cell.Value);
                     }
                     output[i + 1] = row;
                 }

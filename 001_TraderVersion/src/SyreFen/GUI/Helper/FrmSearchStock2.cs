@@ -437,8 +437,14 @@ namespace SyreFen.GUI.Helper
             }
         }
 
+        /// <summary>
+        /// Puts the popup just under the entry box in screen coordinates, as the client search does.
+        /// </summary>
         private void SetControlLocation()
         {
+            Point point = this.txtControl.PointToScreen(new Point(0, 0));
+            base.Left = point.X - 1;
+            base.Top = (point.Y + this.txtControl.Height) - 1;
         }
 
         /// <summary>

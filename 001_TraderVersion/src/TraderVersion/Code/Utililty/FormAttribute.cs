@@ -36,6 +36,9 @@ namespace TraderVersion.Code.Utililty
 
         public void ApplyAttributeOnConstructor(Form form)
         {
+            // Kept at FormClosing, as said above: under Mono a child window has no controls left
+            // by FormClosed, where the forms call UpdateAttributeOnClosed.
+            form.FormClosing += delegate { this.UpdateAttributeOnClosed(form); };
             // A default size and location mean nothing was saved yet, so the form keeps its
             // designer placement.
             if(formSize != default(System.Drawing.Size) || location != default(Point))

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using SyreFen.GUI.Helper;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Message.Market.Response.Object;
@@ -68,6 +69,7 @@ namespace TraderVersion.GUI.Chart
 
         private void FrmChartStockIntraday_Load(object sender, EventArgs e)
         {
+            new FrmSearchStock2(this, this.txtStock);
             SocketEvent.Instance.AddEventListener(SocketConnType.Chart, this);
             isLoaded = true;
             if (stock.Length > 0)

@@ -689,7 +689,8 @@ namespace TraderVersion.GUI.Main {
             new DevExpress.XtraBars.LinkPersistInfo(this.menuOrderOrderBook_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuTimeOrderBid_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuTimeOrderOffer_O),
-            new DevExpress.XtraBars.LinkPersistInfo(this.menuOrderTracking_O)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.menuOrderTracking_O),
+            new DevExpress.XtraBars.LinkPersistInfo(this.menuNonRegularOrderList_O)});
             this.menuOrder_O.Name = "menuOrder_O";
             // 
             // menuOrderOrderBook_O
@@ -723,6 +724,14 @@ namespace TraderVersion.GUI.Main {
             this.menuOrderTracking_O.Id = 42;
             this.menuOrderTracking_O.Name = "menuOrderTracking_O";
             this.menuOrderTracking_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuOrderTracking_O_ItemClick);
+            // 
+            // menuNonRegularOrderList_O
+            // 
+            this.menuNonRegularOrderList_O.AllowDrawArrow = DevExpress.Utils.DefaultBoolean.False;
+            this.menuNonRegularOrderList_O.Caption = "Non Regular Order List";
+            this.menuNonRegularOrderList_O.Id = 217;
+            this.menuNonRegularOrderList_O.Name = "menuNonRegularOrderList_O";
+            this.menuNonRegularOrderList_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuNonRegularOrderList_O_ItemClick);
             // 
             // menuTrade_O
             // 

@@ -34,6 +34,7 @@ using TraderVersion.GUI.News.MarketNews;
 using TraderVersion.GUI.News.Notification;
 using TraderVersion.GUI.Order.BestQuote;
 using TraderVersion.GUI.Order.BidOffer;
+using TraderVersion.GUI.Order.NonRegularOrder;
 using TraderVersion.GUI.Order.OrderTracking;
 using TraderVersion.GUI.Order.TimeOrderBid;
 using TraderVersion.GUI.Order.TradeDone;
@@ -123,6 +124,7 @@ namespace TraderVersion.GUI.Main
             this.AddFormList(typeof(FrmTradeDone), new List<Form>(), C_MAX_FORM_TRADEDONE);
             this.AddFormList(typeof(FrmBestQuote), new List<Form>(), C_MAX_FORM_BESTQUOTE);
             this.AddFormList(typeof(FrmOrderTracking), new List<Form>(), C_MAX_FORM_ORDERTRACKING);
+            this.AddFormList(typeof(FrmNonRegularOrderList), new List<Form>(), C_MAX_FORM_NON_REGULAR_ORDER_LIST);
             this.AddFormList(typeof(FrmTimeOrderBidAll), new List<Form>(), C_MAX_FORM_BID_ORDER);
             this.AddFormList(typeof(FrmTimeOrderOfferAll), new List<Form>(), C_MAX_FORM_OFFER_ORDER);
             this.AddFormList(typeof(FrmMarketNews), new List<Form>(), C_MAX_FORM_MARKETNEWS);

@@ -31,6 +31,7 @@ using TraderVersion.GUI.History;
 using TraderVersion.GUI.Index;
 using TraderVersion.GUI.News.MarketNews;
 using TraderVersion.GUI.Order.BidOffer;
+using TraderVersion.GUI.Order.NonRegularOrder;
 using TraderVersion.GUI.Order.OrderTracking;
 using TraderVersion.GUI.Order.TimeOrderBid;
 using TraderVersion.GUI.Order.TradeDone;
@@ -583,6 +584,11 @@ namespace TraderVersion.GUI.Main
         private void menuOrderTracking_O_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.OpenForm(typeof(FrmOrderTracking));
+        }
+
+        private void menuNonRegularOrderList_O_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.OpenForm(typeof(FrmNonRegularOrderList));
         }
 
         private void menuRunningTrade_O_ItemClick(object sender, ItemClickEventArgs e)

@@ -230,6 +230,7 @@ namespace TraderVersion.GUI.Main{
             this.menuTimeOrderBid_O = new DevExpress.XtraBars.BarSubItem();
             this.menuTimeOrderOffer_O = new DevExpress.XtraBars.BarSubItem();
             this.menuOrderTracking_O = new DevExpress.XtraBars.BarSubItem();
+            this.menuNonRegularOrderList_O = new DevExpress.XtraBars.BarSubItem();
             this.menuTrade_O = new DevExpress.XtraBars.BarSubItem();
             this.menuRunningTradeB_O = new DevExpress.XtraBars.BarButtonItem();
             this.menuDualRunningTrade_O = new DevExpress.XtraBars.BarSubItem();

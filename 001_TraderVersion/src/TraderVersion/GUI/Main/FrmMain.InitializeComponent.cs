@@ -652,6 +652,7 @@ namespace TraderVersion.GUI.Main
             this.menuTimeOrderBid_O,
             this.menuTimeOrderOffer_O,
             this.menuOrderTracking_O,
+            this.menuNonRegularOrderList_O,
             this.menuTrade_O,
             this.menuRunningTrade_O,
             this.menuDualRunningTrade_O,
@@ -824,7 +825,7 @@ namespace TraderVersion.GUI.Main
             this.mnuStockWarningAccel,
             this.mnuStockWarningStkSuspend,
             this.mnuQuoteStockByGroupMarginableStock});
-            this.barManager1.MaxItemId = 217;
+            this.barManager1.MaxItemId = 218;
 
             // 
             // bar1

@@ -738,6 +738,7 @@ namespace TraderVersion.GUI.Main
         private DevExpress.XtraBars.BarSubItem menuTimeOrderBid_O;
         private DevExpress.XtraBars.BarSubItem menuTimeOrderOffer_O;
         private DevExpress.XtraBars.BarSubItem menuOrderTracking_O;
+        private DevExpress.XtraBars.BarSubItem menuNonRegularOrderList_O;
         private DevExpress.XtraBars.BarSubItem menuTrade_O;
         private DevExpress.XtraBars.BarSubItem menuRunningTrade_O;
         private DevExpress.XtraBars.BarSubItem menuDualRunningTrade_O;

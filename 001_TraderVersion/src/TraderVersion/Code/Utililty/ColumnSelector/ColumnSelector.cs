@@ -6,8 +6,9 @@ namespace TraderVersion.Code.Utililty.ColumnSelector
 {
     /// <summary>
     /// Column chooser for a grid: a right click on the column header opens a menu with one checked
-    /// item per column, in display order; clicking an item hides or shows that column. The forms
-    /// only construct it; it lives as long as the grid does.
+    /// item per column, in display order; clicking an item hides or shows that column. The menu's
+    /// last item exports the grid to a CSV file. The forms only construct it; it lives as long as
+    /// the grid does.
     /// </summary>
     public class ColumnSelector
     {
@@ -50,6 +51,25 @@ namespace TraderVersion.Code.Utililty.ColumnSelector
                 item.Tag = col;
                 item.Click += new EventHandler(this.Item_Click);
                 this.fMenu.Items.Add(item);
+            }
+
+            this.fMenu.Items.Add(new ToolStripSeparator());
+            this.fMenu.Items.Add("Export to CSV...", null, new EventHandler(this.Export_Click));
+        }
+
+        /// <summary>
+        /// Asks where to save, then writes the grid there (ExportIGrid tells how it went).
+        /// </summary>
+        private void Export_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "CSV (*.csv)|*.csv";
+                dialog.FileName = this.fGrid.Name + ".csv";
+                if (dialog.ShowDialog(this.fGrid.FindForm()) == DialogResult.OK)
+                {
+                    SyreFen.Code.Utility.ExportIGrid.IGridToCSV(this.fGrid, dialog.FileName);
+                }
             }
         }
 

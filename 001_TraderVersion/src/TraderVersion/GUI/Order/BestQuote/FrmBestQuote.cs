@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
+using SyreFen.GUI.Helper;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Stock;
@@ -68,6 +69,7 @@ namespace TraderVersion.GUI.Order.BestQuote
         private void FrmBestQuote_Load(object sender, EventArgs e)
         {
             new ColumnSelector(gridBestQuote);
+            new FrmSearchStock2(this, this.txtStock);
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
             isLoaded = true;
             Subscribe();

@@ -10,6 +10,8 @@ namespace TraderVersion.GUI.Order.BidOffer
         private System.Windows.Forms.TextBox txtStock;
         private System.Windows.Forms.ComboBox cboBoard;
         private System.Windows.Forms.Label lblStockName;
+        private System.Windows.Forms.Label lblNotation;
+        private DevExpress.Utils.ToolTipController toolTipNotation;
         private EvteRio.Windows.iGridLib.iGrid gridBidOffer;
         private EvteRio.Windows.iGridLib.iGCellStyle gridBidOfferNumberCellStyle;
         private EvteRio.Windows.iGridLib.iGColHdrStyle gridBidOfferNumberColHdrStyle;
@@ -42,7 +44,10 @@ namespace TraderVersion.GUI.Order.BidOffer
             this.lblStock = new System.Windows.Forms.Label();
             this.txtStock = new System.Windows.Forms.TextBox();
             this.cboBoard = new System.Windows.Forms.ComboBox();
+            this.components = new System.ComponentModel.Container();
             this.lblStockName = new System.Windows.Forms.Label();
+            this.lblNotation = new System.Windows.Forms.Label();
+            this.toolTipNotation = new DevExpress.Utils.ToolTipController(this.components);
             this.gridBidOffer = new EvteRio.Windows.iGridLib.iGrid();
             ((System.ComponentModel.ISupportInitialize)(this.gridBidOffer)).BeginInit();
             this.SuspendLayout();
@@ -96,8 +101,23 @@ namespace TraderVersion.GUI.Order.BidOffer
             this.lblStockName.AutoEllipsis = true;
             this.lblStockName.Location = new System.Drawing.Point(176, 8);
             this.lblStockName.Name = "lblStockName";
-            this.lblStockName.Size = new System.Drawing.Size(182, 13);
+            this.lblStockName.Size = new System.Drawing.Size(150, 13);
             this.lblStockName.TabIndex = 3;
+            // 
+            // lblNotation
+            // 
+            this.lblNotation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblNotation.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblNotation.Location = new System.Drawing.Point(328, 8);
+            this.lblNotation.Name = "lblNotation";
+            this.lblNotation.Size = new System.Drawing.Size(30, 13);
+            this.lblNotation.TabIndex = 5;
+            this.lblNotation.Visible = false;
+            // 
+            // toolTipNotation
+            // 
+            this.toolTipNotation.AllowHtmlText = true;
+            this.toolTipNotation.AutoPopDelay = 8000;
             // 
             // gridBidOffer
             // 
@@ -160,6 +180,7 @@ namespace TraderVersion.GUI.Order.BidOffer
             this.ClientSize = new System.Drawing.Size(360, 192);
             this.Controls.Add(this.gridBidOffer);
             this.Controls.Add(this.lblStockName);
+            this.Controls.Add(this.lblNotation);
             this.Controls.Add(this.cboBoard);
             this.Controls.Add(this.txtStock);
             this.Controls.Add(this.lblStock);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
+using SyreFen.Code.Utility;
+using SyreFen.GUI.Helper;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Stock;
@@ -73,6 +75,7 @@ namespace TraderVersion.GUI.Order.BidOffer
         private void FrmBidOffer_Load(object sender, EventArgs e)
         {
             new ColumnSelector(gridBidOffer);
+            new FrmSearchStock2(this, this.txtStock);
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
             isLoaded = true;
             Subscribe();
@@ -124,6 +127,7 @@ namespace TraderVersion.GUI.Order.BidOffer
             this.Text = "Order Book";
             lblStockName.ForeColor = nameColor;
             lblStockName.Text = "";
+            TooltipUtil.SetNotationToolTip(newStock, lblNotation, toolTipNotation);
             if (newStock.Length == 0)
             {
                 return;

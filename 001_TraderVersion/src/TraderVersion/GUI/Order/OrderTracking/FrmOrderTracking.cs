@@ -91,7 +91,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
             }
 
             this.txtOrderNo.Focus();
-            // Registers for transaction socket events. FormClosed removes the same registration.
+            // The tracking replies come from the market gateway. FormClosed removes the registration.
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, (System.Object)this);
             PrepareForm();
         }
@@ -192,6 +192,7 @@ namespace TraderVersion.GUI.Order.OrderTracking
 
                 this.gridOrderTracking.Rows[idx].Cells["OrderNo"].Value = data.GetOrderNo();
                 this.gridOrderTracking.Rows[idx].Cells["Code"].Value = data.GetStock();
+                this.gridOrderTracking.Rows[idx].Cells["Board"].Value = data.GetBoard();
                 this.gridOrderTracking.Rows[idx].Cells["Price"].Value = data.GetPrice();
                 this.gridOrderTracking.Rows[idx].Cells["OrderLot"].Value = data.GetLotVolume();
                 this.gridOrderTracking.Rows[idx].Cells["OrderQueue"].Value = data.GetOrderQueue();

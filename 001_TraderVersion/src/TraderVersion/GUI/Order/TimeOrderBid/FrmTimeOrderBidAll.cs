@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
+using SyreFen.GUI.Helper;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Consts;
@@ -89,6 +90,7 @@ namespace TraderVersion.GUI.Order.TimeOrderBid
         private void FrmTimeOrderBidAll_Load(object sender, EventArgs e)
         {
             new ColumnSelector(gridTimeOrder);
+            new FrmSearchStock2(this, this.txtStock);
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
             isLoaded = true;
             Subscribe();

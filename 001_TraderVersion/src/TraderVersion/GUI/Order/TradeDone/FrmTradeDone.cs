@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
+using SyreFen.GUI.Helper;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Stock;
@@ -71,6 +72,7 @@ namespace TraderVersion.GUI.Order.TradeDone
         private void FrmTradeDone_Load(object sender, EventArgs e)
         {
             new ColumnSelector(gridTradeDone);
+            new FrmSearchStock2(this, this.txtStock);
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
             isLoaded = true;
             Subscribe();

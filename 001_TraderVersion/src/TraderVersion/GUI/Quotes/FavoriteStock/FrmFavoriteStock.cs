@@ -62,6 +62,8 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             ColumnSelector columnSelector = new ColumnSelector(gridFavoriteStock);
             try
             {
+                // The reserved groups lead the list; the favourites table never holds them.
+                cboFavStock.Properties.Items.AddRange(reserveGroupName.ToArray());
                 RefreshComboBoxFavStock();
 
                 iGCellStyle cellStyle = new iGCellStyle();

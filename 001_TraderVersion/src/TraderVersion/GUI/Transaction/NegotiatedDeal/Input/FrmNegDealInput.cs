@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using SyreFen.GUI.Helper;
 using SyreFen.Properties;
 using TraderVersion.Code.Data.Broker;
 using TraderVersion.Code.Data.Stock;
@@ -68,6 +69,7 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             cboStock.SelectedIndex = -1;
             cboContraTrader.SelectedIndex = -1;
             cboInstruction.SelectedIndex = 0;
+            new FrmSearchClient(this, this.txtContraAccount);
 
             // The listener is registered after the handle exists, so answers can be marshalled.
             SocketEvent.Instance.AddEventListener(SocketConnType.TRANSACTION, this);
