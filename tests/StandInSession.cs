@@ -180,6 +180,7 @@ namespace TraderVersion.Tests
                 memberData.SetFullname(member.GetFieldData().GetFullname());
                 memberData.SetUserAccountid(member.GetFieldData().GetUserAccountId());
                 memberData.SetUserAccountName(member.GetFieldData().GetUserAccountName());
+                memberData.SetUserAccountType(member.GetFieldData().GetUserAccountType());
                 memberData.SetAccount(member.GetFieldData().GetAccount());
                 memberData.SetUserType(member.GetFieldData().GetUserType());
                 memberData.SetIsActive(member.GetFieldData().GetIsActive());

@@ -51,15 +51,12 @@ namespace StandInServer
             foreach (Account a in this.House.AccountsOf(user))
             {
                 User owner = this.House.UserById(a.UserId);
-                push("mlst", Wire.Keyed(a.Id, a.UserId, user.Id, owner.Name, owner.FullName, null, owner.Type, owner.Level, owner.Active ? "A" : "I",
+                push("mlst", Wire.Keyed(a.Id, a.UserId, user.Id, owner.Name, owner.FullName, a.Type, owner.Type, owner.Level, owner.Active ? "A" : "I",
                     owner.Active ? "1" : "0", "i", a.Name, owner.Name, a.Office, a.Office));
                 push("cudi", Wire.Keyed(user.Id, a.Id, a.Email, a.Bank, a.BankAccount, a.Name, "", "", ""));
             }
             push("lsst", Wire.Keyed("1", "mlst"));
-            List<Account> all = this.House.Accounts.Values.ToList();
-            double used = all.Sum(a => a.Limit - this.House.LimitLeft(a));
-            push("btlm", Wire.Keyed(this.House.Exchange.House, "1", "IDR", "Exchange trading limit", all.Sum(a => a.Cash),
-                all.Sum(a => this.House.CashDue(a)), all.Sum(a => this.House.CashDue(a)), all.Sum(a => a.Limit), used, all.Sum(a => a.Limit), used));
+            push("btlm", this.BrokerLimit());
             foreach (Row b in this.banks)
             {
                 push("brbl", Wire.Keyed(b["id"], b["code"], b["name"], b["account"], b["holder"]));
@@ -77,6 +74,14 @@ namespace StandInServer
                     ratio >= 80 ? "Forced sell: margin ratio " + ratio + "%" : "Margin call: margin ratio " + ratio + "%",
                     this.House.CashDue(a), p[0], p[1], p[1] == 0 ? 0 : Math.Round(-this.House.CashDue(a) * 100 / p[1], 2), ratio));
             }
+        }
+
+        private string BrokerLimit()
+        {
+            List<Account> all = this.House.Accounts.Values.ToList();
+            double used = all.Sum(a => a.Limit - this.House.LimitLeft(a));
+            return Wire.Keyed(this.House.Exchange.House, "1", "IDR", "Exchange trading limit", all.Sum(a => a.Cash),
+                all.Sum(a => this.House.CashDue(a)), all.Sum(a => this.House.CashDue(a)), all.Sum(a => a.Limit), used, all.Sum(a => a.Limit), used);
         }
 
         private string Parameters(User user)
@@ -116,9 +121,12 @@ namespace StandInServer
             v[22] = o.Approver;
             v[25] = o.Amender;
             v[26] = o.Withdrawer;
+            List<Record> splits = this.House.Kept("split").Where(s => s["1"] == o.Id.ToString()).ToList();
+            v[27] = splits.Count == 0 ? "" : splits.Last()["user"];
             v[28] = a == null ? 0 : this.House.LimitLeft(a);
             v[30] = o.Done == 0 ? 0 : Math.Round(this.House.DoneValue(o) / o.Done, 2);
             v[34] = o.Status == "16" ? "1" : "0";
+            v[40] = splits.Count;
             v[44] = this.House.Exchange.Stocks.ContainsKey(o.Stock ?? "") ? this.House.Exchange.Stocks[o.Stock].Lot : 0;
             v[46] = "IDR";
             v[58] = o.InputBy;
@@ -136,9 +144,10 @@ namespace StandInServer
         {
             Account a = this.House.Accounts[o.Account];
             User input = this.House.UserById(o.InputBy);
+            User owner = this.House.UserById(a.UserId);
             return Wire.Keyed(t.No * 10 + o.Side, o.Date, t.Time, t.Time, "0", t.No, o.No, o.Side == 1 ? t.Seller : t.Buyer, t.Price, t.Volume,
-                o.Remaining, o.Id, o.Account, o.Side, t.Board, o.InputBy, t.Stock, o.Type, o.InputBy, a.Name, input == null ? "" : input.FullName,
-                input == null ? "" : input.FullName, a.Name, a.Type, this.House.UserById(a.UserId).FullName);
+                o.Remaining, o.Id, owner.Id, o.Side, t.Board, o.InputBy, t.Stock, o.Type, o.InputBy, owner.Name, input == null ? "" : input.FullName,
+                input == null ? "" : input.FullName, a.Name, a.Type, owner.FullName);
         }
 
         /// <summary>
@@ -166,10 +175,9 @@ namespace StandInServer
             double[] p = this.House.Position(a.Id, stock);
             Stock s = this.House.Exchange.Stocks[stock];
             Summary m = this.House.Exchange.Sum(stock, "RG");
-            double sold = this.House.OrdersOf(a.Id, stock, 2).Sum(o => this.House.DoneValue(o));
-            double bought = this.House.OrdersOf(a.Id, stock, 1).Sum(o => this.House.DoneValue(o));
-            return Wire.Keyed(a.UserId, a.Id, stock, p[0] + p[1] - p[2], p[1], p[2], p[3], p[4], m.Last, m.Prev, p[5], s.Margin == "M" ? 70 : 0,
-                s.Margin == "M" ? 30 : 100, s.Lot, m.Last, 0, 0, 0, 0, Math.Round((bought + sold) * 0.0015, 2), Math.Round(sold * 0.001, 2), p[0] + p[1] - p[2]);
+            // Shares at the start of the day, then today's bought and sold; commission and tax as rates.
+            return Wire.Keyed(a.UserId, a.Id, stock, p[0], p[1], p[2], p[3], p[4], m.Last, m.Prev, p[5], s.Margin == "M" ? 70 : 0,
+                s.Margin == "M" ? 30 : 100, s.Lot, m.Last, 0, 0, 0, 0, 0.0015, 0.001, p[0] + p[1] - p[2]);
         }
 
         private string DetailBody(Account a)
@@ -179,7 +187,7 @@ namespace StandInServer
             double withdrawn = this.House.Kept("withdrawal").Where(w => w["2"] == a.Id && w["status"] == "0").Sum(w => Wire.Number(w["3"]));
             double due = this.House.CashDue(a);
             return Wire.Keyed(a.UserId, a.Id, a.Cash, this.House.Value(a.Id, 1, true), this.House.Value(a.Id, 2, true), bought, sold,
-                Math.Round((bought + sold) * 0.0015, 2), Math.Round(sold * 0.001, 2), a.Cash + ";" + a.Cash + ";" + due, 0, a.Cash, 0, bought, 0,
+                0.0015, 0.001, "0;0;" + (due - a.Cash), 0, a.Cash, 0, bought, 0,
                 0, sold, withdrawn, due < 0 ? due : 0, 0, 0);
         }
 
@@ -232,6 +240,10 @@ namespace StandInServer
             if (outcome.Message != null)
             {
                 peer.Send(Line(reference, "tmsg", user.Id, "i", Wire.Keyed(outcome.Level, outcome.Message, "Order")));
+            }
+            if (outcome.Trades.Count > 0)
+            {
+                peers.ForEach(p => p.Key.Send(Line("0", "btlm", p.Value.Id, "u", this.BrokerLimit())));
             }
             foreach (Order o in outcome.Changed.Where(o => o.No > 0).GroupBy(o => o.Stock + "|" + o.Board).Select(g => g.First()))
             {
@@ -379,7 +391,7 @@ namespace StandInServer
                         if (cmd == "caid")
                         {
                             reply(cmd, "i", Wire.Keyed(owner.Id, owner.Name, owner.FullName, a.Id, a.Type, owner.Active ? "A" : "I", a.Sales, a.Office, "",
-                                a.Phone, "", a.Email, a.Id, a.Bank + " " + a.BankAccount, a.Sales));
+                                a.Phone, "", a.Email, a.Id, a.Bank + "^" + a.BankAccount + "^" + owner.FullName, a.Sales));
                         }
                         if (cmd == "prdt" || cmd == "pgif")
                         {
@@ -467,7 +479,13 @@ namespace StandInServer
                         tell("e", "Order " + b.Get("1") + " has nothing done to split");
                         break;
                     }
-                    for (int i = 0; i < 3; i++)
+                    // "D" un-splits the order: its splits are deleted.
+                    foreach (Record s in this.House.Kept("split").Where(s => b.Get("0") == "D" && s["1"] == order.Id.ToString()).ToList())
+                    {
+                        this.House.Kept("split").Remove(s);
+                        reply("osls", "d", this.SplitBody(s));
+                    }
+                    for (int i = 0; i < 3 && b.Get("0") != "D"; i++)
                     {
                         if (this.House.Sees(user, b.Get((2 + i).ToString())) && Wire.Number(b.Get((5 + i).ToString())) > 0)
                         {
@@ -477,7 +495,8 @@ namespace StandInServer
                             reply("osls", "i", this.SplitBody(record));
                         }
                     }
-                    tell("i", "Order " + order.Id + " split");
+                    this.Notify(p => this.House.Sees(p, order.Account), "odlr", "u", this.OrderBody(order), peer, f[0]);
+                    tell("i", "Order " + order.Id + (b.Get("0") == "D" ? " un-split" : " split"));
                     break;
                 case "odrr":
                 case "odar":

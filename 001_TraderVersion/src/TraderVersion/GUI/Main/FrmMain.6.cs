@@ -1114,7 +1114,7 @@ namespace TraderVersion.GUI.Main
 
         private void btnToolbarPortfolio_RT_Click(object sender, EventArgs e)
         {
-            this.ShowFormPortfolio_RM();
+            this.btnPortfolio_Click(sender, e);
         }
 
         private void btnToolbarReportLOE_RT_Click(object sender, EventArgs e)

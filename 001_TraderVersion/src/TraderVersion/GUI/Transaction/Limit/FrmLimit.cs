@@ -24,6 +24,8 @@ namespace TraderVersion.GUI.Transaction.Limit
         /// restoring form settings.
         /// </summary>
         private static FormAttribute formAttribute = new FormAttribute();
+
+        private delegate void DelUpdateData(TradingLimitRespond data);
         
         /// <summary>
         /// Contructor
@@ -149,11 +151,12 @@ namespace TraderVersion.GUI.Transaction.Limit
                 return;
             }
             // This is an exact type comparison, so subclasses of TradingLimitRespond are ignored.
-            // Other message types on the shared socket are skipped.
-            if (data.GetType() == typeof(TradingLimitRespond))
+            // Other message types on the shared socket are skipped. The grid is written on the
+            // window's own thread.
+            if (data.GetType() == typeof(TradingLimitRespond) && this.IsHandleCreated && !this.IsDisposed)
             {
                 TradingLimitRespond resData = (TradingLimitRespond)data;
-                this.UpdateData(resData);
+                this.BeginInvoke(new DelUpdateData(this.UpdateData), new object[] { resData });
             }
         }
 

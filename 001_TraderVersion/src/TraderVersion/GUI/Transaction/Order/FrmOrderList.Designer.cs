@@ -10,6 +10,7 @@ namespace TraderVersion.GUI.Transaction.Order
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnAmend;
         private System.Windows.Forms.Button btnWithdraw;
+        private System.Windows.Forms.Button btnSplitList;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -43,6 +44,7 @@ namespace TraderVersion.GUI.Transaction.Order
             this.btnRefresh = new System.Windows.Forms.Button();
             this.btnAmend = new System.Windows.Forms.Button();
             this.btnWithdraw = new System.Windows.Forms.Button();
+            this.btnSplitList = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gridOrderList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -136,11 +138,22 @@ namespace TraderVersion.GUI.Transaction.Order
             this.btnWithdraw.UseVisualStyleBackColor = true;
             this.btnWithdraw.Click += new System.EventHandler(this.btnWithdraw_Click);
             // 
+            // btnSplitList
+            // 
+            this.btnSplitList.Location = new System.Drawing.Point(285, 6);
+            this.btnSplitList.Name = "btnSplitList";
+            this.btnSplitList.Size = new System.Drawing.Size(87, 23);
+            this.btnSplitList.TabIndex = 5;
+            this.btnSplitList.Text = "Split List";
+            this.btnSplitList.UseVisualStyleBackColor = true;
+            this.btnSplitList.Click += new System.EventHandler(this.btnSplitList_Click);
+            // 
             // FrmOrderList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(746, 302);
+            this.Controls.Add(this.btnSplitList);
             this.Controls.Add(this.btnWithdraw);
             this.Controls.Add(this.btnAmend);
             this.Controls.Add(this.btnRefresh);

@@ -97,6 +97,14 @@ namespace TraderVersion.GUI.Transaction.Order
             ShowWithdraw(orderIDs);
         }
 
+        /// <summary>
+        /// The split orders of the day's orders, with their splits and un-split.
+        /// </summary>
+        private void btnSplitList_Click(object sender, EventArgs e)
+        {
+            new FrmOrderSplitList(this.MdiParent).Show();
+        }
+
         private void gridOrderList_CellDoubleClick(object sender, iGCellDoubleClickEventArgs e)
         {
             btnAmend.PerformClick();

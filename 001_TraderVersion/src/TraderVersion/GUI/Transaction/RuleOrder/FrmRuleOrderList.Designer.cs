@@ -6,6 +6,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
         private EvteRio.Windows.iGridLib.iGrid gridRuleOrderList;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnAmend;
+        private System.Windows.Forms.Button btnWithdraw;
 
         protected override void Dispose(bool disposing)
         {
@@ -36,6 +37,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             this.gridRuleOrderList = new EvteRio.Windows.iGridLib.iGrid();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.btnAmend = new System.Windows.Forms.Button();
+            this.btnWithdraw = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gridRuleOrderList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -119,11 +121,22 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             this.btnAmend.UseVisualStyleBackColor = true;
             this.btnAmend.Click += new System.EventHandler(this.btnAmend_Click);
             // 
+            // btnWithdraw
+            // 
+            this.btnWithdraw.Location = new System.Drawing.Point(192, 6);
+            this.btnWithdraw.Name = "btnWithdraw";
+            this.btnWithdraw.Size = new System.Drawing.Size(87, 23);
+            this.btnWithdraw.TabIndex = 4;
+            this.btnWithdraw.Text = "Withdraw";
+            this.btnWithdraw.UseVisualStyleBackColor = true;
+            this.btnWithdraw.Click += new System.EventHandler(this.btnWithdraw_Click);
+            // 
             // FrmRuleOrderList
             // 
             this.Controls.Add(this.gridRuleOrderList);
             this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.btnAmend);
+            this.Controls.Add(this.btnWithdraw);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(856, 302);

@@ -74,6 +74,22 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             frm.Show();
         }
 
+        /// <summary>
+        /// The withdraw list with the selected rule orders (else the current one).
+        /// </summary>
+        private void btnWithdraw_Click(object sender, EventArgs e)
+        {
+            List<iGRow> rows = gridRuleOrderList.SelectedRows.Cast<iGRow>().ToList();
+            if (rows.Count == 0 && gridRuleOrderList.CurRow != null)
+            {
+                rows.Add(gridRuleOrderList.CurRow);
+            }
+            FrmRuleOrderWithdrawList frm = new FrmRuleOrderWithdrawList(this.MdiParent);
+            frm.ListRuleOrderWillWithdraw = rows.Select(r => StringUtil.CastToString(r.Key)).ToList();
+            frm.LoadDataFromListStringOrderID();
+            frm.Show();
+        }
+
         private void ApplyGridStyle()
         {
             iGCellStyle styleNumber = new iGCellStyle();

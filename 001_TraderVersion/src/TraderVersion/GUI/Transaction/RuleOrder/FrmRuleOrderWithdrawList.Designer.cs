@@ -150,6 +150,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             this.gridRuleOrderList.Size = new System.Drawing.Size(1035, 270);
             this.gridRuleOrderList.TabIndex = 8;
             this.gridRuleOrderList.VScrollBar.Visibility = EvteRio.Windows.iGridLib.iGScrollBarVisibility.ReserveSpace;
+            this.gridRuleOrderList.AfterCommitEdit += new EvteRio.Windows.iGridLib.iGAfterCommitEditEventHandler(this.gridRuleOrderList_AfterCommitEdit);
             // 
             // btnCancel
             // 

@@ -5,6 +5,7 @@ namespace TraderVersion.GUI.Transaction.Trade
         private System.ComponentModel.IContainer components = null;
         private EvteRio.Windows.iGridLib.iGrid gridTradeList;
         private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnDetail;
 
         protected override void Dispose(bool disposing)
         {
@@ -33,6 +34,7 @@ namespace TraderVersion.GUI.Transaction.Trade
             this.components = new System.ComponentModel.Container();
             this.gridTradeList = new EvteRio.Windows.iGridLib.iGrid();
             this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnDetail = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gridTradeList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -102,10 +104,21 @@ namespace TraderVersion.GUI.Transaction.Trade
             this.btnRefresh.UseVisualStyleBackColor = true;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
+            // btnDetail
+            // 
+            this.btnDetail.Location = new System.Drawing.Point(99, 6);
+            this.btnDetail.Name = "btnDetail";
+            this.btnDetail.Size = new System.Drawing.Size(87, 23);
+            this.btnDetail.TabIndex = 3;
+            this.btnDetail.Text = "Detail";
+            this.btnDetail.UseVisualStyleBackColor = true;
+            this.btnDetail.Click += new System.EventHandler(this.btnDetail_Click);
+            // 
             // FrmTradeList
             // 
             this.Controls.Add(this.gridTradeList);
             this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.btnDetail);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(786, 302);

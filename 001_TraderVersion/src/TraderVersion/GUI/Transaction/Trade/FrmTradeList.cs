@@ -47,6 +47,25 @@ namespace TraderVersion.GUI.Transaction.Trade
             RequestTradeList();
         }
 
+        /// <summary>
+        /// The trade recap of the day's trades, grouped by client account, stock, side and price.
+        /// </summary>
+        private void btnDetail_Click(object sender, EventArgs e)
+        {
+            List<TradeListRespond> trades;
+            lock (allData)
+            {
+                trades = allData.Values.ToList();
+            }
+            Dictionary<string, Dictionary<string, Dictionary<int, Dictionary<double, List<TradeListRespond>>>>> grouped = trades
+                .GroupBy(t => t.GetFieldData().GetClientAccName() ?? "")
+                .ToDictionary(a => a.Key, a => a.GroupBy(t => t.GetFieldData().GetStock())
+                    .ToDictionary(s => s.Key, s => s.GroupBy(t => t.GetFieldData().GetSide())
+                        .ToDictionary(d => d.Key, d => d.GroupBy(t => t.GetFieldData().GetPrice())
+                            .ToDictionary(p => p.Key, p => p.ToList()))));
+            new FrmTradeListDetail(this.MdiParent, grouped).Show();
+        }
+
         private void ApplyGridStyle()
         {
             iGCellStyle styleNumber = new iGCellStyle();

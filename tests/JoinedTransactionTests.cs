@@ -1,0 +1,392 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
+using SyreFen.GUI.Transaction.Trade_OLT;
+using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Message.Trans.Request.Object;
+using TraderVersion.Code.Message.Trans.Response.Object;
+using TraderVersion.Code.Transaction.Connectivity;
+using TraderVersion.Code.Utililty;
+using TraderVersion.GUI.Transaction.CashManagement;
+using TraderVersion.GUI.Transaction.CashManagement.CashWithdrawal;
+using TraderVersion.GUI.Transaction.Limit;
+using TraderVersion.GUI.Transaction.Order;
+using TraderVersion.GUI.Transaction.Portfolio;
+using TraderVersion.GUI.Transaction.RegularOrder;
+using TraderVersion.GUI.Transaction.RuleOrder;
+using TraderVersion.GUI.Transaction.Trade;
+using Xunit;
+
+namespace TraderVersion.Tests
+{
+    /// <summary>
+    /// The first-commit transaction forms joined to the program: net summary, cash deposit and
+    /// withdrawals, trading limit, split orders, rule order withdraw, trade recap and portfolio,
+    /// against the stand-in servers.
+    /// </summary>
+    public class JoinedTransactionTests
+    {
+        /// <summary>
+        /// Answers the next message box with the button of this text (else the first) and keeps
+        /// what it said; a dialog of another type is kept and closed.
+        /// </summary>
+        private sealed class Answer : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 50 };
+            public string Text = "";
+            public Form Dialog;
+
+            public Answer(string button, string dialogType = "MessageBoxForm")
+            {
+                this.timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == dialogType);
+                    if (box == null)
+                    {
+                        return;
+                    }
+                    this.timer.Stop();
+                    this.Dialog = box;
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null)
+                    {
+                        box.Close();
+                        return;
+                    }
+                    this.Text = (string)text.GetValue(box);
+                    Button[] buttons = box.Controls.OfType<Button>().ToArray();
+                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == button) ?? buttons[0]).PerformClick();
+                };
+                this.timer.Start();
+            }
+
+            public void Dispose()
+            {
+                this.timer.Dispose();
+            }
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static string Click(Form form, string button, string answer = null)
+        {
+            using (Answer box = new Answer(answer))
+            {
+                Find<Button>(form, button).PerformClick();
+                return box.Text;
+            }
+        }
+
+        private static iGRow Row(Form form, string grid, Func<iGRow, bool> match)
+        {
+            return Find<iGrid>(form, grid).Rows.Cast<iGRow>().FirstOrDefault(match);
+        }
+
+        private static Func<iGRow, bool> Cells(params object[] keysAndValues)
+        {
+            return r => Enumerable.Range(0, keysAndValues.Length / 2).All(i => keysAndValues[2 * i + 1].Equals(r.Cells[(string)keysAndValues[2 * i]].Value));
+        }
+
+        /// <summary>
+        /// Raises a control's protected event method as the user's action does.
+        /// </summary>
+        private static void Raise(Control control, string method)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static T Opened<T>() where T : Form
+        {
+            T form = null;
+            StandInSession.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// A regular order as the order entry sends it ("odrr"); the stand-in's book matches a buy at
+        /// 9275 and a sell at 9250 of BNKA at once.
+        /// </summary>
+        private static void SendOrder(string account, int side, string stock, double price, long lots)
+        {
+            RegularOrderRequest request = new RegularOrderRequest();
+            request.SetMsgRef(AppUtil.GenerateNumber());
+            request.SetUserRequest(UserData.Instance.GetUserID());
+            request.SetRequestType("r");
+            RegularOrderField field = new RegularOrderField();
+            field.SetOrderCode(stock);
+            field.SetOrderSide(side);
+            field.SetOrderQuantity(lots);
+            field.SetOrderPrice(price);
+            field.SetUserAccount(account);
+            request.SetFieldData(field);
+            TransactionConnection.Instance.WriteSocketData(request.MsgToString());
+        }
+
+        /// <summary>
+        /// The day's trades kept by the trade list outlive a test's session: each test starts a day.
+        /// </summary>
+        private static void NewDay()
+        {
+            lock (FrmTradeList.allData)
+            {
+                FrmTradeList.allData.Clear();
+            }
+        }
+
+        [Fact]
+        public void NetSummaryTotalsTheAccountsTradesByStock()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                NewDay();
+                session.LogIn("alice", "alice123");
+                FrmTradeList trades = new FrmTradeList(null);
+                trades.Show();
+                SendOrder("ALC01", 1, "BNKA", 9275, 5);
+                StandInSession.WaitFor(() => Row(trades, "gridTradeList", Cells("Stock", "BNKA")) != null);
+                FrmTradeList_Portfolio_OLT summary = new FrmTradeList_Portfolio_OLT(null);
+                summary.Show();
+                StandInSession.WaitFor(() => Row(summary, "gridTradeList", Cells("Stock", "BNKA")) != null);
+                iGRow row = Row(summary, "gridTradeList", Cells("Stock", "BNKA"));
+                Assert.Equal(new object[] { 5L, 0L, 5L, 9275L * 500, 9275.0 }, new[] { "QtyBuy", "QtySell", "QtyNet", "AmountBuy", "AvgPriceBuy" }.Select(c => row.Cells[c].Value));
+                Assert.Equal(9275.0 * 500, Row(summary, "gridTradeList", r => "ROWTOTAL".Equals(r.Key)).Cells["AmountNet"].Value);
+                Assert.Equal("Alice Wijaya", Find<Control>(summary, "txtName").Text);
+                summary.Dispose();
+                trades.Close();
+            }
+        }
+
+        [Fact]
+        public void CashDepositConfirmationIsSent()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("alice", "alice123");
+                FrmCashDepositConfirmation deposit = new FrmCashDepositConfirmation(null);
+                deposit.Show();
+                Find<NumericUpDown>(deposit, "numDepositAmount").Value = 5000000;
+                Find<ComboBox>(deposit, "cboFromBank").SelectedItem = "Bank Mandiri";
+                Find<TextBox>(deposit, "txtFromAcountNo").Text = "7701";
+                Assert.StartsWith("Cash Deposit Confirmation", Click(deposit, "btnSubmit", "OK"));
+                StandInSession.WaitFor(() => session.Received<MessageFromTsServer>().Any(m => m.GetFieldData().GetMessage().EndsWith(" received")));
+                deposit.Close();
+            }
+        }
+
+        [Fact]
+        public void CashDepositRefusesNoAmountAndAnOtherBankWithoutName()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("alice", "alice123");
+                FrmCashDepositConfirmation deposit = new FrmCashDepositConfirmation(null);
+                deposit.Show();
+                Find<ComboBox>(deposit, "cboFromBank").SelectedItem = "Bank Mandiri";
+                Assert.Equal("Invalid price", Click(deposit, "btnSubmit", "OK"));
+                Find<NumericUpDown>(deposit, "numDepositAmount").Value = 100000;
+                Find<ComboBox>(deposit, "cboFromBank").SelectedItem = "--- Lainnya ---";
+                Assert.Equal("Please fill other bank name.", Click(deposit, "btnSubmit", "OK"));
+                DateTime end = DateTime.Now.AddMilliseconds(500);
+                StandInSession.WaitFor(() => DateTime.Now > end);
+                Assert.Empty(session.Received<MessageFromTsServer>());
+                deposit.Close();
+            }
+        }
+
+        [Fact]
+        public void CashWithdrawalIsListedAndCancelled()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("alice", "alice123");
+                CashWithdrawalRequest request = new CashWithdrawalRequest();
+                request.SetMsgRef(AppUtil.GenerateNumber());
+                request.SetUserRequest(UserData.Instance.GetUserID());
+                request.SetRequestType("r");
+                CashWithdrawalRequestField field = new CashWithdrawalRequestField();
+                field.SetClientID(UserData.Instance.GetUserID());
+                field.SetAccountID("ALC01");
+                field.SetAmount(1000000);
+                field.SetBankInfo("Bank Nusantara^1002003001^Alice Wijaya");
+                field.Password2 = "246810";
+                request.SetFieldData(field);
+                TransactionConnection.Instance.WriteSocketData(request.MsgToString());
+
+                FrmCashWithdrawalList list = new FrmCashWithdrawalList(null);
+                list.Show();
+                StandInSession.WaitFor(() => Row(list, "gridCashWithdraw", Cells("Amount", 1000000.0)) != null);
+                iGRow row = Row(list, "gridCashWithdraw", Cells("Amount", 1000000.0));
+                Assert.Equal(new object[] { "Bank Nusantara", "1002003001", "Alice Wijaya", "Submitted" }, new[] { "BankName", "BankAccount", "Beneficiary", "Status" }.Select(c => row.Cells[c].Value));
+                Find<iGrid>(list, "gridCashWithdraw").SetCurRow(row.Index);
+                Assert.StartsWith("Are you sure to cancel CashWitdrawal", Click(list, "btnCancel", "OK"));
+                StandInSession.WaitFor(() => "Cancelled".Equals(row.Cells["Status"].Value));
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void TradingLimitFollowsTheBrokersCashAfterATrade()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmLimit limit = new FrmLimit(null);
+                limit.Show();
+                iGrid grid = Find<iGrid>(limit, "gridLimit");
+                object before = grid.Rows[1].Cells[1].Value;
+                SendOrder("BMA01", 1, "BNKA", 9275, 5);
+                StandInSession.WaitFor(() => session.Received<TradingLimitRespond>().Count > 1);
+                TradingLimitRespondField pushed = session.Received<TradingLimitRespond>().Last().GetFieldData();
+                StandInSession.WaitFor(() => pushed.GetCurrentCashPos().Equals(grid.Rows[1].Cells[1].Value));
+                Assert.NotEqual(before, grid.Rows[1].Cells[1].Value);
+                Assert.True(grid.Rows[3].Visible);
+                limit.Close();
+            }
+        }
+
+        [Fact]
+        public void SplitListShowsTheSplitsOfAnOrderAndUnsplitsIt()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmOrderList orders = new FrmOrderList(null);
+                orders.Show();
+                SendOrder("ALC01", 1, "BNKA", 9275, 5);
+                string orderID = null;
+                StandInSession.WaitFor(() => (orderID = (string)Row(orders, "gridOrderList", Cells("Stock", "BNKA", "Done", 5L))?.Key) != null);
+                OrderMatchSplitRequest split = new OrderMatchSplitRequest();
+                split.SetMsgRef(AppUtil.GenerateNumber());
+                split.SetUserRequest(UserData.Instance.GetUserID());
+                split.SetRequestType("r");
+                split.SetFieldData(new OrderMatchSplitRequestField { OrderID = orderID, ClientAcc1 = "ALC01", QtyShares1 = 300, ClientAcc2 = "ALC02", QtyShares2 = 200 });
+                TransactionConnection.Instance.WriteSocketData(split.MsgToString());
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData[orderID].GetFieldData().GetSplitQty() == 2; } });
+
+                Click(orders, "btnSplitList");
+                FrmOrderSplitList splits = Opened<FrmOrderSplitList>();
+                iGrid ordered = Find<iGrid>(splits, "gridOriOrder");
+                Assert.Equal(new object[] { "BNKA", 5L, 500L }, new[] { "Stock", "QtyDoneLot", "QtyDoneShares" }.Select(c => ordered.Rows[orderID].Cells[c].Value));
+                ordered.SetCurRow(orderID);
+                Raise(ordered, "OnClick");
+                StandInSession.WaitFor(() => Find<iGrid>(splits, "gridSplit").Rows.Count == 2);
+                Assert.NotNull(Row(splits, "gridSplit", Cells("ClientAccName", "Alice Wijaya (margin)", "SplitQtyShares", 200L)));
+
+                Assert.StartsWith("Are you sure to un-split order# " + orderID, Click(splits, "button1", "OK"));
+                StandInSession.WaitFor(() => Find<iGrid>(splits, "gridSplit").Rows.Count == 0 && ordered.Rows.Count == 0);
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData[orderID].GetFieldData().GetSplitQty() == 0; } });
+                splits.Close();
+                orders.Close();
+            }
+        }
+
+        [Fact]
+        public void RuleOrderWithdrawListWithdrawsTheChosenRuleOrderOnce()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmRuleOrderList list = new FrmRuleOrderList(null);
+                list.Show();
+                FrmRegularOrderRule entry = new FrmRegularOrderRule(null, 2);
+                entry.Show();
+                Find<ComboBox>(entry, "cboClient").SelectedValue = "BMA01";
+                Find<ComboBox>(entry, "cboStock").Text = "SMRA";
+                Find<NumericUpDown>(entry, "numPrice").Value = 7000;
+                Find<NumericUpDown>(entry, "numQty").Value = 10;
+                Find<NumericUpDown>(entry, "numRulePrice").Value = 6950;
+                Click(entry, "btnSend", "Yes");
+                entry.Close();
+                StandInSession.WaitFor(() => Row(list, "gridRuleOrderList", Cells("Stock", "SMRA")) != null);
+                iGRow row = Row(list, "gridRuleOrderList", Cells("Stock", "SMRA"));
+
+                Find<iGrid>(list, "gridRuleOrderList").SetCurRow(row.Index);
+                Click(list, "btnWithdraw");
+                FrmRuleOrderWithdrawList withdraw = Opened<FrmRuleOrderWithdrawList>();
+                iGRow chosen = Find<iGrid>(withdraw, "gridRuleOrderList").Rows.Cast<iGRow>().Single();
+                Assert.Equal(new object[] { row.Key, true, "S", 10 }, new[] { "id", "Check", "side", "qtylot" }.Select(c => chosen.Cells[c].Value));
+                Click(withdraw, "btnWithdraw");
+                StandInSession.WaitFor(() => withdraw.IsDisposed && !"".Equals(row.Cells["Withdrawn"].Value));
+
+                // A withdrawn rule order is not sent again: the window stays open.
+                Click(list, "btnWithdraw");
+                withdraw = Opened<FrmRuleOrderWithdrawList>();
+                int before = session.Received<MessageFromTsServer>().Count;
+                Click(withdraw, "btnWithdraw");
+                Assert.False(withdraw.IsDisposed);
+                Assert.Equal(before, session.Received<MessageFromTsServer>().Count);
+                withdraw.Close();
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void TradeRecapGroupsTheTradesAndOpensThePrintPreview()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                NewDay();
+                session.LogIn("rudi", "rudi123");
+                FrmTradeList trades = new FrmTradeList(null);
+                trades.Show();
+                SendOrder("BMA01", 1, "BNKA", 9275, 5);
+                SendOrder("ALC01", 2, "BNKA", 9250, 3);
+                StandInSession.WaitFor(() => Find<iGrid>(trades, "gridTradeList").Rows.Count == 2);
+
+                Click(trades, "btnDetail");
+                FrmTradeListDetail detail = Opened<FrmTradeListDetail>();
+                // Each account: its trades, the lots and value at each price, the balance of each side
+                // and the net.
+                iGRow[] rows = Find<iGrid>(detail, "gridTradeListDetail").Rows.Cast<iGRow>().ToArray();
+                Assert.Equal(8, rows.Length);
+                Assert.Equal(new object[] { "Bima Santoso", "BNKA", 9275.0, "B" }, new[] { "ClientAccName", "Stock", "Price", "Side" }.Select(c => rows[0].Cells[c].Value));
+                Assert.Equal(new object[] { 5L, 9275.0 * 500 }, new[] { "TotalLotPerPriceSide", "TotalValuePerPriceSide" }.Select(c => rows[1].Cells[c].Value));
+                Assert.Equal(new object[] { 5L, "5 Net Buy", "Alice Wijaya", "S", -3L, "-3 Net Sell" }, new[] { rows[2].Cells["Balance"].Value,
+                    rows[3].Cells["NetBalance"].Value, rows[4].Cells["ClientAccName"].Value, rows[4].Cells["Side"].Value, rows[6].Cells["Balance"].Value, rows[7].Cells["NetBalance"].Value });
+
+                using (Answer preview = new Answer(null, "iGPrintPreviewDialog"))
+                {
+                    Find<Button>(detail, "btnPrint").PerformClick();
+                    Assert.NotNull(preview.Dialog);
+                }
+                detail.Close();
+                trades.Close();
+            }
+        }
+
+        [Fact]
+        public void PortfolioShowsTheChosenClientsAccount()
+        {
+            using (StandInSession session = new StandInSession())
+            {
+                session.LogIn("rudi", "rudi123");
+                FrmPortfolio portfolio = new FrmPortfolio(null);
+                portfolio.Show();
+                StandInSession.WaitFor(() => Row(portfolio, "gridPortfolioStock", Cells("Stock", "TLKA")) != null && Find<TextBox>(portfolio, "txtBankName").Text != ""
+                    && Find<TextBox>(portfolio, "txtTradingLimit").Text != "" && Find<TextBox>(portfolio, "txtBeginingBalance").Text != "");
+                Assert.Equal(new object[] { 50000L, 500.0, 8800.0 }, new[] { "EndingBalanceShare", "EndingBalanceLot", "AvgPrice" }.Select(c => Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")).Cells[c].Value));
+                Assert.Equal(new[] { "Alice Wijaya", "Bank Nusantara", "1002003001", "350,000,000" },
+                    new[] { "txtFullName", "txtBankName", "txtBankAccNo", "txtBeginingBalance" }.Select(t => Find<TextBox>(portfolio, t).Text));
+
+                // Another client shows that client's first account; the first client's rows go.
+                ComboBox client = Find<ComboBox>(portfolio, "cboClient");
+                client.SelectedValue = "U1002";
+                Raise(client, "OnSelectionChangeCommitted");
+                StandInSession.WaitFor(() => Row(portfolio, "gridPortfolioStock", Cells("Stock", "SMRA")) != null && Find<TextBox>(portfolio, "txtFullName").Text == "Bima Santoso");
+                Assert.Equal("BMA01", Find<ComboBox>(portfolio, "cboClientAcc").SelectedValue);
+                Assert.Null(Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")));
+
+                Find<CheckBox>(portfolio, "chkAdvance").Checked = true;
+                Assert.True(Find<TabControl>(portfolio, "tcAdvance").Visible);
+                Assert.Equal(Find<TextBox>(portfolio, "txtBeginingBalance").Text, Find<TextBox>(portfolio, "txtBeginningBalanceA").Text);
+                portfolio.Close();
+            }
+        }
+    }
+}
