@@ -9,7 +9,7 @@ namespace StandInServer
 {
     public class Stock
     {
-        public string Code, Name, Sector, Status, Type, Notation, Note, Margin, Listing;
+        public string Code, Name, Sector, Status, Type, Notation, Note, Margin, Listing, Groups;
         public int Lot;
         public double Prev, Listed;
     }
@@ -101,7 +101,7 @@ namespace StandInServer
                 {
                     Code = r["code"], Name = r["name"], Sector = r["sector"], Lot = (int)r.Number("lot"), Prev = r.Number("prev"),
                     Listed = r.Number("listed"), Status = r["status"], Type = r["type"], Notation = r["notation"], Note = r["note"],
-                    Margin = r["margin"], Listing = r["listing"]
+                    Margin = r["margin"], Listing = r["listing"], Groups = r["groups"]
                 };
             }
             foreach (Row r in seed.Table("brokers"))

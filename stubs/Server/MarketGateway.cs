@@ -281,7 +281,7 @@ namespace StandInServer
                     return this.Stocks(a[0]).SelectMany(s => this.Traders(this.x.TradesOf(s.Code, a[1])).SelectMany(b =>
                     {
                         double[] w = Flow(this.x.TradesOf(s.Code, a[1]), b);
-                        return new[] { R(s.Code, a[1], b, "", w[1], w[2], Average(w[2], w[1]), "B"), R(s.Code, a[1], b, "", w[4], w[5], Average(w[5], w[4]), "S") }
+                        return new[] { R(s.Code, a[1], b, "", w[1] / s.Lot, w[2], Average(w[2], w[1]), "B"), R(s.Code, a[1], b, "", w[4] / s.Lot, w[5], Average(w[5], w[4]), "S") }
                             .Where(r => (double)r[4] > 0);
                     }));
                 case "tobs":
@@ -323,7 +323,9 @@ namespace StandInServer
                             Math.Round(t[1] - this.x.IndexPrev[c], 2), t[2], t[3], t[4]);
                     }));
                 case "idxl":
-                    return this.Indices(a[0]).SelectMany(c => this.x.IndexMembers[c]).Distinct().Select(code =>
+                    // An index's members, or the stocks of a sector, board or other list named in the stock's seed row.
+                    return this.Indices(a[0]).SelectMany(c => this.x.IndexMembers[c]).Concat(this.x.Stocks.Values
+                        .Where(s => s.Sector == a[0] || s.Groups.Split(',').Contains(a[0])).Select(s => s.Code)).Distinct().Select(code =>
                     {
                         object[] r = this.SummaryRow(code, "RG");
                         Stock s = this.x.Stocks[code];

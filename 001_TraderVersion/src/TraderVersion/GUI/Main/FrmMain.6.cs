@@ -24,6 +24,8 @@ using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Interface;
+using TraderVersion.Consts;
+using TraderVersion.GUI.Broker.BrokerRank;
 using TraderVersion.GUI.Chart;
 using TraderVersion.GUI.Help.About;
 using TraderVersion.GUI.Help.Bandwidth;
@@ -37,7 +39,10 @@ using TraderVersion.GUI.Order.TimeOrderBid;
 using TraderVersion.GUI.Order.TradeDone;
 using TraderVersion.GUI.Other;
 using TraderVersion.GUI.Preferences;
+using TraderVersion.GUI.Quote.StockListByGroup;
 using TraderVersion.GUI.Quotes.FavoriteStock;
+using TraderVersion.GUI.Remarks.StockWarning;
+using TraderVersion.GUI.StockRank.StockRank;
 using TraderVersion.GUI.Trade;
 using TraderVersion.GUI.Trade.RunningTrade;
 using TraderVersion.GUI.Transaction.AdvertisingOrder;
@@ -546,20 +551,27 @@ namespace TraderVersion.GUI.Main
             this.frmTopClient = (FrmTopClients)this.OpenForm(typeof(FrmTopClients));
         }
 
+        /// <summary>
+        /// The notation list has no limit of its own and keeps to the remark lists' one window.
+        /// </summary>
         private void menuRemarks2_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.NOTATION, C_MAX_FORM_REMARKINFO_MARGINABLE);
         }
 
         private void menuSuspendStock_RT_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.SUSPEND, C_MAX_FORM_SUSPEND_STOCK);
         }
 
         private void menuWatchlistStock_RT_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.WATCHLIST, C_MAX_FORM_WATCHLIST_STOCK);
         }
 
         private void menuAccelerationBoard_OLT_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.ABX, C_MAX_FORM_FIXEDLIST);
         }
 
         #endregion
@@ -608,10 +620,12 @@ namespace TraderVersion.GUI.Main
 
         private void menuTradeBook_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmTradeBook));
         }
 
         private void menuStockBrokerSummary_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmBrokerBook));
         }
 
         private void menuStockSummary_O_ItemClick(object sender, ItemClickEventArgs e)
@@ -626,6 +640,7 @@ namespace TraderVersion.GUI.Main
 
         private void menuTradingSummary_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmTradingSummary), null, C_MAX_FORM_TRADINGSUMMARY);
         }
 
         #endregion
@@ -649,14 +664,17 @@ namespace TraderVersion.GUI.Main
 
         private void menuQuotesWarrant_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.WARRANT, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuQuotesRight_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.RIGHT, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuRegionalIndices_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmRegionalIndex), null, C_MAX_FORM_REGIONAL_INDEX);
         }
 
         private void menuQuotesCurrency_OItemClick(object sender, ItemClickEventArgs e)
@@ -666,10 +684,12 @@ namespace TraderVersion.GUI.Main
 
         private void menuQuoAgriculture_Click(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.AGRICULTURE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuQuoBasicIndustry_Click(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.BASIC_INDUSTRY_CHEMICALS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuQuoConsumer_Click(object sender, DevExpress.Utils.HyperlinkClickEventArgs e)
@@ -718,42 +738,52 @@ namespace TraderVersion.GUI.Main
 
         private void menuSectorComposite_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.COMPOSITE_INDEX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorConsumer_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.CONSUMER_GOODS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorFinance_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.FINANCE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorInfrastructure_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.INFRASTRUCTURE_UTIL_TRANSPORTATION, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorManufacture_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.MANUFACTURE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorMining_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.MINING, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorMiscellaneousIndustry_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.MISCELLANEOUS_INDUSTRY, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorProperty_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.PROPERTY_CONSTRUCTION, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorTrade_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.TRADE_AND_SERVICE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorBisnis27_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.BISNIS_27, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorDBX_OItemClick(object sender, ItemClickEventArgs e)
@@ -762,14 +792,17 @@ namespace TraderVersion.GUI.Main
 
         private void menuSectorJIslamicIndex_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.JAKARTA_ISLAMIC_INDEX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorKompas100_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.KOMPAS100, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorLQ45_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.LQ45, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorMBX_OItemClick(object sender, ItemClickEventArgs e)
@@ -778,94 +811,117 @@ namespace TraderVersion.GUI.Main
 
         private void menuSectorACX_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.ABX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorPefindo25_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.PEFINDO25, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuSectorSriKehati_OItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.SRI_KEHATI, C_MAX_FORM_FIXEDLIST);
         }
 
         private void mnuQuoteStockByGroupMarginableStock_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.MARGINABLE, C_MAX_FORM_REMARKINFO_MARGINABLE);
         }
 
         private void menuIDXBasic_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_BASIC, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXCyclicals_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_CONSUMER_CYCLICALS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXEnergy_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_ENERGY, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXFinancials_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_FINANCIALS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXHealth_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_HEALTHCARE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXIndustry_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_INDUSTRIALS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXInfra_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_INFRASTRUCTURES, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXNonCyc_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_CONSUMER_NON_CYCLICALS, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXProperty_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_PROPERTIES_REAL_ESTATE, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXTechno_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_TECHNOLOGRY, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuIDXTrans_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.IDX_TRANSPORTATION_LOGISTIC, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuByBoardMBX_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.MAIN_BOARD_INDEX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuByBoardDBX_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.DEVELOPMENT_BOARD_INDEX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuByBoardACCEL_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.ABX, C_MAX_FORM_FIXEDLIST);
         }
 
         private void menuByBoardX_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.WATCHLIST, C_MAX_FORM_WATCHLIST_STOCK);
         }
 
         private void mnuStockWarningWatchlist_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.WATCHLIST, C_MAX_FORM_WATCHLIST_STOCK);
         }
 
         private void mnuStockWarningSpecialNotation_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.NOTATION, C_MAX_FORM_REMARKINFO_MARGINABLE);
         }
 
         private void mnuStockWarningStkSuspend_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.SUSPEND, C_MAX_FORM_SUSPEND_STOCK);
         }
 
         private void mnuStockWarningAccel_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.ABX, C_MAX_FORM_FIXEDLIST);
         }
 
         #endregion
@@ -874,10 +930,12 @@ namespace TraderVersion.GUI.Main
 
         private void menuStockRanking_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockRank), null, C_MAX_FORM_STOCKRANK);
         }
 
         private void menuBrokerRanking_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmBrokerRank), null, C_MAX_FORM_BROKERRANK);
         }
 
         private void HistoricalIndex_ItemClick(object sender, ItemClickEventArgs e)
