@@ -160,7 +160,7 @@ namespace TraderVersion.Tests
             WithMainWindow(main =>
             {
                 FrmStockRank form = Click<FrmStockRank>(main, "menuStockRanking_O");
-                object[][] rows = WaitForRows(form, "gridStockRank", 8, "Stock", "Lot", "Value");
+                object[][] rows = WaitForRows(form, "gridStockRank", 10, "Stock", "Lot", "Value");
                 Assert.Equal(new object[] { "BNKA", 1570.0, 1446375000.0 }, rows[0]);
                 Assert.Equal(rows.Select(r => (double)r[2]).OrderByDescending(v => v), rows.Select(r => (double)r[2]));
             });

@@ -177,7 +177,7 @@ namespace TraderVersion.Tests
                 summary.GetHigh(), summary.GetLow(), summary.GetFreq(), summary.GetVol(), summary.GetChg() });
             Assert.Equal(new double[] { 9250, 9275, 20000, 15000 }, new[] { summary.GetBestBidPrice(), summary.GetBestOfferPrice(),
                 summary.GetBestBidVolume(), summary.GetBestOfferVolume() });
-            Assert.Equal(8, this.Received<TSStockNameRespond>().Count);
+            Assert.Equal(10, this.Received<TSStockNameRespond>().Count);
             Assert.Equal(new[] { "ALC01", "ALC02" }, this.Received<MemberListRespond>().Select(m => m.GetFieldData().GetUserAccountId()));
             MarketInfoConnection.Instance.SendLogout();
             trans.SendLogout();
