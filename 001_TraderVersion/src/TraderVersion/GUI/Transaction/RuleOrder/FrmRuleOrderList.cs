@@ -38,7 +38,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             InitializeComponent();
 
             this.Icon = SyreFen.Properties.Resources.Icon;
-            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
+            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.LIGHT);
             this.MdiParent = mdiParent;
             FirstLoad();
         }

@@ -36,7 +36,7 @@ namespace TraderVersion.GUI.Transaction.Trade
             InitializeComponent();
 
             this.Icon = SyreFen.Properties.Resources.Icon;
-            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
+            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.LIGHT);
             this.MdiParent = mdiParent;
             FirstLoad();
         }
