@@ -10,7 +10,7 @@ namespace StandInServer
     public class MarketGateway : Gateway
     {
         private readonly Exchange x;
-        private readonly List<Row> news, actions, world;
+        private readonly List<Row> news, actions, world, history, holidays;
         private readonly Dictionary<string, HashSet<string>> levels = new Dictionary<string, HashSet<string>>();
 
         public MarketGateway(House house, Seed seed, int pingInterval) : base(house, "mig", pingInterval)
@@ -19,6 +19,8 @@ namespace StandInServer
             this.news = seed.Table("news");
             this.actions = seed.Table("corpactions");
             this.world = seed.Table("world");
+            this.history = seed.Table("history");
+            this.holidays = seed.Table("holidays");
             foreach (Order o in this.x.Orders)
             {
                 this.Levels(o.Stock, o.Board);
@@ -404,6 +406,13 @@ namespace StandInServer
             // One day of history, today's: a request is answered when its dates cover today.
             string from = cmd == "htrs" ? a[0] : cmd == "hidx" || cmd == "hifc" ? a[1] : a[2];
             string to = cmd == "hidx" ? a[2] : cmd == "hsf2" ? a[4] : cmd == "hstd" || cmd == "hsta" || cmd == "hbta" ? a[3] : from;
+            int minutes;
+            minutes = int.TryParse(a[3], out minutes) && minutes > 0 ? minutes : 24 * 60;
+            // The chart's bars of a day or longer reach back into the seed's history; hsfc and hifc run to today.
+            if (cmd == "hsfc" || cmd == "hifc" || cmd == "hsf2" && minutes >= 24 * 60)
+            {
+                return this.ChartBars(cmd, a, user, from, cmd == "hsf2" ? to : today, minutes);
+            }
             if (string.Compare(from, today, StringComparison.Ordinal) > 0 || (to != "" && string.Compare(to, today, StringComparison.Ordinal) < 0))
             {
                 return new object[0][];
@@ -425,8 +434,6 @@ namespace StandInServer
                         return this.Indices(a[0]).Select(this.Index).Select(i => R(date + " 00:00:00.0", user, a[0], a[1], i[0], i[1], i[2], i[3], i[4], i[5],
                             i[6], i[7], i[8], i[9]));
                     }
-                    int minutes;
-                    minutes = int.TryParse(a[3], out minutes) && minutes > 0 ? minutes : 24 * 60;
                     return this.Rows("ssbt", new[] { a[0], a[1], minutes.ToString() }).Select(r => R(date + " " + (minutes < 24 * 60 ? r[2] : "00:00") + ":00.0",
                         user, r[0], r[1], r[3], r[4], r[6], r[7], r[5], (double)r[5] - (double)r[3], Math.Round(((double)r[5] - (double)r[3]) * 100 / (double)r[3], 2),
                         r[9], r[10], r[11]));
@@ -457,6 +464,78 @@ namespace StandInServer
                     return this.Rows("trsm", new[] { "*" }).Select(r => Join(head, r));
             }
             return new object[0][];
+        }
+
+        /// <summary>
+        /// The chart's bars of each stock (hsfc, hsf2) or index (hifc, hsf2 of data type I) asked for, between two
+        /// dates: one a day, or for a time group of a week (10080 minutes) or a month (43200) one a week or month,
+        /// dated by its first day.
+        /// </summary>
+        private IEnumerable<object[]> ChartBars(string cmd, string[] a, string user, string from, string to, int minutes)
+        {
+            bool index = cmd == "hifc" || cmd == "hsf2" && a[5] == "I";
+            foreach (string code in index ? this.Indices(a[0]) : this.Stocks(a[0]).Select(s => s.Code))
+            {
+                foreach (IGrouping<DateTime, KeyValuePair<DateTime, double[]>> g in this.Bars(code, index ? "RG" : a[1])
+                    .Where(b => string.Compare(b.Key.ToString("yyyyMMdd"), from, StringComparison.Ordinal) >= 0
+                        && (to == "" || string.Compare(b.Key.ToString("yyyyMMdd"), to, StringComparison.Ordinal) <= 0))
+                    .GroupBy(b => minutes >= 43200 ? new DateTime(b.Key.Year, b.Key.Month, 1) : minutes >= 10080 ? b.Key.AddDays(-(((int)b.Key.DayOfWeek + 6) % 7)) : b.Key))
+                {
+                    double prev = g.First().Value[0], close = g.Last().Value[4], change = Math.Round(close - prev, 2);
+                    object[] bar = R(prev, g.First().Value[1], g.Max(b => b.Value[2]), g.Min(b => b.Value[3]), close, change);
+                    object[] traded = R(0, g.Sum(b => b.Value[5]), g.Sum(b => b.Value[6]));
+                    string day = g.Key.ToString("yyyy-MM-dd");
+                    yield return cmd == "hifc" ? Join(R(day, user, code), bar, traded)
+                        : Join(R(cmd == "hsf2" ? day + " 00:00:00.0" : day, user, code, a[1]), bar, R(prev == 0 ? 0 : Math.Round(change * 100 / prev, 2)), traded);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Daily bars of a stock on a board or of an index, oldest first: prev, open, high, low, close, volume and
+        /// value. The days before today come from the seed's history (regular board), whose "ago" counts trading
+        /// days back from today; an index weighs its members' prices by their listed shares as today's index does.
+        /// Today's bar follows when there were trades.
+        /// </summary>
+        private IEnumerable<KeyValuePair<DateTime, double[]>> Bars(string code, string board)
+        {
+            bool index = this.x.IndexPrev.ContainsKey(code);
+            string[] members = index ? this.x.IndexMembers[code] : new[] { code };
+            double scale = index ? this.x.IndexPrev[code] / members.Sum(m => this.x.Stocks[m].Prev * this.x.Stocks[m].Listed) : 1;
+            double prev = 0;
+            foreach (IGrouping<int, Row> day in this.history.Where(r => members.Contains(r["stock"]) && board == "RG")
+                .GroupBy(r => (int)r.Number("ago")).OrderByDescending(d => d.Key))
+            {
+                Func<string, double> price = column => Math.Round(scale * day.Sum(r => r.Number(column) * (index ? this.x.Stocks[r["stock"]].Listed : 1)), 2);
+                double[] bar = { prev == 0 ? price("open") : prev, price("open"), price("high"), price("low"), price("close"),
+                    day.Sum(r => r.Number("volume")), day.Sum(r => r.Number("volume") * r.Number("close")) };
+                prev = bar[4];
+                yield return new KeyValuePair<DateTime, double[]>(this.TradingDay(day.Key), bar);
+            }
+            double[] today = index ? this.Index(code) : null;
+            Summary s = index ? null : this.x.Sum(code, board);
+            if (index ? today[7] > 0 : s.Freq > 0)
+            {
+                yield return new KeyValuePair<DateTime, double[]>(DateTime.Today, index ? new[] { today[0], today[1], today[2], today[3], today[4], today[8], today[9] }
+                    : new[] { s.Prev, s.Open, s.High, s.Low, s.Last, s.Volume, s.Value });
+            }
+        }
+
+        /// <summary>
+        /// The day that lies a number of trading days before today: weekends and the seed's holidays don't count.
+        /// </summary>
+        private DateTime TradingDay(int ago)
+        {
+            DateTime day = DateTime.Today;
+            while (ago > 0)
+            {
+                day = day.AddDays(-1);
+                if (day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday && !this.holidays.Any(h => h["date"] == day.ToString("yyyy-MM-dd")))
+                {
+                    ago--;
+                }
+            }
+            return day;
         }
 
         #endregion

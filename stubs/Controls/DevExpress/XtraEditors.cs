@@ -35,8 +35,11 @@ namespace DevExpress.XtraEditors
         public int ImageIndex { get; set; } = -1;
     }
 
+    /// <summary>A button that draws its caption centred itself: Mono's button leaves out a caption taller than its inner area.</summary>
     public class SimpleButton : Button
     {
+        private bool painting;
+
         public SimpleButton()
         {
             this.Appearance = new AppearanceObject();
@@ -46,6 +49,27 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
         public SimpleButtonImageOptions ImageOptions { get; private set; }
+
+        public override string Text
+        {
+            get { return this.painting ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            this.painting = true;
+            try
+            {
+                base.OnPaint(e);
+            }
+            finally
+            {
+                this.painting = false;
+            }
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     public class LabelControl : Label
@@ -105,7 +129,7 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return this.SelectedIndex >= 0 ? this.SelectedItem : this.Text; }
+            get { return this.SelectedIndex >= 0 ? this.SelectedItem : this.DropDownStyle == ComboBoxStyle.DropDownList ? null : this.Text; }
             set
             {
                 int index = value == null ? -1 : this.Items.IndexOf(value);
@@ -478,7 +502,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public PanelControl()
         {
@@ -493,6 +517,14 @@ namespace DevExpress.XtraEditors
         {
             get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; }
             set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 

@@ -1,14 +1,15 @@
 // Stand-in for the StockChartX ActiveX chart control (AxSTOCKCHARTXLib.AxStockChartX) and its event arguments.
-// A plain control that keeps its series by name (values per record with Julian dates), computes the moving
-// average, Bollinger band and stochastic indicators, keeps trend lines, line studies and symbols, draws the
-// visible records in stacked panels (price candles or bars, lines, histograms) and raises the mouse, key,
-// item, series and trend-line events the chart form handles.
+// A plain control that keeps its series by name (values per record with Julian dates), computes the indicators
+// the chart form offers (moving averages, Parabolic SAR, MACD, Bollinger bands, envelope, stochastic), keeps
+// trend lines, line studies and symbols, draws the visible records in stacked panels (prices in the chosen price
+// style, lines, histograms) and raises the mouse, key, item, series and trend-line events the chart form handles.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using STOCKCHARTXLib;
 
@@ -97,11 +98,8 @@ namespace AxSTOCKCHARTXLib
             this.DownColor = Color.Red;
             this.ScalePrecision = 2;
             this.Symbol = "";
-            this.Key = "";
             this.SelectedKey = "";
             this.VolumePostfixLetter = "";
-            this.Series = new ChartSeriesCollection();
-            this.Elements = new ChartElements(this.Series);
             this.KeyUp += this.RaiseKeyUp;
         }
 
@@ -129,13 +127,10 @@ namespace AxSTOCKCHARTXLib
         public int ScalePrecision { get; set; }
         public PriceStyle PriceStyle { get; set; }
         public string Symbol { get; set; }
-        public string Key { get; set; }
         public string SelectedKey { get; private set; }
         public string VolumePostfixLetter { get; set; }
         public int CurrentPanel { get; private set; }
         public AxHost.State OcxState { get; set; }
-        public ChartElements Elements { get; private set; }
-        public ChartSeriesCollection Series { get; private set; }
 
         public int RecordCount
         {
@@ -179,6 +174,21 @@ namespace AxSTOCKCHARTXLib
         {
             if (this.Find(name) == null)
                 this.series.Add(new ValueSeries(name, type, panel, this.ChartForeColor));
+        }
+
+        /// <summary>Takes every series, indicator, drawn object and panel off the chart; the next panel is 0 again.</summary>
+        public void RemoveAllSeries()
+        {
+            this.series.Clear();
+            this.indicators.Clear();
+            this.drawings.Clear();
+            this.lastTicks.Clear();
+            this.fixedScales.Clear();
+            this.panelCount = 0;
+            this.firstVisible = 1;
+            this.lastVisible = 0;
+            this.SelectedKey = "";
+            this.Invalidate();
         }
 
         public void RemoveSeries(string name)
@@ -311,7 +321,7 @@ namespace AxSTOCKCHARTXLib
             Study study = new Study(type, name, panel);
             this.indicators.Add(study);
             foreach (string output in study.Outputs)
-                this.AddSeries(output, SeriesType.stLine, panel);
+                this.AddSeries(output, output.EndsWith(" Histogram") ? SeriesType.scHistogram : SeriesType.stLine, panel);
         }
 
         public void set_IndPropStr(string name, short param, string value)
@@ -342,11 +352,6 @@ namespace AxSTOCKCHARTXLib
         {
             this.RecalculateIndicators();
             base.Update();
-        }
-
-        public void Edit()
-        {
-            this.Invalidate();
         }
 
         private void SetParam(string name, short param, object value)
@@ -442,42 +447,15 @@ namespace AxSTOCKCHARTXLib
 
         #region Export
 
+        /// <summary>Writes the chart as it is drawn to an image file.</summary>
         public void ExportImage(string path, PictureType type)
         {
-            if (type == PictureType.CHART_PICTURE_TYPE_EMFPLUS || type == PictureType.CHART_PICTURE_TYPE_WMF)
+            using (Bitmap image = new Bitmap(Math.Max(1, this.ClientSize.Width), Math.Max(1, this.ClientSize.Height)))
             {
-                using (Graphics screen = this.CreateGraphics())
-                {
-                    IntPtr hdc = screen.GetHdc();
-                    try
-                    {
-                        using (Metafile file = new Metafile(path, hdc, new Rectangle(Point.Empty, this.ClientSize), MetafileFrameUnit.Pixel, type == PictureType.CHART_PICTURE_TYPE_EMFPLUS ? EmfType.EmfPlusDual : EmfType.EmfOnly))
-                        using (Graphics g = Graphics.FromImage(file))
-                            this.Draw(g);
-                    }
-                    finally
-                    {
-                        screen.ReleaseHdc(hdc);
-                    }
-                }
-                return;
-            }
-            using (Bitmap image = this.Picture())
+                using (Graphics g = Graphics.FromImage(image))
+                    this.Draw(g);
                 image.Save(path, type == PictureType.CHART_PICTURE_TYPE_JPEG ? ImageFormat.Jpeg : type == PictureType.CHART_PICTURE_TYPE_PNG ? ImageFormat.Png : ImageFormat.Bmp);
-        }
-
-        public void ExportImageToClipboard(PictureType type)
-        {
-            using (Bitmap image = this.Picture())
-                Clipboard.SetImage(image);
-        }
-
-        private Bitmap Picture()
-        {
-            Bitmap image = new Bitmap(Math.Max(1, this.ClientSize.Width), Math.Max(1, this.ClientSize.Height));
-            using (Graphics g = Graphics.FromImage(image))
-                this.Draw(g);
-            return image;
+            }
         }
 
         #endregion
@@ -521,7 +499,7 @@ namespace AxSTOCKCHARTXLib
                 string name;
                 ObjectType type;
                 bool hit = this.HitTest(layout, e.Location, out name, out type);
-                this.SelectedKey = hit && type == ObjectType.oNone ? name : "";
+                this.SelectedKey = hit ? name : "";
                 if (hit && this.ItemLeftClick != null)
                     this.ItemLeftClick(this, new _DStockChartXEvents_ItemLeftClickEvent { name = name, objectType = type });
                 this.Invalidate();
@@ -704,33 +682,207 @@ namespace AxSTOCKCHARTXLib
             this.DrawObjects(g, layout, panel, text);
         }
 
+        /// <summary>
+        /// Draws the prices in the chart's price style: bars, candles (Heikin-Ashi candles of averaged prices; candle
+        /// volume and EquiVolume boxes as wide as their volume, against the widest of the visible records), or the
+        /// columns that Renko, Kagi, three line break and point and figure make of the visible closes.
+        /// </summary>
         private void DrawPrice(Graphics g, ChartLayout layout, int panel, ValueSeries open, ValueSeries high, ValueSeries low, ValueSeries close)
         {
-            float half = Math.Max(1, layout.BarWidth * 0.35f);
-            for (int r = this.FirstVisibleRecord; r <= this.LastVisibleRecord; r++)
+            PriceStyle style = close.Type == SeriesType.stBar ? PriceStyle.psStandard : this.PriceStyle;
+            if (style == PriceStyle.psRenko || style == PriceStyle.psKagi || style == PriceStyle.psThreeLineBreak || style == PriceStyle.psPointNFigure)
+            {
+                this.DrawReversals(g, layout, panel, close, style);
+                return;
+            }
+            ValueSeries volume = this.Find(this.Symbol + ".volume");
+            bool byVolume = volume != null && (style == PriceStyle.psColorVolume || style == PriceStyle.psEquiVolume || style == PriceStyle.psEquiVolumeShadow);
+            double most = 0;
+            for (int r = this.FirstVisibleRecord; byVolume && r <= this.LastVisibleRecord; r++)
+                most = Math.Max(most, volume.ValueAt(r));
+            double averagedOpen = double.NaN, averagedClose = double.NaN;
+            for (int r = 1; r <= this.LastVisibleRecord; r++)
             {
                 double o = open.ValueAt(r), h = high.ValueAt(r), l = low.ValueAt(r), c = close.ValueAt(r);
                 if (c == 0)
                     continue;
+                if (style == PriceStyle.psHeikinAshi)
+                {
+                    double averaged = (o + h + l + c) / 4;
+                    o = double.IsNaN(averagedOpen) ? (o + c) / 2 : (averagedOpen + averagedClose) / 2;
+                    c = averaged;
+                    h = Math.Max(h, Math.Max(o, c));
+                    l = Math.Min(l, Math.Min(o, c));
+                    averagedOpen = o;
+                    averagedClose = c;
+                }
+                if (r < this.FirstVisibleRecord)
+                    continue;
+                float half = Math.Max(1, layout.BarWidth * (byVolume && most > 0 ? 0.5f * (float)(0.15 + 0.85 * volume.ValueAt(r) / most) : 0.35f));
                 PointF top = layout.PointOf(panel, r, h);
                 float yLow = layout.PointOf(panel, r, l).Y;
                 float yOpen = layout.PointOf(panel, r, o).Y;
                 float yClose = layout.PointOf(panel, r, c).Y;
                 using (Pen pen = new Pen(c >= o ? this.UpColor : this.DownColor))
+                using (Brush brush = new SolidBrush(pen.Color))
                 {
-                    g.DrawLine(pen, top.X, top.Y, top.X, yLow);
                     if (close.Type == SeriesType.stBar)
                     {
+                        g.DrawLine(pen, top.X, top.Y, top.X, yLow);
                         g.DrawLine(pen, top.X - half, yOpen, top.X, yOpen);
                         g.DrawLine(pen, top.X, yClose, top.X + half, yClose);
                     }
+                    else if (style == PriceStyle.psEquiVolume)
+                    {
+                        g.FillRectangle(brush, top.X - half, top.Y, half * 2, Math.Max(1, yLow - top.Y));
+                    }
+                    else if (style == PriceStyle.psEquiVolumeShadow)
+                    {
+                        g.DrawRectangle(pen, top.X - half, top.Y, half * 2, Math.Max(1, yLow - top.Y));
+                        g.FillRectangle(brush, top.X - half, Math.Min(yOpen, yClose), half * 2, Math.Max(1, Math.Abs(yOpen - yClose)));
+                    }
                     else
                     {
-                        using (Brush brush = new SolidBrush(pen.Color))
-                            g.FillRectangle(brush, top.X - half, Math.Min(yOpen, yClose), half * 2, Math.Max(1, Math.Abs(yOpen - yClose)));
+                        g.DrawLine(pen, top.X, top.Y, top.X, yLow);
+                        g.FillRectangle(brush, top.X - half, Math.Min(yOpen, yClose), half * 2, Math.Max(1, Math.Abs(yOpen - yClose)));
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Renko bricks, three line break lines, Kagi strokes or point and figure columns (three boxes to reverse)
+        /// of the visible closes, a box being a fortieth of their range, spread over the panel's width.
+        /// </summary>
+        private void DrawReversals(Graphics g, ChartLayout layout, int panel, ValueSeries close, PriceStyle style)
+        {
+            List<double> closes = new List<double>();
+            for (int r = this.FirstVisibleRecord; r <= this.LastVisibleRecord; r++)
+            {
+                if (close.ValueAt(r) != 0)
+                    closes.Add(close.ValueAt(r));
+            }
+            double box = closes.Count < 2 ? 0 : (closes.Max() - closes.Min()) / 40;
+            if (box <= 0)
+                return;
+            List<double[]> columns = Reversals(closes, box, style);
+            float width = (float)layout.Right / Math.Max(1, columns.Count);
+            for (int i = 0; i < columns.Count; i++)
+            {
+                bool up = columns[i][1] > columns[i][0];
+                float x = (i + 0.5f) * width;
+                float yFrom = layout.PointOf(panel, this.FirstVisibleRecord, columns[i][0]).Y;
+                float yTo = layout.PointOf(panel, this.FirstVisibleRecord, columns[i][1]).Y;
+                using (Pen pen = new Pen(up ? this.UpColor : this.DownColor, style == PriceStyle.psKagi && up ? 2 : 1))
+                using (Brush brush = new SolidBrush(pen.Color))
+                {
+                    if (style == PriceStyle.psKagi)
+                    {
+                        g.DrawLine(pen, x, yFrom, x, yTo);
+                        if (i > 0)
+                            g.DrawLine(pen, x - width, yFrom, x, yFrom);
+                    }
+                    else if (style == PriceStyle.psPointNFigure)
+                    {
+                        float step = Math.Abs(layout.PointOf(panel, this.FirstVisibleRecord, box).Y - layout.PointOf(panel, this.FirstVisibleRecord, 0).Y);
+                        float half = Math.Min(width, step) * 0.4f;
+                        for (double p = Math.Min(columns[i][0], columns[i][1]); p <= Math.Max(columns[i][0], columns[i][1]) + box / 2; p += box)
+                        {
+                            float y = layout.PointOf(panel, this.FirstVisibleRecord, p).Y;
+                            if (up)
+                            {
+                                g.DrawLine(pen, x - half, y - half, x + half, y + half);
+                                g.DrawLine(pen, x - half, y + half, x + half, y - half);
+                            }
+                            else
+                            {
+                                g.DrawEllipse(pen, x - half, y - half, half * 2, half * 2);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        g.FillRectangle(brush, x - width * 0.4f, Math.Min(yFrom, yTo), width * 0.8f, Math.Max(1, Math.Abs(yTo - yFrom)));
+                    }
+                }
+            }
+        }
+
+        /// <summary>The columns of a reversal style, each from a price to a price (rising when the second is higher).</summary>
+        internal static List<double[]> Reversals(List<double> closes, double box, PriceStyle style)
+        {
+            List<double[]> columns = new List<double[]>();
+            double from = closes[0], to = closes[0];
+            int direction = 0;
+            if (style == PriceStyle.psPointNFigure)
+                from = to = Math.Floor(closes[0] / box) * box;
+            foreach (double c in closes)
+            {
+                if (style == PriceStyle.psRenko)
+                {
+                    // from and to are the low and high of the last brick.
+                    for (; c >= to + box; from = to, to += box)
+                        columns.Add(new[] { to, to + box });
+                    for (; c <= from - box; to = from, from -= box)
+                        columns.Add(new[] { from, from - box });
+                }
+                else if (style == PriceStyle.psThreeLineBreak)
+                {
+                    double[] last = columns.Count > 0 ? columns[columns.Count - 1] : null;
+                    List<double[]> recent = columns.Skip(Math.Max(0, columns.Count - 3)).ToList();
+                    if (last == null ? c != closes[0] : last[1] > last[0] ? c > last[1] : c < last[1])
+                        columns.Add(new[] { last == null ? closes[0] : last[1], c });
+                    else if (last != null && (last[1] > last[0] ? c < recent.Min(l => Math.Min(l[0], l[1])) : c > recent.Max(l => Math.Max(l[0], l[1]))))
+                        columns.Add(new[] { last[0], c });
+                }
+                else if (style == PriceStyle.psKagi)
+                {
+                    if (direction == 0 ? Math.Abs(c - from) >= box : (c - to) * direction > 0)
+                    {
+                        direction = direction == 0 ? Math.Sign(c - from) : direction;
+                        to = c;
+                    }
+                    else if (direction != 0 && Math.Abs(c - to) >= box)
+                    {
+                        columns.Add(new[] { from, to });
+                        from = to;
+                        to = c;
+                        direction = -direction;
+                    }
+                }
+                else
+                {
+                    // from and to are the low and high of the column.
+                    if (direction >= 0 && c >= to + box)
+                    {
+                        to = Math.Floor(c / box) * box;
+                        direction = 1;
+                    }
+                    else if (direction <= 0 && c <= from - box)
+                    {
+                        from = Math.Ceiling(c / box) * box;
+                        direction = -1;
+                    }
+                    else if (direction != 0 && (direction > 0 ? c <= to - 3 * box : c >= from + 3 * box))
+                    {
+                        columns.Add(direction > 0 ? new[] { from, to } : new[] { to, from });
+                        if (direction > 0)
+                        {
+                            to -= box;
+                            from = Math.Ceiling(c / box) * box;
+                        }
+                        else
+                        {
+                            from += box;
+                            to = Math.Floor(c / box) * box;
+                        }
+                        direction = -direction;
+                    }
+                }
+            }
+            if (direction != 0)
+                columns.Add(style == PriceStyle.psPointNFigure && direction < 0 ? new[] { to, from } : new[] { from, to });
+            return columns;
         }
 
         private void DrawSeries(Graphics g, ChartLayout layout, ValueSeries s)
@@ -892,7 +1044,7 @@ namespace AxSTOCKCHARTXLib
             if (min > max)
                 return new double[] { 0, 1 };
             double margin = max > min ? (max - min) * 0.05 : Math.Max(1, Math.Abs(max) * 0.05);
-            return new double[] { min - margin, max + margin };
+            return new double[] { min == 0 ? 0 : min - margin, max + margin };
         }
 
         public void BeginInit()
@@ -964,21 +1116,27 @@ namespace AxSTOCKCHARTXLib
                 this.Name = name;
                 this.Panel = panel;
                 this.Params = new Dictionary<int, object>();
-                this.Outputs = new List<string>();
-                if (type == Indicator.stStochasticOscillator)
+                // The series in the order the indicator form lists their colours.
+                string[] outputs;
+                switch (type)
                 {
-                    this.Outputs.Add(name + " %K");
-                    this.Outputs.Add(name + " %D");
+                    case Indicator.stMACD:
+                        outputs = new[] { "", " Signal", " Histogram" };
+                        break;
+                    case Indicator.stBollingerBands:
+                        outputs = new[] { "", " Top", " Bottom" };
+                        break;
+                    case Indicator.stMovingAverageEnvelope:
+                        outputs = new[] { " Bottom", " Top" };
+                        break;
+                    case Indicator.stStochasticOscillator:
+                        outputs = new[] { " %D", " %K" };
+                        break;
+                    default:
+                        outputs = new[] { "" };
+                        break;
                 }
-                else
-                {
-                    this.Outputs.Add(name);
-                    if (type == Indicator.stBollingerBands)
-                    {
-                        this.Outputs.Add(name + " Top");
-                        this.Outputs.Add(name + " Bottom");
-                    }
-                }
+                this.Outputs = new List<string>(Array.ConvertAll(outputs, o => name + o));
             }
 
             public Indicator Type { get; private set; }
@@ -987,82 +1145,188 @@ namespace AxSTOCKCHARTXLib
             public Dictionary<int, object> Params { get; private set; }
             public List<string> Outputs { get; private set; }
 
-            /// <summary>Moving average: 1 input, 2 periods. Bollinger: 1 input, 2 periods, 3 deviations.
-            /// Stochastic: 1 symbol, 2 %K periods, 3 %K slowing, 4 %D periods.</summary>
+            /// <summary>
+            /// Parameters: moving average 1 source, 2 periods; Parabolic SAR 1 symbol, 2 minimum and 3 maximum
+            /// acceleration; MACD 1 symbol, 2 long and 3 short cycle, 4 signal periods, 5 average type; Bollinger
+            /// bands 1 source, 2 periods, 3 deviations, 4 average type; envelope 1 source, 2 periods, 3 average type,
+            /// 4 shift in percent; stochastic 1 symbol, 2 %K periods, 3 %K slowing, 4 %D periods, 5 average type.
+            /// </summary>
             public void Calculate(AxStockChartX chart)
             {
-                string source = this.Param(1, "");
-                int periods = Math.Max(1, Convert.ToInt32(this.Param<object>(2, 14)));
-                if (this.Type == Indicator.stStochasticOscillator)
+                string source = Convert.ToString(this.Param(1, (object)""));
+                ValueSeries input = chart.Find(this.Type == Indicator.scMovingAverage || this.Type == Indicator.stBollingerBands
+                    || this.Type == Indicator.stMovingAverageEnvelope ? source : source + ".close");
+                ValueSeries high = chart.Find(source + ".high"), low = chart.Find(source + ".low");
+                if (input == null || (high == null || low == null) && (this.Type == Indicator.stParabolicSAR || this.Type == Indicator.stStochasticOscillator))
+                    return;
+                List<double> values = input.Values;
+                int periods = Math.Max(1, this.Int(2, 14));
+                switch (this.Type)
                 {
-                    ValueSeries high = chart.Find(source + ".high"), low = chart.Find(source + ".low"), close = chart.Find(source + ".close");
-                    if (high == null || low == null || close == null)
-                        return;
-                    List<double> k = new List<double>();
-                    for (int i = 0; i < close.Values.Count; i++)
-                    {
-                        double hh = double.MinValue, ll = double.MaxValue;
-                        for (int j = Math.Max(0, i - periods + 1); j <= i; j++)
+                    case Indicator.stParabolicSAR:
+                        this.Fill(chart, 0, input.Dates, ParabolicSar(high, low, this.Real(2, 0.02), this.Real(3, 0.2)));
+                        break;
+                    case Indicator.stMACD:
+                        List<double> slow = Average(values, periods, this.Int(5, 1)), fast = Average(values, this.Int(3, 12), this.Int(5, 1));
+                        List<double> macd = fast.ConvertAll(v => v);
+                        for (int i = 0; i < macd.Count; i++)
+                            macd[i] -= slow[i];
+                        List<double> signal = Average(macd, this.Int(4, 9), this.Int(5, 1));
+                        this.Fill(chart, 0, input.Dates, macd);
+                        this.Fill(chart, 1, input.Dates, signal);
+                        this.Fill(chart, 2, input.Dates, macd.Select((v, i) => v - signal[i]).ToList());
+                        break;
+                    case Indicator.stBollingerBands:
+                        List<double> middle = Average(values, periods, this.Int(4, 0));
+                        double deviations = this.Real(3, 2);
+                        List<double> band = middle.Select((m, i) => double.IsNaN(m) ? m : deviations * Math.Sqrt(values.Skip(i - periods + 1).Take(periods).Sum(v => (v - m) * (v - m)) / periods)).ToList();
+                        this.Fill(chart, 0, input.Dates, middle);
+                        this.Fill(chart, 1, input.Dates, middle.Select((m, i) => m + band[i]).ToList());
+                        this.Fill(chart, 2, input.Dates, middle.Select((m, i) => m - band[i]).ToList());
+                        break;
+                    case Indicator.stMovingAverageEnvelope:
+                        List<double> average = Average(values, periods, this.Int(3, 0));
+                        double shift = this.Real(4, 5) / 100;
+                        this.Fill(chart, 0, input.Dates, average.ConvertAll(m => m * (1 - shift)));
+                        this.Fill(chart, 1, input.Dates, average.ConvertAll(m => m * (1 + shift)));
+                        break;
+                    case Indicator.stStochasticOscillator:
+                        List<double> k = new List<double>();
+                        for (int i = 0; i < values.Count; i++)
                         {
-                            hh = Math.Max(hh, high.ValueAt(j + 1));
-                            ll = Math.Min(ll, low.ValueAt(j + 1));
+                            double hh = double.MinValue, ll = double.MaxValue;
+                            for (int j = Math.Max(0, i - periods + 1); j <= i; j++)
+                            {
+                                hh = Math.Max(hh, high.ValueAt(j + 1));
+                                ll = Math.Min(ll, low.ValueAt(j + 1));
+                            }
+                            k.Add(i + 1 < periods ? double.NaN : hh > ll ? (values[i] - ll) / (hh - ll) * 100 : 50);
                         }
-                        k.Add(i + 1 < periods ? double.NaN : hh > ll ? (close.Values[i] - ll) / (hh - ll) * 100 : 50);
-                    }
-                    List<double> slowK = Average(k, Math.Max(1, Convert.ToInt32(this.Param<object>(3, 1))));
-                    this.Fill(chart, this.Outputs[0], close.Dates, slowK);
-                    this.Fill(chart, this.Outputs[1], close.Dates, Average(slowK, Math.Max(1, Convert.ToInt32(this.Param<object>(4, 3)))));
-                    return;
+                        List<double> slowK = Average(k, this.Int(3, 1), this.Int(5, 0));
+                        this.Fill(chart, 0, input.Dates, Average(slowK, this.Int(4, 3), this.Int(5, 0)));
+                        this.Fill(chart, 1, input.Dates, slowK);
+                        break;
+                    default:
+                        this.Fill(chart, 0, input.Dates, Average(values, periods, 0));
+                        break;
                 }
-                ValueSeries input = chart.Find(source);
-                if (input == null)
-                    return;
-                List<double> average = Average(input.Values, periods);
-                this.Fill(chart, this.Outputs[0], input.Dates, average);
-                if (this.Type != Indicator.stBollingerBands)
-                    return;
-                double deviations = Convert.ToDouble(this.Param<object>(3, 2.0));
-                List<double> top = new List<double>(), bottom = new List<double>();
-                for (int i = 0; i < average.Count; i++)
-                {
-                    double sum = 0;
-                    for (int j = i - periods + 1; j <= i && !double.IsNaN(average[i]); j++)
-                        sum += (input.Values[j] - average[i]) * (input.Values[j] - average[i]);
-                    double band = deviations * Math.Sqrt(sum / periods);
-                    top.Add(average[i] + band);
-                    bottom.Add(average[i] - band);
-                }
-                this.Fill(chart, this.Outputs[1], input.Dates, top);
-                this.Fill(chart, this.Outputs[2], input.Dates, bottom);
             }
 
-            private T Param<T>(int number, T fallback)
+            private object Param(int number, object fallback)
             {
                 object value;
-                return this.Params.TryGetValue(number, out value) && value is T ? (T)value : fallback;
+                return this.Params.TryGetValue(number, out value) ? value : fallback;
             }
 
-            private void Fill(AxStockChartX chart, string name, List<double> dates, List<double> values)
+            private int Int(int number, int fallback)
             {
-                ValueSeries output = chart.Find(name);
-                if (output == null)
+                return Convert.ToInt32(this.Param(number, fallback), CultureInfo.InvariantCulture);
+            }
+
+            private double Real(int number, double fallback)
+            {
+                return Convert.ToDouble(this.Param(number, fallback), CultureInfo.InvariantCulture);
+            }
+
+            private void Fill(AxStockChartX chart, int output, List<double> dates, List<double> values)
+            {
+                ValueSeries series = chart.Find(this.Outputs[output]);
+                if (series == null)
                     return;
-                output.Dates.Clear();
-                output.Dates.AddRange(dates);
-                output.Values.Clear();
-                output.Values.AddRange(values);
+                series.Dates.Clear();
+                series.Dates.AddRange(dates);
+                series.Values.Clear();
+                series.Values.AddRange(values);
             }
 
-            /// <summary>Simple moving average; records before a full period (or with a gap in it) are NaN.</summary>
-            private static List<double> Average(List<double> values, int periods)
+            /// <summary>
+            /// A moving average of a type as the indicator form numbers them: 0 simple, 1 exponential, 2 time series
+            /// (the least-squares line's end), 3 triangular, 4 variable and 5 VIDYA (exponential, its factor scaled
+            /// by the Chande momentum of the period), 6 weighted. Records before a full period of values are NaN.
+            /// </summary>
+            internal static List<double> Average(List<double> values, int periods, int type)
             {
+                periods = Math.Max(1, periods);
+                if (type == 3)
+                    return Average(Average(values, (periods + 2) / 2, 0), (periods + 1) / 2, 0);
                 List<double> result = new List<double>();
+                double previous = double.NaN;
                 for (int i = 0; i < values.Count; i++)
                 {
-                    double sum = 0;
-                    for (int j = i - periods + 1; j <= i; j++)
-                        sum += j >= 0 ? values[j] : double.NaN;
-                    result.Add(sum / periods);
+                    List<double> window = values.GetRange(Math.Max(0, i - periods + 1), Math.Min(i + 1, periods));
+                    if (window.Count < periods || window.Exists(double.IsNaN))
+                    {
+                        result.Add(previous = double.NaN);
+                        continue;
+                    }
+                    double value = window.Average();
+                    if (type == 1 || type == 4 || type == 5)
+                    {
+                        double factor = 2.0 / (periods + 1);
+                        if (type != 1)
+                        {
+                            double up = 0, down = 0;
+                            for (int j = 1; j < periods; j++)
+                            {
+                                up += Math.Max(0, window[j] - window[j - 1]);
+                                down += Math.Max(0, window[j - 1] - window[j]);
+                            }
+                            factor *= up + down == 0 ? 0 : Math.Abs(up - down) / (up + down);
+                        }
+                        value = double.IsNaN(previous) ? value : previous + factor * (values[i] - previous);
+                    }
+                    else if (type == 2)
+                    {
+                        double slope = 0, spread = 0;
+                        for (int j = 0; j < periods; j++)
+                        {
+                            slope += (j - (periods - 1) / 2.0) * (window[j] - value);
+                            spread += (j - (periods - 1) / 2.0) * (j - (periods - 1) / 2.0);
+                        }
+                        value += spread == 0 ? 0 : slope / spread * (periods - 1) / 2.0;
+                    }
+                    else if (type == 6)
+                    {
+                        value = window.Select((v, j) => v * (j + 1)).Sum() / (periods * (periods + 1) / 2.0);
+                    }
+                    result.Add(previous = value);
+                }
+                return result;
+            }
+
+            /// <summary>
+            /// The stop-and-reverse points: the acceleration starts at the minimum, grows by it at each new extreme
+            /// up to the maximum, and the trend turns when a low (high) crosses the stop.
+            /// </summary>
+            internal static List<double> ParabolicSar(ValueSeries high, ValueSeries low, double step, double maximum)
+            {
+                List<double> result = new List<double>();
+                int count = Math.Min(high.Values.Count, low.Values.Count);
+                bool rising = true;
+                double sar = count > 0 ? low.Values[0] : 0, extreme = count > 0 ? high.Values[0] : 0, factor = step;
+                for (int i = 0; i < count; i++)
+                {
+                    if (i == 0)
+                    {
+                        result.Add(double.NaN);
+                        continue;
+                    }
+                    sar += factor * (extreme - sar);
+                    sar = rising ? Math.Min(sar, Math.Min(low.Values[i - 1], low.Values[Math.Max(0, i - 2)]))
+                        : Math.Max(sar, Math.Max(high.Values[i - 1], high.Values[Math.Max(0, i - 2)]));
+                    if (rising ? low.Values[i] < sar : high.Values[i] > sar)
+                    {
+                        rising = !rising;
+                        sar = extreme;
+                        extreme = rising ? high.Values[i] : low.Values[i];
+                        factor = step;
+                    }
+                    else if (rising ? high.Values[i] > extreme : low.Values[i] < extreme)
+                    {
+                        extreme = rising ? high.Values[i] : low.Values[i];
+                        factor = Math.Min(maximum, factor + step);
+                    }
+                    result.Add(sar);
                 }
                 return result;
             }

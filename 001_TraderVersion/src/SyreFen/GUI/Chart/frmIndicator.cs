@@ -112,6 +112,8 @@ namespace SyreFen.GUI.Chart {
                 }
             }
 
+            // Sized by the fields it shows: Mono lays out no docked control of an auto-sized form.
+            this.AutoSize = false;
             this.Text = IndicatorName;
         }
 

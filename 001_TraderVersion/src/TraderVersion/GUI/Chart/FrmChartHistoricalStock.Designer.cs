@@ -238,6 +238,8 @@ namespace TraderVersion.GUI.Chart
             // imageListToolBar
             // 
             this.imageListToolBar.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListToolBar.ImageStream")));
+            // The strip's one image is not given: a blank one stands in.
+            this.imageListToolBar.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageListToolBar.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListToolBar.Images.SetKeyName(0, "");
             // 
