@@ -12,10 +12,12 @@ namespace StandInServer
         private readonly Exchange x;
         private readonly List<Row> news, actions, world, history, holidays;
         private readonly Dictionary<string, HashSet<string>> levels = new Dictionary<string, HashSet<string>>();
+        private readonly Func<string> web;
 
-        public MarketGateway(House house, Seed seed, int pingInterval) : base(house, "mig", pingInterval)
+        public MarketGateway(House house, Seed seed, Func<string> web, int pingInterval) : base(house, "mig", pingInterval)
         {
             this.x = house.Exchange;
+            this.web = web;
             this.news = seed.Table("news");
             this.actions = seed.Table("corpactions");
             this.world = seed.Table("world");
@@ -58,7 +60,8 @@ namespace StandInServer
                 }
                 return;
             }
-            bool history = f[1] == "4";
+            // The index tick list is asked as history but answered as a live list.
+            bool history = f[1] == "4" && cmd != "intk";
             string filter = string.Join(",", f.Skip(5));
             peer.Send(history ? Wire.Join(f[0], "4", "hlst", cmd, f[3], filter, "0") : Wire.Join(f[0], "1", "list", cmd, filter, "0"));
             if (cmd == "iqns" || cmd == "icur")
@@ -349,10 +352,11 @@ namespace StandInServer
                         .Select(n => R(n["id"], n["date"], n["time"], n["stock"], n["kind"], n["headline"], n["content"]));
                 case "brnw":
                     return this.news.Where(n => n["kind"] == "broker" && Exchange.Match(a[0], n["id"]))
-                        .Select(n => R("B", n["id"], n["date"], n["time"], n["headline"], n["content"]));
+                        .Select(n => R("n", n["id"], n["date"], n["time"], n["headline"], n["content"]));
+                case "rsac":
+                    return this.Stocks(a[0]).Select(s => R(s.Code, this.web() + "/research/" + s.Code));
                 case "cpat":
                 case "cppf":
-                case "rsac":
                     return this.actions.Where(c => Exchange.Match(a[0], c["stock"])).Select(c => R(c["id"], c["stock"], c["type"], c["amount"],
                         c["ratio1"], c["ratio2"], c["cum"], c["ex"], c["rec"], c["dist"], c["expired"]));
             }
@@ -388,8 +392,9 @@ namespace StandInServer
         {
             if (cmd == "iqns")
             {
+                // Today's stories, their text after the vendor's dateline.
                 return this.news.Where(n => n["kind"] == "iqplus" && Exchange.Match(a[0], n["id"])).Select(n => Wire.Join("IQP", "d", "N" + n["id"], "1", "1",
-                    "1", n["id"], n["date"], n["time"], n["stock"], n["stock"], n["headline"], n["content"])).ToList();
+                    "1", n["id"], DateTime.Today.ToString("yyyy-MM-dd"), n["time"], n["stock"], n["stock"], n["headline"], "JAKARTA\tIQPlus, " + n["content"])).ToList();
             }
             return this.world.Where(w => Exchange.Match(a[0], w["symbol"])).Select(w => Wire.Join("IQP", w["symbol"].IndexOf('-') > 0 ? "1.2" : "1.1",
                 w["symbol"], "73;" + w["value"], "83;" + w["change"])).ToList();

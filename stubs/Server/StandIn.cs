@@ -42,7 +42,7 @@ namespace StandInServer
             House house = new House(seed, new Exchange(seed));
             int ping = int.Parse(settings.Get("ping"));
             this.feed = new IndexFeed(seed.Table("world"));
-            this.market = new MarketGateway(house, seed, ping);
+            this.market = new MarketGateway(house, seed, () => "http://127.0.0.1:" + this.FeedPort, ping);
             this.transaction = new TransactionGateway(house, seed, this.market, () => "http://127.0.0.1:" + this.FeedPort, ping);
             this.login = new LoginCenter(house, new X509Certificate2(settings.Get("certificate"), settings.Get("password")),
                 () => "127.0.0.1:" + this.TransactionPort + "|127.0.0.1:" + this.MarketPort, settings.Get("version"), settings.Get("mock") == "true");

@@ -234,6 +234,9 @@ namespace StandInServer
                     foreach (Order o in new[] { t.Buy, t.Sell }.Where(o => o.Id > 0 && this.House.Sees(p.Value, o.Account)))
                     {
                         p.Key.Send(Line(r, "tdlr", p.Value.Id, "i", this.TradeBody(t, o)));
+                        // A data notification of type 1 points the user at the order history.
+                        p.Key.Send(Line("0", "dtnf", p.Value.Id, "i", Wire.Keyed("1", "Order " + o.No + " " + (o == t.Buy ? "bought " : "sold ")
+                            + t.Volume / this.House.Exchange.Stocks[t.Stock].Lot + " lots " + t.Stock + " at " + Wire.Text(t.Price))));
                     }
                 }
             }

@@ -927,6 +927,50 @@ namespace TraderVersion.GUI
                     LinkRespond Msg = (LinkRespond)data;
                     LinkTable.Instance.UpdateData(Msg);
                 }
+                else if (data.GetType() == typeof(BrokerNewsRespond))
+                {
+                    // Broker news and announcements, kept for the news windows.
+                    BrokerNewsRespond Msg = (BrokerNewsRespond)data;
+
+                    BrokerNewsData oNews = new BrokerNewsData();
+                    oNews.SetNewsType(Msg.GetNewsType());
+                    oNews.SetNewsID(Msg.GetNewsID());
+                    oNews.SetDate(Msg.GetDate());
+                    oNews.SetTime(Msg.GetTime());
+                    oNews.SetHeadline(Msg.GetHeadline());
+                    oNews.SetContent(Msg.GetContent());
+                    BrokerNewsTable.Instance.AddBrokerNews(oNews);
+                }
+                else if (data.GetType() == typeof(JalsaNor.Code.Message.Market.Response.Object.IQPlusNewsRespond))
+                {
+                    JalsaNor.Code.Message.Market.Response.Object.IQPlusNewsRespond Msg = (JalsaNor.Code.Message.Market.Response.Object.IQPlusNewsRespond)data;
+
+                    JalsaNor.Code.Data.IQPlusNews.IQPlusNewsData oNews = new JalsaNor.Code.Data.IQPlusNews.IQPlusNewsData();
+                    oNews.SetNewsKey(Msg.GetNewsKey());
+                    oNews.SetStatus(Msg.GetStatus());
+                    oNews.SetNumPacket(Msg.GetNumPacket());
+                    oNews.SetPacket(Msg.GetPacket());
+                    oNews.SetNewsId(Msg.GetNewsId());
+                    oNews.SetDate(Msg.GetDate());
+                    oNews.SetTime(Msg.GetTime());
+                    oNews.SetCategory(Msg.GetCategory());
+                    oNews.SetSubject(Msg.GetSubject());
+                    oNews.SetHeadline(Msg.GetHeadline());
+                    oNews.SetContent(Msg.GetContent());
+                    JalsaNor.Code.Data.IQPlusNews.IQPlusNewsTable.Instance.AddIQPlusNews(oNews);
+                }
+                else if (data.GetType() == typeof(JalsaNor.Code.Message.Market.Response.Object.RegionalIndexAndCurrencyRespond))
+                {
+                    // Regional indices and exchange rates, kept for the currency window.
+                    JalsaNor.Code.Message.Market.Response.Object.RegionalIndexAndCurrencyRespond Msg = (JalsaNor.Code.Message.Market.Response.Object.RegionalIndexAndCurrencyRespond)data;
+
+                    JalsaNor.Code.Data.RegionalIndexAndCurrency.RegionalIndexAndCurrencyData oRate = new JalsaNor.Code.Data.RegionalIndexAndCurrency.RegionalIndexAndCurrencyData();
+                    oRate.SetType(Msg.GetType());
+                    oRate.SetCode(Msg.GetCode());
+                    oRate.SetDescription(Msg.GetDescription());
+                    oRate.SetFields(Msg.GetFields());
+                    JalsaNor.Code.Data.RegionalIndexAndCurrency.RegionalIndexAndCurrencyTable.Instance.AddRegionalIndexAndCurrency(oRate);
+                }
                 else if (data.GetType() == typeof(CurrentUserParameterRespond))
                 {
                     // Copies every per-user trading parameter from the reply into the UserData

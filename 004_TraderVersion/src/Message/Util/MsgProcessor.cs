@@ -503,8 +503,8 @@ namespace TraderVersion.Message.Util
                         msgMarkRespond = new BrokerNewsRespond();
                         msgMarkRespond.AssignValue(tblMsg);
                         break;
-                    // cpat, cppf and rsac all build the same corporate action type from the full
-                    // field array.
+                    // cpat and cppf build the same corporate action type from the full field
+                    // array; rsac carries a stock's research link.
                     case "cpat":
                         msgMarkRespond = new CorporateActionRespond();
                         msgMarkRespond.AssignValue(tblMsg);
@@ -514,7 +514,7 @@ namespace TraderVersion.Message.Util
                         msgMarkRespond.AssignValue(tblMsg);
                         break;
                     case "rsac":
-                        msgMarkRespond = new CorporateActionRespond();
+                        msgMarkRespond = new ResearchRespond();
                         msgMarkRespond.AssignValue(tblMsg);
                         break;
                     case "fccn":

@@ -38,6 +38,14 @@ namespace TraderVersion.GUI.Main
             this.menuQuotesCurrency_O.Name = "menuQuotesCurrency_O";
             this.menuQuotesCurrency_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuQuotesCurrency_OItemClick);
             // 
+            // menuCorporateAction_O
+            // 
+            this.menuCorporateAction_O.AllowDrawArrow = DevExpress.Utils.DefaultBoolean.False;
+            this.menuCorporateAction_O.Caption = "Corporate Action";
+            this.menuCorporateAction_O.Id = 221;
+            this.menuCorporateAction_O.Name = "menuCorporateAction_O";
+            this.menuCorporateAction_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuCorporateAction_O_ItemClick);
+            // 
             // menuStockListByGroup_O
             // 
             this.menuStockListByGroup_O.Caption = "Stock By Group";
@@ -547,6 +555,7 @@ namespace TraderVersion.GUI.Main
             new DevExpress.XtraBars.LinkPersistInfo(this.menuIdxNews_O, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuIQPlusNews_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuDailyNews_O),
+            new DevExpress.XtraBars.LinkPersistInfo(this.menuResearch_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuCompanyProfile_O, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuIPO_O),
@@ -601,6 +610,14 @@ namespace TraderVersion.GUI.Main
             this.menuDailyNews_O.Id = 73;
             this.menuDailyNews_O.Name = "menuDailyNews_O";
             this.menuDailyNews_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuDailyNews_O_ItemClick);
+            // 
+            // menuResearch_O
+            // 
+            this.menuResearch_O.AllowDrawArrow = DevExpress.Utils.DefaultBoolean.False;
+            this.menuResearch_O.Caption = "Research";
+            this.menuResearch_O.Id = 220;
+            this.menuResearch_O.Name = "menuResearch_O";
+            this.menuResearch_O.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.menuResearch_O_ItemClick);
             // 
             // barSubItem2
             // 

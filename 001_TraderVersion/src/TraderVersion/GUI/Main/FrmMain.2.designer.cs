@@ -824,6 +824,7 @@ namespace TraderVersion.GUI.Main {
             new DevExpress.XtraBars.LinkPersistInfo(this.menuQuotesRight_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuRegionalIndices_O, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuQuotesCurrency_O),
+            new DevExpress.XtraBars.LinkPersistInfo(this.menuCorporateAction_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuStockListByGroup_O),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuStockListBySector),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuStockListByBoard),

@@ -79,6 +79,8 @@ namespace TraderVersion.GUI.Main
             {
                 BrokerNewsRespond news = (BrokerNewsRespond)data;
                 AddNews(this.newsBroker, news.GetNewsID().ToString(), news.GetHeadline());
+                // The broker news label tells of news the broker news window has not shown yet.
+                this.BeginInvoke(new ControlVisibleConsumer(this.SetVisible), this.lblImageNewRenbevexNews, true);
             }
             else if (data is ClientNotificationRespond)
             {
@@ -346,8 +348,8 @@ namespace TraderVersion.GUI.Main
         #region Tickers
 
         /// <summary>
-        /// Asks the market gateway for the composite index ticker and the news the ticker shows,
-        /// and subscribes to their updates.
+        /// Asks the market gateway for the composite index ticker, the news the ticker shows and
+        /// the regional indices and exchange rates, and subscribes to their updates.
         /// </summary>
         private void RequestTickers()
         {
@@ -366,6 +368,8 @@ namespace TraderVersion.GUI.Main
             mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgIQPlusNews("s", "*", out this.lastMsgRefIQPlusNews));
             mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgBrokerNews("l", "*", out this.lastMsgRefBrokerNews));
             mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgBrokerNews("s", "*", out this.lastMsgRefBrokerNews));
+            mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgIndexAndCurrency("l", "*", out this.lastMsgRefRegionalIndexAndCurrency));
+            mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgIndexAndCurrency("s", "*", out this.lastMsgRefRegionalIndexAndCurrency));
         }
 
         private void UpdateIndexTicker(IndexTickerRespond itr)

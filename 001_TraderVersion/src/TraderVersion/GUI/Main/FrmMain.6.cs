@@ -32,6 +32,7 @@ using TraderVersion.GUI.Help.Bandwidth;
 using TraderVersion.GUI.History;
 using TraderVersion.GUI.Index;
 using TraderVersion.GUI.News.MarketNews;
+using TraderVersion.GUI.News.Research;
 using TraderVersion.GUI.Order.BidOffer;
 using TraderVersion.GUI.Order.NonRegularOrder;
 using TraderVersion.GUI.Order.OrderTracking;
@@ -40,6 +41,7 @@ using TraderVersion.GUI.Order.TradeDone;
 using TraderVersion.GUI.Other;
 using TraderVersion.GUI.Preferences;
 using TraderVersion.GUI.Quote.StockListByGroup;
+using TraderVersion.GUI.Quotes.CorporateAction;
 using TraderVersion.GUI.Quotes.FavoriteStock;
 using TraderVersion.GUI.Remarks.StockWarning;
 using TraderVersion.GUI.StockRank.StockRank;
@@ -682,6 +684,11 @@ namespace TraderVersion.GUI.Main
             this.OpenForm(typeof(FrmCurrency));
         }
 
+        private void menuCorporateAction_O_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.OpenForm(typeof(FrmCorporateAction));
+        }
+
         private void menuQuoAgriculture_Click(object sender, ItemClickEventArgs e)
         {
             this.OpenForm(typeof(FrmStockListByGroup), MsgConst.IndexCodeList.AGRICULTURE, C_MAX_FORM_FIXEDLIST);
@@ -1005,6 +1012,11 @@ namespace TraderVersion.GUI.Main
         private void menuDailyNews_O_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.OpenForm(typeof(FrmBrokerNews));
+        }
+
+        private void menuResearch_O_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.OpenForm(typeof(FrmResearch));
         }
 
         private void menuCompanyProfile_O_ItemClick(object sender, ItemClickEventArgs e)

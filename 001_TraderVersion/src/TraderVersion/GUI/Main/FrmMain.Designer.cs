@@ -126,6 +126,7 @@ namespace TraderVersion.GUI.Main{
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.news2 = new System.Windows.Forms.Label();
             this.news1 = new System.Windows.Forms.Label();
+            this.lblImageNewRenbevexNews = new System.Windows.Forms.Label();
             this.labelSeparator = new System.Windows.Forms.Label();
             this.indexTickerBGWorker = new System.ComponentModel.BackgroundWorker();
             this.indexTimer = new System.Windows.Forms.Timer(this.components);
@@ -248,6 +249,7 @@ namespace TraderVersion.GUI.Main{
             this.menuQuotesRight_O = new DevExpress.XtraBars.BarSubItem();
             this.menuRegionalIndices_O = new DevExpress.XtraBars.BarSubItem();
             this.menuQuotesCurrency_O = new DevExpress.XtraBars.BarSubItem();
+            this.menuCorporateAction_O = new DevExpress.XtraBars.BarSubItem();
             this.menuStockListByGroup_O = new DevExpress.XtraBars.BarSubItem();
             this.menuSectorAgriculture_O = new DevExpress.XtraBars.BarSubItem();
             this.menuSectorBasicIndustry_O = new DevExpress.XtraBars.BarSubItem();
@@ -310,6 +312,7 @@ namespace TraderVersion.GUI.Main{
             this.menuIdxNews_O = new DevExpress.XtraBars.BarSubItem();
             this.menuIQPlusNews_O = new DevExpress.XtraBars.BarSubItem();
             this.menuDailyNews_O = new DevExpress.XtraBars.BarSubItem();
+            this.menuResearch_O = new DevExpress.XtraBars.BarSubItem();
             this.barSubItem2 = new DevExpress.XtraBars.BarSubItem();
             this.barButtonTickerShow = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonTickerClose = new DevExpress.XtraBars.BarButtonItem();

@@ -466,6 +466,7 @@ namespace TraderVersion.GUI.Main
             this.panel2.BackColor = System.Drawing.Color.Black;
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel2.Controls.Add(this.tableLayoutPanel1);
+            this.panel2.Controls.Add(this.lblImageNewRenbevexNews);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.ForeColor = System.Drawing.Color.Yellow;
             this.panel2.Location = new System.Drawing.Point(0, 454);
@@ -519,6 +520,18 @@ namespace TraderVersion.GUI.Main
             this.labelSeparator.Name = "labelSeparator";
             this.labelSeparator.Size = new System.Drawing.Size(4, 19);
             this.labelSeparator.TabIndex = 2;
+
+            this.lblImageNewRenbevexNews.BackColor = System.Drawing.Color.Red;
+            this.lblImageNewRenbevexNews.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblImageNewRenbevexNews.Dock = System.Windows.Forms.DockStyle.Right;
+            this.lblImageNewRenbevexNews.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblImageNewRenbevexNews.ForeColor = System.Drawing.Color.White;
+            this.lblImageNewRenbevexNews.Name = "lblImageNewRenbevexNews";
+            this.lblImageNewRenbevexNews.Size = new System.Drawing.Size(40, 19);
+            this.lblImageNewRenbevexNews.Text = "NEW";
+            this.lblImageNewRenbevexNews.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblImageNewRenbevexNews.Visible = false;
+            this.lblImageNewRenbevexNews.Click += new System.EventHandler(this.lblImageNewRenbevexNews_Click);
 
             this.indexTickerBGWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.indexTickerBGWorker_DoWork);
 
@@ -673,6 +686,7 @@ namespace TraderVersion.GUI.Main
             this.menuQuotesRight_O,
             this.menuRegionalIndices_O,
             this.menuQuotesCurrency_O,
+            this.menuCorporateAction_O,
             this.menuRanking_O,
             this.menuStockRanking_O,
             this.menuBrokerRanking_O,
@@ -684,6 +698,7 @@ namespace TraderVersion.GUI.Main
             this.menuDailyChart_O,
             this.menuIdxNews_O,
             this.menuDailyNews_O,
+            this.menuResearch_O,
             this.menuCompanyProfile_O,
             this.menuRemarkInfo_O,
             this.menuMarginableStock_O,

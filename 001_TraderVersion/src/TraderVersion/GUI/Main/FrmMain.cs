@@ -760,6 +760,7 @@ namespace TraderVersion.GUI.Main
         private DevExpress.XtraBars.BarSubItem menuQuotesRight_O;
         private DevExpress.XtraBars.BarSubItem menuRegionalIndices_O;
         private DevExpress.XtraBars.BarSubItem menuQuotesCurrency_O;
+        private DevExpress.XtraBars.BarSubItem menuCorporateAction_O;
         private DevExpress.XtraBars.BarSubItem menuRanking_O;
         private DevExpress.XtraBars.BarSubItem menuStockRanking_O;
         private DevExpress.XtraBars.BarSubItem menuBrokerRanking_O;
@@ -771,6 +772,7 @@ namespace TraderVersion.GUI.Main
         private DevExpress.XtraBars.BarSubItem menuDailyChart_O;
         private DevExpress.XtraBars.BarSubItem menuIdxNews_O;
         private DevExpress.XtraBars.BarSubItem menuDailyNews_O;
+        private DevExpress.XtraBars.BarSubItem menuResearch_O;
         private DevExpress.XtraBars.BarSubItem menuCompanyProfile_O;
         private DevExpress.XtraBars.BarSubItem menuRemarkInfo_O;
         private DevExpress.XtraBars.BarSubItem menuMarginableStock_O;
@@ -899,6 +901,7 @@ namespace TraderVersion.GUI.Main
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label news1;
         private System.Windows.Forms.Label news2;
+        private System.Windows.Forms.Label lblImageNewRenbevexNews;
         private System.Windows.Forms.Timer tmrNewsTicker2;
         private System.Windows.Forms.Timer tmrNewsTickerClear;
         private System.Windows.Forms.Label labelSeparator;

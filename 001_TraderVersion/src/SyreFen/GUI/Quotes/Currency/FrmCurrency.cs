@@ -36,6 +36,8 @@ namespace SyreFen.GUI.Quotes.Currency
 
         private void FrmCurrency_Load(object sender, EventArgs e)
         {
+            SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
+            FormClosed += delegate { SocketEvent.Instance.RemoveEventListener(SocketConnType.Market, this); };
             UpdateList();
         }
         public void OnConnected(object data, SocketConnType sockType)

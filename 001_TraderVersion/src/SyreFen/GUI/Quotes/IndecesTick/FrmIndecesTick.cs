@@ -343,9 +343,8 @@ namespace SyreFen.GUI.Quotes.IndecesTick
         {
             if (indexCodeNew != indexCodeOld || refresh == true)
             {
-                // The "u" request is built with the new code, since indexCodeNew has already been
-                // replaced by the caller.
-                msg = MarketMessageWrapper.GetRequestMsgIndicesTick("u", indexCodeNew, ref lstmsgRef);
+                // The "u" request ends the subscription of the index shown so far.
+                msg = MarketMessageWrapper.GetRequestMsgIndicesTick("u", indexCodeOld, ref lstmsgRef);
                 TraderVersion.Code.Connectivity.MarketInfo.MarketInfoConnection.Instance.WriteSocketData(msg);
 
                 // The grid and the queue are cleared between the "u" and "l" requests, so rows

@@ -80,6 +80,7 @@ namespace TraderVersion.GUI.News.Research
             this.Name = "FrmResearch";
             this.Text = "Research";
             this.TopMost = true;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmResearch_FormClosed);
             this.Load += new System.EventHandler(this.FrmResearch_Load);
             this.LocationChanged += new System.EventHandler(this.FrmResearch_LocationChanged);
             this.SizeChanged += new System.EventHandler(this.FrmResearch_SizeChanged);

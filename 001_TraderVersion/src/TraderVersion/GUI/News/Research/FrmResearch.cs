@@ -5,6 +5,7 @@ using TraderVersion.Code.Config;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Connectivity.MarketInfo;
+using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
@@ -18,6 +19,7 @@ namespace TraderVersion.GUI.News.Research
         private Form mdiParent;
         private static FormAttribute formAttribute = new FormAttribute();
         private List<string> lstContent = new List<string>();
+        private string lastMsgRef;
 
         public FrmResearch(Form mdiParent)
         {
@@ -76,6 +78,7 @@ namespace TraderVersion.GUI.News.Research
                 // Uses the combo text, so text typed by the user is sent even if it matches no
                 // listed security, and empty text is sent as is.
                 rawPacket =MarketMessageWrapper.GetRequestMsgResearch("l",cboStock.Text,out rep_id);
+                lastMsgRef = rep_id;
                 // Any failure building or writing the request is swallowed without notice.
                 MarketInfoConnection.Instance.WriteSocketData(rawPacket);
             }
@@ -93,9 +96,16 @@ namespace TraderVersion.GUI.News.Research
            
         }
 
+        /// <summary>
+        /// The research link of the last stock asked for is opened on the form's thread.
+        /// </summary>
         public void OnMessage(object data, SocketConnType sockType)
         {
-
+            ResearchRespond research = data as ResearchRespond;
+            if (research != null && research.GetMsgRef() == lastMsgRef && !IsDisposed)
+            {
+                BeginInvoke(new Action<string>(OpenLink), research.GetLink());
+            }
         }
 
         public void OnDisconnected(object data, SocketConnType sockType)

@@ -93,15 +93,15 @@ namespace TraderVersion.GUI.Quotes.CorporateAction
                 cboFavStock.Items.Add("(ALL)");
                 RefreshComboBoxFavStock();
 
+                // Socket event, before the request so that no reply to it is missed
+                SocketEvent.Instance.AddEventListener(SocketConnType.CorporateAction, this);
+
                 // OnMessage compares incoming ListIdentityRespond replies against lastMsgRef,
                 // which is set here.
                 msg = MarketMessageWrapper.GetRequestMsgCorporateAction("l", "*", out lastMsgRef);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
 
                 cboFavStock.Focus();
-
-                // Socket event
-                SocketEvent.Instance.AddEventListener(SocketConnType.CorporateAction, this);
             }
             catch (Exception ex)
             {
