@@ -35,9 +35,9 @@ namespace TraderVersion.Tests
         /// </summary>
         private static AxStockChartX Choose(FrmChartHistoricalStock form, string code)
         {
-            ComboBox box = Field<QUALEFENComboBox2>(form, "cboStock").Controls.OfType<ComboBox>().Single();
-            box.Text = code;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+            QUALEFENComboBox2 stock = Field<QUALEFENComboBox2>(form, "cboStock");
+            stock.Controls.OfType<ComboBox>().Single().Text = code;
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(stock, new object[] { new System.Windows.Forms.Message(), Keys.Return });
             AxStockChartX chart = Field<AxStockChartX>(form, "histStockChart");
             StandInSession.WaitFor(() => form.Enabled && chart.RecordCount > 0);
             return chart;

@@ -279,14 +279,20 @@ namespace DevExpress.XtraEditors
             {
                 this.box.DroppedDown = !this.box.DroppedDown;
             }
-            else if (e.KeyCode == Keys.Enter)
+        }
+
+        /// <summary>Enter takes the row typed and closes; seen here because Mono's suggestion list, while open, keeps the key down from the box.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Enter)
             {
                 string typed = this.box.Text.Trim();
-                int index = this.rows.FindIndex(r => string.Equals(r.Display, typed, StringComparison.OrdinalIgnoreCase) || string.Equals(r.ToString(), typed, StringComparison.OrdinalIgnoreCase));
+                int index = this.rows.FindIndex(r => string.Equals(r.Display, typed, StringComparison.OrdinalIgnoreCase) || string.Equals(r.ToString().Trim(), typed, StringComparison.OrdinalIgnoreCase));
                 if (index >= 0)
                     this.SetItemIndex(index);
                 this.OnClosed();
             }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void OnClosed()
