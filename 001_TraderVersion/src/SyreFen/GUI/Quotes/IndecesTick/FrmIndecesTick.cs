@@ -211,10 +211,10 @@ namespace SyreFen.GUI.Quotes.IndecesTick
             if (data.GetType() == typeof(TraderVersion.Code.Message.Market.Response.Object.IndicesTimeTickRespond))
             {
                 TraderVersion.Code.Message.Market.Response.Object.IndicesTimeTickRespond msgResp = (TraderVersion.Code.Message.Market.Response.Object.IndicesTimeTickRespond)data;
-                CheckFilter(msgResp.GetIndexCode(), indexCodeNew);
                 // Queued, not written to the grid here. lstData is the synchronized wrapper set up
                 // in IndicesTick_Load, so this Add can share the list with UpdateList.
-                lstData.Add(msgResp);
+                if (CheckFilter(msgResp.GetIndexCode(), indexCodeNew))
+                    lstData.Add(msgResp);
                 
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.Market.Response.Object.ListIdentityRespond))
