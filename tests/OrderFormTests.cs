@@ -95,6 +95,10 @@ namespace TraderVersion.Tests
             Find<ComboBox>(entry, "cbo" + side + "Stock").Text = stock;
             Find<NumericUpDown>(entry, "numPrice" + side).Value = price;
             Find<NumericUpDown>(entry, "numQty" + side).Value = lots;
+            // The answers to the login and to the stock's book come in first: the entry's connection check may take a
+            // socket whose data the reader thread is just taking for a closed one.
+            DateTime settled = DateTime.Now.AddMilliseconds(500);
+            StandInSession.WaitFor(() => DateTime.Now > settled);
             Assert.StartsWith("Order Confirmation", Click(entry, "btn" + side + "Send", "Yes"));
         }
 
