@@ -106,57 +106,29 @@ namespace TraderVersion.Tests
         [Fact]
         public void HistoricalChartDrawsTheStocksHistoryInTheChosenStyleWithAnIndicator()
         {
-            ApplicationTypeVersion type = AppType.AppTypeVersion;
-            try
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
-                using (StandInSession session = new StandInSession())
-                {
-                    AppType.AppTypeVersion = ApplicationTypeVersion.OL;
-                    AppConfig.ConfigLogin.IP = "127.0.0.1";
-                    AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
-                    AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
-                    FrmMain before = FrmMain.main;
-                    FrmLogin login = new FrmLogin();
-                    login.Show();
-                    login.Controls["txtmUser"].Text = "alice";
-                    login.Controls["txtmPassword"].Text = "alice123";
-                    ((Button)login.Controls["btnLogin"]).PerformClick();
-                    FrmDisclaimer disclaimer = null;
-                    StandInSession.WaitFor(() => (disclaimer = Application.OpenForms.OfType<FrmDisclaimer>().FirstOrDefault()) != null);
-                    ((Button)disclaimer.Controls["btnAgree"]).PerformClick();
-                    StandInSession.WaitFor(() => FrmMain.main != before && FrmMain.main.Visible, 20000);
-                    FrmMain main = FrmMain.main;
+                // Analysis > Historical Chart.
+                Field<BarSubItem>(main, "menuHistoricalChart_O").PerformClick();
+                FrmChartHistoricalStock form = (FrmChartHistoricalStock)main.MdiChildren.Single();
+                AxStockChartX chart = Choose(form, "BNKA");
+                // The seed's 160 days before today, then today's bar from the day's trades.
+                Assert.Equal(161, chart.RecordCount);
+                Assert.Equal(new[] { 12750.0, 13200, 12700, 13100 }, new[] { "open", "high", "low", "close" }.Select(s => chart.GetValue("BNKA." + s, 1)));
+                Assert.Equal(9150.0, chart.GetValue("BNKA.close", 160));
+                Assert.Equal(9275.0, chart.GetValue("BNKA.close", 161));
+                Assert.Equal("Chart Historical Stock - BNKA", form.Text);
 
-                    // Analysis > Historical Chart.
-                    Field<BarSubItem>(main, "menuHistoricalChart_O").PerformClick();
-                    FrmChartHistoricalStock form = (FrmChartHistoricalStock)main.MdiChildren.Single();
-                    AxStockChartX chart = Choose(form, "BNKA");
-                    // The seed's 160 days before today, then today's bar from the day's trades.
-                    Assert.Equal(161, chart.RecordCount);
-                    Assert.Equal(new[] { 12750.0, 13200, 12700, 13100 }, new[] { "open", "high", "low", "close" }.Select(s => chart.GetValue("BNKA." + s, 1)));
-                    Assert.Equal(9150.0, chart.GetValue("BNKA.close", 160));
-                    Assert.Equal(9275.0, chart.GetValue("BNKA.close", 161));
-                    Assert.Equal("Chart Historical Stock - BNKA", form.Text);
+                Field<BarSubItem>(form, "barSubItemStyleBarChart").PerformClick();
+                Assert.Equal("Bar Chart", Field<ComboBoxEdit>(form, "cbePriceStyle").EditValue);
+                Assert.Equal(161, chart.RecordCount);
 
-                    Field<BarSubItem>(form, "barSubItemStyleBarChart").PerformClick();
-                    Assert.Equal("Bar Chart", Field<ComboBoxEdit>(form, "cbePriceStyle").EditValue);
-                    Assert.Equal(161, chart.RecordCount);
-
-                    AddIndicator(form, "lueOverlay1", 0, PressOk);
-                    Assert.Equal(0, chart.GetPanelBySeriesName("Moving Average"));
-                    Assert.Equal(Average(chart, "BNKA.close", 161, 20), chart.GetValue("Moving Average", 161), 6);
-                    form.Close();
-                    main.Dispose();
-                    login.Dispose();
-                }
-            }
-            finally
-            {
-                AppType.AppTypeVersion = type;
-                AppConfig.ConfigFeed.URL = AppConfig.ConfigFeed.DEFAULT_URL;
-            }
+                AddIndicator(form, "lueOverlay1", 0, PressOk);
+                Assert.Equal(0, chart.GetPanelBySeriesName("Moving Average"));
+                Assert.Equal(Average(chart, "BNKA.close", 161, 20), chart.GetValue("Moving Average", 161), 6);
+                form.Close();
+            });
         }
-    
 
         /// <summary>
         /// The side bar's indicators: the indicator form's values draw the indicator (the overlays on the price

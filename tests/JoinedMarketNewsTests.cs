@@ -51,55 +51,6 @@ namespace TraderVersion.Tests
             return Field<iGrid>(form, grid).Rows.Cast<iGRow>().Select(r => cols.Select(c => r.Cells[c].Value).ToArray()).ToList();
         }
 
-        /// <summary>
-        /// Logs in through the login window, agreeing to the online client's disclaimer, runs the
-        /// test on the main window it opens, then drops both windows and the servers.
-        /// </summary>
-        private static void WithMain(ApplicationTypeVersion type, string user, string password, Action<FrmMain, StandInSession> test)
-        {
-            ApplicationTypeVersion before = AppType.AppTypeVersion;
-            try
-            {
-                using (StandInSession session = new StandInSession())
-                {
-                    AppType.AppTypeVersion = type;
-                    AppConfig.ConfigLogin.IP = "127.0.0.1";
-                    AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
-                    AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
-                    FrmMain old = FrmMain.main;
-                    FrmLogin login = new FrmLogin();
-                    login.Show();
-                    login.Controls["txtmUser"].Text = user;
-                    login.Controls["txtmPassword"].Text = password;
-                    ((Button)login.Controls["btnLogin"]).PerformClick();
-                    if (type == ApplicationTypeVersion.OL)
-                    {
-                        FrmDisclaimer disclaimer = null;
-                        StandInSession.WaitFor(() => (disclaimer = Application.OpenForms.OfType<FrmDisclaimer>().FirstOrDefault()) != null);
-                        ((Button)disclaimer.Controls["btnAgree"]).PerformClick();
-                    }
-                    StandInSession.WaitFor(() => FrmMain.main != old && FrmMain.main.Visible, 20000);
-                    FrmMain main = FrmMain.main;
-                    try
-                    {
-                        test(main, session);
-                    }
-                    finally
-                    {
-                        // Logged out, so the closing connections aren't logged in again into the next test.
-                        typeof(FrmMain).GetField("isLogout", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-                        main.Dispose();
-                        login.Dispose();
-                    }
-                }
-            }
-            finally
-            {
-                AppType.AppTypeVersion = before;
-                AppConfig.ConfigFeed.URL = AppConfig.ConfigFeed.DEFAULT_URL;
-            }
-        }
-
         private static T Open<T>(FrmMain main, string menu) where T : Form
         {
             Field<BarItem>(main, menu).PerformClick();
@@ -133,31 +84,10 @@ namespace TraderVersion.Tests
             TransactionConnection.Instance.WriteSocketData(request.MsgToString());
         }
 
-        /// <summary>
-        /// Answers the next message box with OK, once it shows, and keeps what it said.
-        /// </summary>
-        private static Func<string> AnswerMessageBox()
-        {
-            string text = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    timer.Dispose();
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            return () => text;
-        }
-
         [Fact]
         public void MarketNewsListsTheExchangesNewsAndShowsTheChosenStory()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmMarketNews form = Open<FrmMarketNews>(main, "menuIdxNews_O");
                 StandInSession.WaitFor(() => Field<iGrid>(form, "gridMarketNews").Rows.Count == 2);
@@ -172,7 +102,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void BrokerNewsListsTheBrokersNews()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 StandInSession.WaitFor(() => BrokerNewsTable.Instance.GetBrokerList("n").Count == 1);
                 FrmBrokerNews form = Open<FrmBrokerNews>(main, "menuDailyNews_O");
@@ -183,7 +113,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void IQPlusNewsListsTodaysStories()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 StandInSession.WaitFor(() => IQPlusNewsTable.Instance.GetIQPlusNewsList().Count == 1);
                 FrmIQPlusNews form = Open<FrmIQPlusNews>(main, "menuIQPlusNews_O");
@@ -224,7 +154,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void NewBrokerNewsLabelOpensTheBrokerNewsWindow()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 Label label = Field<Label>(main, "lblImageNewRenbevexNews");
                 StandInSession.WaitFor(() => label.Visible);
@@ -239,7 +169,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void ResearchOffersTheStocksToAskResearchFor()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmResearch form = Open<FrmResearch>(main, "menuResearch_O");
                 ComboBox stock = Field<ComboBox>(form, "cboStock");
@@ -254,7 +184,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void TradeNotificationOpensTheOrderHistoryLink()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 BuyBnka(session);
                 FrmNotificationList list = null;
@@ -265,7 +195,7 @@ namespace TraderVersion.Tests
                 Assert.Matches("^Order \\d+ bought 10 lots BNKA at 9275$", (string)row[1]);
 
                 // No browser is installed here: the main window shows the page's address.
-                Func<string> told = AnswerMessageBox();
+                Func<string> told = StandInSession.AnswerMessageBox();
                 typeof(iGrid).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<iGrid>(list, "gridNotification"),
                     new object[] { new iGCellClickEventArgs(0, 0, System.Drawing.Rectangle.Empty, Keys.None, iGElemControl.None) });
                 Assert.Equal("Order history: http://127.0.0.1:" + session.Server.FeedPort + "/order-history", told());
@@ -275,7 +205,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void BandwidthShowsTheGatewaysTraffic()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmBandwidth form = Open<FrmBandwidth>(main, "manuAboutBandwith");
                 iGrid grid = Field<iGrid>(form, "gridBandwidth");
@@ -288,7 +218,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void SectorIndexListsTheIndicesAndFollowsTheirTrades()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmSectorIndex form = Open<FrmSectorIndex>(main, "menuSectoralIndices_O");
                 StandInSession.WaitFor(() => Field<iGrid>(form, "gridSectorIndex").Rows.Count == 5);
@@ -307,7 +237,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void IndicesTickListsTheChosenIndexsTicksOnly()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmIndecesTick form = Open<FrmIndecesTick>(main, "menuIndicesTick_O");
                 ComboBox index = Field<ComboBox>(form, "cboIndex");
@@ -329,7 +259,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void CurrencyShowsTheExchangeRates()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 StandInSession.WaitFor(() => RegionalIndexAndCurrencyTable.Instance.GetCurrencyList().Count == 3);
                 FrmCurrency form = Open<FrmCurrency>(main, "menuQuotesCurrency_O");
@@ -342,7 +272,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void CorporateActionListsTheActionsOfTheChosenGroup()
         {
-            WithMain(ApplicationTypeVersion.OL, "alice", "alice123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmCorporateAction form = Open<FrmCorporateAction>(main, "menuCorporateAction_O");
                 StandInSession.WaitFor(() => session.Received<TraderVersion.Code.Message.Market.Response.Object.ListIdentityRespond>().Any(l => l.GetMsg_command_request() == "cpat" && l.GetStatus_list() == "1"));
@@ -358,7 +288,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void TopClientsRanksTheClientsByTradedValue()
         {
-            WithMain(ApplicationTypeVersion.RT, "rudi", "rudi123", (main, session) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
             {
                 Field<BarItem>(main, "mnuTradeList_R").PerformClick();
                 FrmTopClients form = Open<FrmTopClients>(main, "barButtonItem8");

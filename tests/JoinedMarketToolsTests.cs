@@ -100,62 +100,6 @@ namespace TraderVersion.Tests
             return () => text;
         }
 
-        /// <summary>
-        /// Logs in through the login window, as the program does, and runs the test on the main
-        /// window it opens; the app type and feed address the other tests expect are put back.
-        /// </summary>
-        private static void InMainWindow(ApplicationTypeVersion type, string user, string password, Action<StandInSession, FrmMain> test)
-        {
-            ApplicationTypeVersion before = AppType.AppTypeVersion;
-            try
-            {
-                using (StandInSession session = new StandInSession())
-                {
-                    AppType.AppTypeVersion = type;
-                    AppConfig.ConfigLogin.IP = "127.0.0.1";
-                    AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
-                    AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
-                    FrmMain last = FrmMain.main;
-                    ArrayList listeners = (ArrayList)typeof(SocketEvent).GetField("_listenersGeneral", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                    object[] kept = listeners.ToArray();
-                    FrmLogin login = new FrmLogin();
-                    login.Show();
-                    login.Controls["txtmUser"].Text = user;
-                    login.Controls["txtmPassword"].Text = password;
-                    ((Button)login.Controls["btnLogin"]).PerformClick();
-                    if (type == ApplicationTypeVersion.OL)
-                    {
-                        FrmDisclaimer disclaimer = null;
-                        StandInSession.WaitFor(() => (disclaimer = Application.OpenForms.OfType<FrmDisclaimer>().FirstOrDefault(f => f.Visible)) != null);
-                        ((Button)disclaimer.Controls["btnAgree"]).PerformClick();
-                    }
-                    StandInSession.WaitFor(() => FrmMain.main != last && FrmMain.main.Visible, 20000);
-                    FrmMain main = FrmMain.main;
-                    try
-                    {
-                        test(session, main);
-                    }
-                    finally
-                    {
-                        // Logged out, so the closing connections aren't logged in again into the next test.
-                        typeof(FrmMain).GetField("isLogout", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-                        main.Dispose();
-                        login.Dispose();
-                        // The windows' listeners go too, or the next test's messages would reach them first.
-                        foreach (object listener in listeners.ToArray().Except(kept))
-                        {
-                            SocketEvent.Instance.RemoveEventListener(SocketConnType.General, listener);
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                AppType.AppTypeVersion = before;
-                AppConfig.ConfigFeed.URL = AppConfig.ConfigFeed.DEFAULT_URL;
-            }
-        }
-
         private static T Open<T>(FrmMain main, string item) where T : Form
         {
             Field<BarItem>(main, item).PerformClick();
@@ -185,7 +129,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void NonRegularOrderListOpensFromTheOrderMenuAndFollowsTheBoard()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmNonRegularOrderList form = Open<FrmNonRegularOrderList>(main, "menuNonRegularOrderList_O");
                 StandInSession.WaitFor(() => Find<iGrid>(form, "gridNonRegOrderList").Rows.Count == 2);
@@ -203,7 +147,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void OrderTrackingShowsWhereAnAccountsOpenOrdersQueue()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 // The order list keeps the day's orders that tracking reads.
                 Open<FrmOrderList>(main, "menuTransOrderList_O");
@@ -238,7 +182,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void StockInterestKeepsAGroupAndShowsItsQuotesAndNotations()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmFavoriteStock form = Open<FrmFavoriteStock>(main, "menuStockInterest_O");
                 ComboBoxEdit groups = Find<ComboBoxEdit>(form, "cboFavStock");
@@ -312,7 +256,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void StockSearchUnderTheCodeBoxFindsAStockByName()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 // The stocks the trading server lists, which the login window keeps.
                 StandInSession.WaitFor(() => TraderVersion.Code.Data.Stock.StockTable.Instance.GetTSStockList().Count > 0);
@@ -409,7 +353,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void OrderBookShowsTheStocksNotationsWithTheirMeaning()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmBidOffer book = Open<FrmBidOffer>(main, "menuOrderOrderBook_O");
                 TextBox code = Find<TextBox>(book, "txtStock");
@@ -438,7 +382,7 @@ namespace TraderVersion.Tests
         [Fact]
         public void WindowsOpenAgainWhereTheyWereWithTheirGridLayout()
         {
-            InMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmOrderTracking form = Open<FrmOrderTracking>(main, "menuOrderTracking_O");
                 form.Bounds = new System.Drawing.Rectangle(40, 30, 700, 300);

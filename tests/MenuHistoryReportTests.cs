@@ -63,44 +63,6 @@ namespace TraderVersion.Tests
         }
 
         /// <summary>
-        /// Logs in through the login window (agreeing to the online client's disclaimer) and hands
-        /// the test the main window, then closes it and the login window.
-        /// </summary>
-        private static void WithMainWindow(ApplicationTypeVersion type, string user, string password, Action<StandInSession, FrmMain> test)
-        {
-            ApplicationTypeVersion before = AppType.AppTypeVersion;
-            using (StandInSession session = new StandInSession())
-            {
-                FrmMain main = FrmMain.main;
-                AppType.AppTypeVersion = type;
-                AppConfig.ConfigLogin.IP = "127.0.0.1";
-                AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
-                FrmLogin login = new FrmLogin();
-                login.Show();
-                login.Controls["txtmUser"].Text = user;
-                login.Controls["txtmPassword"].Text = password;
-                ((Button)login.Controls["btnLogin"]).PerformClick();
-                if (type == ApplicationTypeVersion.OL)
-                {
-                    FrmDisclaimer disclaimer = null;
-                    StandInSession.WaitFor(() => (disclaimer = Application.OpenForms.OfType<FrmDisclaimer>().FirstOrDefault()) != null);
-                    ((Button)disclaimer.Controls["btnAgree"]).PerformClick();
-                }
-                StandInSession.WaitFor(() => FrmMain.main != main && FrmMain.main.Visible, 20000);
-                try
-                {
-                    test(session, FrmMain.main);
-                }
-                finally
-                {
-                    AppType.AppTypeVersion = before;
-                    FrmMain.main.Dispose();
-                    login.Dispose();
-                }
-            }
-        }
-
-        /// <summary>
         /// Clicks a menu item or a toolbar button of the main window.
         /// </summary>
         private static void ClickItem(FrmMain main, string item)
@@ -116,31 +78,10 @@ namespace TraderVersion.Tests
             }
         }
 
-        /// <summary>
-        /// Answers the next message box as the user would and returns its text.
-        /// </summary>
-        private static Func<string> AnswerMessageBox()
-        {
-            string text = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.DialogResult = DialogResult.OK;
-                    timer.Dispose();
-                }
-            };
-            timer.Start();
-            return () => text;
-        }
-
         [Fact]
         public void HistoryAndReportItemsOpenTheirFormsAndTheManualIsLookedFor()
         {
-            WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
             {
                 // One form class serves the history items, each within its own limit of one.
                 ClickItem(main, "HistoricalIndex");
@@ -164,7 +105,7 @@ namespace TraderVersion.Tests
                 Assert.Equal("List of Executed", main.MdiChildren.OfType<FrmReportFile>().Single().Text);
 
                 // No user guide is installed beside the test program.
-                Func<string> message = AnswerMessageBox();
+                Func<string> message = StandInSession.AnswerMessageBox();
                 ClickItem(main, "menuManual_O");
                 Assert.Contains("is not installed", message());
             });

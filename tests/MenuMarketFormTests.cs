@@ -36,32 +36,7 @@ namespace TraderVersion.Tests
         /// </summary>
         private static void WithMainWindow(Action<FrmMain> test)
         {
-            ApplicationTypeVersion type = AppType.AppTypeVersion;
-            using (StandInSession session = new StandInSession())
-            {
-                FrmMain before = FrmMain.main;
-                AppType.AppTypeVersion = ApplicationTypeVersion.RT;
-                AppConfig.ConfigLogin.IP = "127.0.0.1";
-                AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
-                AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
-                FrmLogin login = new FrmLogin();
-                login.Show();
-                login.Controls["txtmUser"].Text = "rudi";
-                login.Controls["txtmPassword"].Text = "rudi123";
-                ((Button)login.Controls["btnLogin"]).PerformClick();
-                StandInSession.WaitFor(() => FrmMain.main != before && FrmMain.main.Visible, 20000);
-                try
-                {
-                    test(FrmMain.main);
-                }
-                finally
-                {
-                    AppType.AppTypeVersion = type;
-                    AppConfig.ConfigFeed.URL = AppConfig.ConfigFeed.DEFAULT_URL;
-                    FrmMain.main.Dispose();
-                    login.Dispose();
-                }
-            }
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) => test(main));
         }
 
         private static T Click<T>(FrmMain main, string item) where T : Form

@@ -23,37 +23,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class OrderFormTests
     {
-        /// <summary>
-        /// Answers the next message box as the user does, with the button of this text (else the
-        /// first), and keeps what the box said.
-        /// </summary>
-        private sealed class Answer : IDisposable
-        {
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            public string Text = "";
-
-            public Answer(string button)
-            {
-                this.timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null)
-                    {
-                        this.timer.Stop();
-                        this.Text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        Button[] buttons = box.Controls.OfType<Button>().ToArray();
-                        (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == button) ?? buttons[0]).PerformClick();
-                    }
-                };
-                this.timer.Start();
-            }
-
-            public void Dispose()
-            {
-                this.timer.Dispose();
-            }
-        }
-
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

@@ -6,7 +6,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using JalsaNor.Code.Config;
 using StandInServer;
+using SyreFen.GUI;
+using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.LoginCenter;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Broker;
@@ -19,6 +22,8 @@ using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
+using TraderVersion.GUI;
+using TraderVersion.GUI.Main;
 using TraderVersion.Message.Market.Response.Object;
 using Xunit;
 
@@ -91,6 +96,84 @@ namespace TraderVersion.Tests
             trans.StartThread();
             trans.WriteSocketData(TransMessageWrapper.GetTSStockDataSubscribe());
             WaitFor(() => StockTable.Instance.GetStockList().Count > 0 && UserMemberTable.Instance.GetListUserAccountAll().Count > 0);
+        }
+
+        /// <summary>
+        /// Logs in through the login window, as the program does (agreeing to the online client's disclaimer), and
+        /// runs the test on the main window it opens; then both windows and their listeners go, and the app type and
+        /// feed address the other tests expect are put back.
+        /// </summary>
+        public static void WithMainWindow(ApplicationTypeVersion type, string user, string password, Action<StandInSession, FrmMain> test)
+        {
+            ApplicationTypeVersion before = AppType.AppTypeVersion;
+            try
+            {
+                using (StandInSession session = new StandInSession())
+                {
+                    AppType.AppTypeVersion = type;
+                    AppConfig.ConfigLogin.IP = "127.0.0.1";
+                    AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
+                    AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
+                    FrmMain last = FrmMain.main;
+                    ArrayList listeners = (ArrayList)typeof(SocketEvent).GetField("_listenersGeneral", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                    object[] kept = listeners.ToArray();
+                    FrmLogin login = new FrmLogin();
+                    login.Show();
+                    login.Controls["txtmUser"].Text = user;
+                    login.Controls["txtmPassword"].Text = password;
+                    ((Button)login.Controls["btnLogin"]).PerformClick();
+                    if (type == ApplicationTypeVersion.OL)
+                    {
+                        FrmDisclaimer disclaimer = null;
+                        WaitFor(() => (disclaimer = Application.OpenForms.OfType<FrmDisclaimer>().FirstOrDefault(f => f.Visible)) != null);
+                        ((Button)disclaimer.Controls["btnAgree"]).PerformClick();
+                    }
+                    WaitFor(() => FrmMain.main != last && FrmMain.main.Visible, 20000);
+                    FrmMain main = FrmMain.main;
+                    try
+                    {
+                        test(session, main);
+                    }
+                    finally
+                    {
+                        // Logged out, so the closing connections aren't logged in again into the next test.
+                        typeof(FrmMain).GetField("isLogout", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                        main.Dispose();
+                        login.Dispose();
+                        // The windows' listeners go too, or the next test's messages would reach them first.
+                        foreach (object listener in listeners.ToArray().Except(kept))
+                        {
+                            SocketEvent.Instance.RemoveEventListener(SocketConnType.General, listener);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                AppType.AppTypeVersion = before;
+                AppConfig.ConfigFeed.URL = AppConfig.ConfigFeed.DEFAULT_URL;
+            }
+        }
+
+        /// <summary>
+        /// Answers the next message box with OK, once it shows, and keeps what it said.
+        /// </summary>
+        public static Func<string> AnswerMessageBox()
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Dispose();
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return () => text;
         }
 
         /// <summary>
