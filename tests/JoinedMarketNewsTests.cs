@@ -290,7 +290,6 @@ namespace TraderVersion.Tests
         {
             StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
             {
-                Field<BarItem>(main, "mnuTradeList_R").PerformClick();
                 FrmTopClients form = Open<FrmTopClients>(main, "barButtonItem8");
                 BuyBnka(session);
                 StandInSession.WaitFor(() => Field<iGrid>(form, "gridTradeList").Rows.Cast<iGRow>().Any(r => "Alice Wijaya".Equals(r.Cells["ClientID"].Value)));

@@ -149,8 +149,7 @@ namespace TraderVersion.Tests
         {
             StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
-                // The order list keeps the day's orders that tracking reads.
-                Open<FrmOrderList>(main, "menuTransOrderList_O");
+                // The main window keeps the day's orders that tracking reads; no order list is open.
                 PlaceOrder("BNKA", 0, 1, 10, 9250);
                 string orderNo = null;
                 StandInSession.WaitFor(() => (orderNo = FrmOrderList.OrderListData.Values.Select(o => o.GetFieldData().GetJatsOrderNo()).FirstOrDefault(n => n != "")) != null);

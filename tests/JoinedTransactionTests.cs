@@ -2,13 +2,16 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using EvteRio.Windows.iGridLib;
+using JalsaNor.Code.Config;
 using SyreFen.GUI.Transaction.Trade_OLT;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.GUI.Main;
 using TraderVersion.GUI.Transaction.CashManagement;
 using TraderVersion.GUI.Transaction.CashManagement.CashWithdrawal;
 using TraderVersion.GUI.Transaction.Limit;
@@ -102,24 +105,19 @@ namespace TraderVersion.Tests
         [Fact]
         public void NetSummaryTotalsTheAccountsTradesByStock()
         {
-            using (StandInSession session = new StandInSession())
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
-                NewDay();
-                session.LogIn("alice", "alice123");
-                FrmTradeList trades = new FrmTradeList(null);
-                trades.Show();
+                // No trade list is open: the main window keeps the day's trades.
                 SendOrder("ALC01", 1, "BNKA", 9275, 5);
-                StandInSession.WaitFor(() => Row(trades, "gridTradeList", Cells("Stock", "BNKA")) != null);
-                FrmTradeList_Portfolio_OLT summary = new FrmTradeList_Portfolio_OLT(null);
-                summary.Show();
+                StandInSession.WaitFor(() => { lock (FrmTradeList.allData) { return FrmTradeList.allData.Count == 1; } });
+                ((BarItem)typeof(FrmMain).GetField("menuTransNetSummary_O", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                FrmTradeList_Portfolio_OLT summary = main.MdiChildren.OfType<FrmTradeList_Portfolio_OLT>().Single();
                 StandInSession.WaitFor(() => Row(summary, "gridTradeList", Cells("Stock", "BNKA")) != null);
                 iGRow row = Row(summary, "gridTradeList", Cells("Stock", "BNKA"));
                 Assert.Equal(new object[] { 5L, 0L, 5L, 9275L * 500, 9275.0 }, new[] { "QtyBuy", "QtySell", "QtyNet", "AmountBuy", "AvgPriceBuy" }.Select(c => row.Cells[c].Value));
                 Assert.Equal(9275.0 * 500, Row(summary, "gridTradeList", r => "ROWTOTAL".Equals(r.Key)).Cells["AmountNet"].Value);
                 Assert.Equal("Alice Wijaya", Find<Control>(summary, "txtName").Text);
-                summary.Dispose();
-                trades.Close();
-            }
+            });
         }
 
         [Fact]
@@ -196,15 +194,18 @@ namespace TraderVersion.Tests
             using (StandInSession session = new StandInSession())
             {
                 session.LogIn("rudi", "rudi123");
+                // The limit the gateway sends at login, before the trade.
+                StandInSession.WaitFor(() => session.Received<TradingLimitRespond>().Count > 0);
+                double before = session.Received<TradingLimitRespond>().Last().GetFieldData().GetCurrentCashPos();
                 FrmLimit limit = new FrmLimit(null);
                 limit.Show();
                 iGrid grid = Find<iGrid>(limit, "gridLimit");
-                object before = grid.Rows[1].Cells[1].Value;
                 SendOrder("BMA01", 1, "BNKA", 9275, 5);
-                StandInSession.WaitFor(() => session.Received<TradingLimitRespond>().Count > 1);
-                TradingLimitRespondField pushed = session.Received<TradingLimitRespond>().Last().GetFieldData();
-                StandInSession.WaitFor(() => pushed.GetCurrentCashPos().Equals(grid.Rows[1].Cells[1].Value));
-                Assert.NotEqual(before, grid.Rows[1].Cells[1].Value);
+                StandInSession.WaitFor(() =>
+                {
+                    double pushed = session.Received<TradingLimitRespond>().Last().GetFieldData().GetCurrentCashPos();
+                    return pushed != before && pushed.Equals(grid.Rows[1].Cells[1].Value);
+                });
                 Assert.True(grid.Rows[3].Visible);
                 limit.Close();
             }

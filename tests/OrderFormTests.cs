@@ -3,10 +3,17 @@ using System.Linq;
 using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using EvteRio.Windows.iGridLib;
+using JalsaNor.Code.Config;
 using SyreFen.GUI.Transaction.Order.OLT;
 using SyreFen.GUI.Transaction.Portfolio.OLT;
 using SyreFen.GUI.Transaction.RegularOrder;
+using TraderVersion.Code.Message.Trans.Wrapper;
+using TraderVersion.Code.Transaction.Connectivity;
+using TraderVersion.GUI.Main;
+using TraderVersion.Consts;
+using TraderVersion.GUI.Transaction.AdvertisingOrder;
 using TraderVersion.GUI.Transaction.Order;
 using TraderVersion.GUI.Transaction.RegularOrder;
 using TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend;
@@ -69,6 +76,95 @@ namespace TraderVersion.Tests
             DateTime settled = DateTime.Now.AddMilliseconds(500);
             StandInSession.WaitFor(() => DateTime.Now > settled);
             Assert.StartsWith("Order Confirmation", Click(entry, "btn" + side + "Send", "Yes"));
+        }
+
+        /// <summary>
+        /// Clicks a main window's menu item and returns the child window of the type it shows.
+        /// </summary>
+        private static T Menu<T>(FrmMain main, string item) where T : Form
+        {
+            ((BarItem)typeof(FrmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void OrderEntryOpenedFromTheMenuListsTheDaysOrdersWithNoListWindowOpen()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            {
+                FrmRegularOrder_OL entry = Menu<FrmRegularOrder_OL>(main, "menuTransBuy_O");
+                // The best offer is 300 lots at 3960: the buy trades; the sell at 9400 rests.
+                EnterOrder(entry, "B", "ALC01", "TLKA", 3960, 10);
+                Find<TabControl>(entry, "tabOrder").SelectedIndex = 1;
+                EnterOrder(entry, "S", "ALC01", "BNKA", 9400, 5);
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData.Count == 2; } });
+                entry.Close();
+
+                entry = Menu<FrmRegularOrder_OL>(main, "menuTransAmend_O");
+                Assert.Equal(new object[] { "BNKA" }, Find<iGrid>(entry, "gridOrderListAmend").Rows.Cast<iGRow>().Select(r => r.Cells["Code"].Value));
+                Assert.Same(entry, Menu<FrmRegularOrder_OL>(main, "menuTransWithdraw_O"));
+                iGRow row = Row(entry, "gridOrderListWithdraw", Cells("Code", "BNKA"));
+                row.Cells["Check"].Value = true;
+                string key = (string)row.Key;
+                Assert.StartsWith("Order Withdraw", Click(entry, "btnWSend", "Yes"));
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return "W" == MsgConst.OrderStatus.GetOrderStatusText(FrmOrderList.OrderListData[key].GetFieldData().GetOrderStatus()); } });
+                entry.Close();
+            });
+        }
+
+        [Fact]
+        public void DealersWithdrawListShowsEachOrdersCurrentStatus()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
+            {
+                FrmRegularOrder_OL entry = new FrmRegularOrder_OL(main, 1);
+                entry.Show();
+                EnterOrder(entry, "B", "ALC01", "BNKA", 9000, 10);
+                EnterOrder(entry, "B", "BMA01", "BNKA", 9100, 10);
+                entry.Close();
+                string[] keys = null;
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return (keys = FrmOrderList.OrderListData.Keys.ToArray()).Length == 2; } });
+                TransactionConnection.Instance.WriteSocketData(TransMessageWrapper.GetOrderWithdrawRequestMessage(long.Parse(keys[0])));
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return "W" == MsgConst.OrderStatus.GetOrderStatusText(FrmOrderList.OrderListData[keys[0]].GetFieldData().GetOrderStatus()); } });
+
+                ((BarItem)typeof(FrmMain).GetField("mnuWithdraw_R", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                FrmOrderWithdrawList withdraw = Application.OpenForms.OfType<FrmOrderWithdrawList>().Single();
+                Assert.Equal(new object[] { keys[1], "O" }, Find<iGrid>(withdraw, "gridOrderList").Rows.Cast<iGRow>().SelectMany(r => new[] { r.Key, r.Cells["Status"].Value }));
+                withdraw.Close();
+            });
+        }
+
+        [Fact]
+        public void OrderEntryOpenFromOneMenuItemShowsThePageAnotherAsksAndKeepsTheStockLastUsed()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            {
+                FrmRegularOrder_OL entry = Menu<FrmRegularOrder_OL>(main, "menuTransBuy_O");
+                Assert.Equal("tabBuy", Find<TabControl>(entry, "tabOrder").SelectedTab.Name);
+                Find<ComboBox>(entry, "cboBStock").Text = "TLKA";
+                Assert.Same(entry, Menu<FrmRegularOrder_OL>(main, "menuTransSell_O"));
+                Assert.Equal("tabSell", Find<TabControl>(entry, "tabOrder").SelectedTab.Name);
+                // The sell box is left as it was loaded (empty, or an earlier test's stock).
+                string[] shown = { "TLKA", Find<ComboBox>(entry, "cboSStock").Text };
+                entry.Close();
+
+                entry = Menu<FrmRegularOrder_OL>(main, "menuTransSell_O");
+                Assert.Equal(shown, new[] { "cboBStock", "cboSStock" }.Select(c => Find<ComboBox>(entry, c).Text));
+                entry.Close();
+            });
+        }
+
+        [Fact]
+        public void AdvertisingOrderOpenOnOneSideShowsTheSideTheOtherMenuItemAsks()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
+            {
+                FrmAdvertisingOrder sell = Menu<FrmAdvertisingOrder>(main, "mnuAdvSell_R");
+                Assert.Equal("Advertising Sell", sell.Text);
+                Assert.Same(sell, Menu<FrmAdvertisingOrder>(main, "mnuAdvBuy_R"));
+                Assert.Equal(new[] { "Advertising Buy", "ADVERTISING BUY" }, new[] { sell.Text, Find<Label>(sell, "lblSide").Text });
+                sell.Close();
+            });
         }
 
         [Fact]

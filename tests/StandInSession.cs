@@ -24,6 +24,8 @@ using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI;
 using TraderVersion.GUI.Main;
+using TraderVersion.GUI.Transaction.Order;
+using TraderVersion.GUI.Transaction.Trade;
 using TraderVersion.Message.Market.Response.Object;
 using Xunit;
 
@@ -95,7 +97,9 @@ namespace TraderVersion.Tests
             Assert.Equal(TransactionConnection.LoginStatus.ACCEPTED, trans.Login(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession(), ref message));
             trans.StartThread();
             trans.WriteSocketData(TransMessageWrapper.GetTSStockDataSubscribe());
-            WaitFor(() => StockTable.Instance.GetStockList().Count > 0 && UserMemberTable.Instance.GetListUserAccountAll().Count > 0);
+            // The member list's end comes after this user's accounts are in the table (an earlier test's may be there).
+            WaitFor(() => StockTable.Instance.GetStockList().Count > 0 && this.Received<TsListIdentityRespond>()
+                .Any(l => l.GetFieldData().GetMsgCommandID() == "mlst" && l.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.END));
         }
 
         /// <summary>
@@ -114,6 +118,15 @@ namespace TraderVersion.Tests
                     AppConfig.ConfigLogin.IP = "127.0.0.1";
                     AppConfig.ConfigLogin.Port = session.Server.LoginPort.ToString();
                     AppConfig.ConfigFeed.URL = "http://127.0.0.1:" + session.Server.FeedPort + "/j.php";
+                    // A login starts the day: the orders and trades an earlier test kept go.
+                    lock (FrmOrderList.OrderListData)
+                    {
+                        FrmOrderList.OrderListData.Clear();
+                    }
+                    lock (FrmTradeList.allData)
+                    {
+                        FrmTradeList.allData.Clear();
+                    }
                     FrmMain last = FrmMain.main;
                     ArrayList listeners = (ArrayList)typeof(SocketEvent).GetField("_listenersGeneral", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
                     object[] kept = listeners.ToArray();

@@ -208,6 +208,9 @@ namespace TraderVersion.GUI.Main
             this.SocketConnected(enumSocketType.PUSH);
             this.SocketConnected(enumSocketType.HISTORY);
             this.RequestTickers();
+            // The day's orders and trades are kept from here, whichever windows are open.
+            FrmOrderList.RequestOrderList();
+            FrmTradeList.RequestTradeList();
             this.apiBGWorker.RunWorkerAsync();
             AppLogger.Instance.AddLog("INFO-Application", UserData.Instance.GetUserID() + " - main window opened");
         }
@@ -320,7 +323,7 @@ namespace TraderVersion.GUI.Main
 
         /// <summary>
         /// Opens a form of the type, or, when list already holds max open forms, brings the last
-        /// one to the front. The form is built with (main window, param) when param is given and
+        /// one to the front, showing param where the form has a SetParam. The form is built with (main window, param) when param is given and
         /// the type has such a constructor, else with (main window) or no argument. bDialog shows
         /// it modal instead of as an MDI child.
         /// </summary>
@@ -330,6 +333,13 @@ namespace TraderVersion.GUI.Main
             if (list.Count >= max && list.Count > 0)
             {
                 Form open = list[list.Count - 1];
+                // Asked for with a parameter, the open form shows what it asks, as its constructor does.
+                MethodInfo setParam = param is IConvertible ? open.GetType().GetMethod("SetParam") : null;
+                if (setParam != null)
+                {
+                    setParam.Invoke(open, new[] { ConvertParam(param, setParam.GetParameters()[0].ParameterType) });
+                    this.formParams[open] = param;
+                }
                 if (open.WindowState == FormWindowState.Minimized)
                 {
                     open.WindowState = FormWindowState.Normal;

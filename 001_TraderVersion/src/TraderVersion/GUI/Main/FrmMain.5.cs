@@ -32,6 +32,9 @@ using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Index;
 using TraderVersion.GUI.News.Notification;
+using TraderVersion.GUI.Transaction.Order;
+using TraderVersion.GUI.Transaction.Trade;
+using TraderVersion.Message.Trans.Response.Object;
 using ApiCurrencyRespond = JalsaNor.Code.Utility.Helper.IndexApiObject;
 
 namespace TraderVersion.GUI.Main
@@ -104,6 +107,14 @@ namespace TraderVersion.GUI.Main
                     Pin2Status.Instance.Data = pin2;
                     this.BeginInvoke(new MethodInvoker(this.SetPin2Menu));
                 }
+            }
+            else if (data is OrderListRespond)
+            {
+                FrmOrderList.KeepOrder((OrderListRespond)data);
+            }
+            else if (data is TradeListRespond)
+            {
+                FrmTradeList.KeepTrade((TradeListRespond)data);
             }
             else if (data is ForceCloseConnectionRespond)
             {

@@ -70,9 +70,7 @@ namespace SyreFen.GUI.Transaction.RegularOrder
             LoadMemoryOrder(buyMemoryOrder, cboBStock, cboBClient, numQtyB, numPriceB, txtBInputValue);
             LoadMemoryOrder(sellMemoryOrder, cboSStock, cboSClient, numQtyS, numPriceS, txtSInputValue);
             LoadOrderGrids();
-            ORDER_SIDE = formOrderSide == OrderConst.FORM_ORDER_SIDE.SIDE_SELL ? OrderConst.ORDER_SIDE_CODE.SIDE_SELL : OrderConst.ORDER_SIDE_CODE.SIDE_BUY;
-            TabPage[] pages = { tabBuy, tabSell, tabAmend, tabWithdraw };
-            tabOrder.SelectedTab = pages[Math.Max(0, Math.Min(3, formOrderSide - 1))];
+            SetParam(formOrderSide);
             new TraderVersion.Code.Utililty.ColumnSelector.ColumnSelector(gridOrderListAmend);
             new TraderVersion.Code.Utililty.ColumnSelector.ColumnSelector(gridOrderListWithdraw);
         }
@@ -90,6 +88,16 @@ namespace SyreFen.GUI.Transaction.RegularOrder
         }
 
         #region Public
+
+        /// <summary>
+        /// Shows the page of formOrderSide: 1 buy, 2 sell, 3 amend, 4 withdraw.
+        /// </summary>
+        public void SetParam(int formOrderSide)
+        {
+            ORDER_SIDE = formOrderSide == OrderConst.FORM_ORDER_SIDE.SIDE_SELL ? OrderConst.ORDER_SIDE_CODE.SIDE_SELL : OrderConst.ORDER_SIDE_CODE.SIDE_BUY;
+            TabPage[] pages = { tabBuy, tabSell, tabAmend, tabWithdraw };
+            tabOrder.SelectedTab = pages[Math.Max(0, Math.Min(3, formOrderSide - 1))];
+        }
 
         /// <summary>
         /// Opens the amend page on an order of the order list; the order list has checked it may
@@ -135,15 +143,15 @@ namespace SyreFen.GUI.Transaction.RegularOrder
         {
             foreach (MultiColumnComboBox cbo in new[] { cboBClient, cboSClient })
             {
-                cbo.DataSource = UserMemberTable.Instance.GetUserMemberAccountTable();
                 cbo.DisplayMember = "AccountName";
                 cbo.ValueMember = "AccountID";
+                cbo.DataSource = UserMemberTable.Instance.GetUserMemberAccountTable();
             }
             foreach (MultiColumnComboBox cbo in new[] { cboBStock, cboSStock })
             {
-                cbo.DataSource = StockTable.Instance.GetStockDataTable();
                 cbo.DisplayMember = "StockCode";
                 cbo.ValueMember = "StockCode";
+                cbo.DataSource = StockTable.Instance.GetStockDataTable();
                 cbo.SelectedIndex = -1;
             }
             cboBBoard.SelectedIndex = cboSBoard.SelectedIndex = 0;
@@ -608,6 +616,8 @@ namespace SyreFen.GUI.Transaction.RegularOrder
         private void FrmRegularOrder_OL_FormClosing(object sender, FormClosingEventArgs e)
         {
             timerReqPortfolio.Enabled = false;
+            // Kept while the boxes still have their handles: under Mono a closed box's text is stale.
+            SetMemoryStock();
             ClearBidOfferAndTradeDone_Buy();
             ClearBidOfferAndTradeDone_Sell();
         }

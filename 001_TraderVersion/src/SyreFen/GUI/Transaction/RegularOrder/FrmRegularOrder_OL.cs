@@ -426,8 +426,6 @@ namespace SyreFen.GUI.Transaction.RegularOrder
 
             SocketEvent.Instance.RemoveEventListener(SocketConnType.TransactionSocket, this);
 
-            SetMemoryStock();
-
             this.Dispose();
         }
 

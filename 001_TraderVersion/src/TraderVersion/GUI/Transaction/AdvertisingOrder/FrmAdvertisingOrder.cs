@@ -31,7 +31,7 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
     {
         private delegate void DelUpdateData(object data);
 
-        private readonly int orderSide;
+        private int orderSide;
         private string lastMsgRef = "";
 
         /// <summary>
@@ -46,6 +46,14 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
             this.Icon = Resources.Icon;
             ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
             this.MdiParent = mdiParent;
+            SetParam(param);
+        }
+
+        /// <summary>
+        /// Shows the side of param: 1 buy, 2 sell.
+        /// </summary>
+        public void SetParam(int param)
+        {
             this.orderSide = param;
             if (this.orderSide == 1)
             {

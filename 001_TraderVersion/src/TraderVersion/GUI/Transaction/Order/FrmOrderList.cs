@@ -20,7 +20,8 @@ namespace TraderVersion.GUI.Transaction.Order
 {
     /// <summary>
     /// Today's orders ("odlr") with the gateway's live inserts, updates and deletes. Every order is
-    /// also kept in OrderListData, which the order tracking, split and withdraw forms read.
+    /// also kept in OrderListData from login to logout, which the order entry, order tracking,
+    /// split and withdraw forms read.
     /// </summary>
     public partial class FrmOrderList : DevExpress.XtraEditors.XtraForm, IGeneralSocket
     {
@@ -185,13 +186,33 @@ namespace TraderVersion.GUI.Transaction.Order
             }
         }
 
-        private void RequestOrderList()
+        public static void RequestOrderList()
         {
             OrderListRequest objReq = new OrderListRequest();
             objReq.SetMsgRef(AppUtil.GenerateNumber());
             objReq.SetUserRequest(UserData.Instance.GetUserID());
             objReq.SetRequestType("r");
             TransactionConnection.Instance.WriteSocketData(objReq.MsgToString());
+        }
+
+        /// <summary>
+        /// Takes an order answer or push into OrderListData; the main window calls it for every
+        /// one from login to logout, whether or not a list window is open.
+        /// </summary>
+        public static void KeepOrder(OrderListRespond order)
+        {
+            string key = order.GetFieldData().GetOrderID();
+            lock (OrderListData)
+            {
+                if (order.GetResponseType() == TransactionMessage.ResponseFlagType.DELETE)
+                {
+                    OrderListData.Remove(key);
+                }
+                else
+                {
+                    OrderListData[key] = order;
+                }
+            }
         }
 
         private void FirstLoad()
@@ -247,19 +268,8 @@ namespace TraderVersion.GUI.Transaction.Order
                 return;
             }
             OrderListRespond order = (OrderListRespond)data;
-            string key = order.GetFieldData().GetOrderID();
             // The shared store changes here, on the socket thread, before the grid does.
-            lock (OrderListData)
-            {
-                if (order.GetResponseType() == TransactionMessage.ResponseFlagType.DELETE)
-                {
-                    OrderListData.Remove(key);
-                }
-                else
-                {
-                    OrderListData[key] = order;
-                }
-            }
+            KeepOrder(order);
             if (this.IsHandleCreated && !this.IsDisposed)
             {
                 this.BeginInvoke(new DelUpdateData(UpdateData), new object[] { order });

@@ -33,9 +33,8 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             this.MdiParent = mdiParent;
             ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
             FillCombos();
-            SetSide(side);
+            SetParam(side);
             cboBoard.SelectedIndex = 0;
-            cboRuleOperator.SelectedIndex = side == OrderConst.ORDER_SIDE_CODE.SIDE_BUY ? 1 : 0;
             dateExpired.Value = DateTime.Today;
         }
 
@@ -50,7 +49,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
             amendRuleOrder = ruleOrder;
             RuleOrderListRespondField field = ruleOrder.GetFieldData();
-            SetSide(field.GetSide());
+            SetParam(field.GetSide());
             this.Text = "Amend Rule Order " + field.GetOrderRuleID();
             cboClient.Items.Add(field.GetCustomerName());
             cboStock.Items.Add(field.GetSecurityCode());
@@ -76,11 +75,15 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             cboStock.ValueMember = "StockCode";
         }
 
-        private void SetSide(int side)
+        /// <summary>
+        /// Shows the side: 1 buy, 2 sell.
+        /// </summary>
+        public void SetParam(int side)
         {
             this.side = side;
             panelSide.BackColor = side == OrderConst.ORDER_SIDE_CODE.SIDE_BUY ? Color.Red : Color.Lime;
             lblSide.Text = side == OrderConst.ORDER_SIDE_CODE.SIDE_BUY ? "RULE BUY" : "RULE SELL";
+            cboRuleOperator.SelectedIndex = side == OrderConst.ORDER_SIDE_CODE.SIDE_BUY ? 1 : 0;
         }
 
         /// <summary>

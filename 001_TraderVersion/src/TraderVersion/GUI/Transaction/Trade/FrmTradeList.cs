@@ -19,7 +19,7 @@ namespace TraderVersion.GUI.Transaction.Trade
 {
     /// <summary>
     /// Today's trades ("tdlr") with the ones the gateway pushes as orders match. Every trade is
-    /// also kept in allData, which the net summary and top clients forms read.
+    /// also kept in allData from login to logout, which the net summary and top clients forms read.
     /// </summary>
     public partial class FrmTradeList : DevExpress.XtraEditors.XtraForm, IGeneralSocket
     {
@@ -83,7 +83,7 @@ namespace TraderVersion.GUI.Transaction.Trade
         /// <summary>
         /// Order ID "0" asks for the trades of every order.
         /// </summary>
-        private void RequestTradeList()
+        public static void RequestTradeList()
         {
             TradeListRequest objReq = new TradeListRequest();
             objReq.SetMsgRef(AppUtil.GenerateNumber());
@@ -93,6 +93,25 @@ namespace TraderVersion.GUI.Transaction.Trade
             field.SetOrderID("0");
             objReq.SetFieldData(field);
             TransactionConnection.Instance.WriteSocketData(objReq.MsgToString());
+        }
+
+        /// <summary>
+        /// Takes a trade answer or push into allData; the main window calls it for every one from
+        /// login to logout, whether or not a list window is open.
+        /// </summary>
+        public static void KeepTrade(TradeListRespond trade)
+        {
+            lock (allData)
+            {
+                if (trade.GetResponseType() == TransactionMessage.ResponseFlagType.DELETE)
+                {
+                    allData.Remove(trade.GetFieldData().GetTradeID());
+                }
+                else
+                {
+                    allData[trade.GetFieldData().GetTradeID()] = trade;
+                }
+            }
         }
 
         private void FirstLoad()
@@ -170,17 +189,7 @@ namespace TraderVersion.GUI.Transaction.Trade
                 return;
             }
             TradeListRespond trade = (TradeListRespond)data;
-            lock (allData)
-            {
-                if (trade.GetResponseType() == TransactionMessage.ResponseFlagType.DELETE)
-                {
-                    allData.Remove(trade.GetFieldData().GetTradeID());
-                }
-                else
-                {
-                    allData[trade.GetFieldData().GetTradeID()] = trade;
-                }
-            }
+            KeepTrade(trade);
             if (this.IsHandleCreated && !this.IsDisposed)
             {
                 this.BeginInvoke(new DelUpdateData(UpdateData), new object[] { trade });

@@ -27,7 +27,7 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
     {
         private delegate void DelShowMessage(MessageFromTsServer msg);
 
-        private readonly int orderSide;
+        private int orderSide;
         private string lastMsgRef = "";
 
         public FrmNegDealInput(Form mdiParent, int param)
@@ -37,6 +37,14 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             this.Icon = Resources.Icon;
             ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
             this.MdiParent = mdiParent;
+            SetParam(param);
+        }
+
+        /// <summary>
+        /// Shows the side of param: 1 buy, 2 sell.
+        /// </summary>
+        public void SetParam(int param)
+        {
             this.orderSide = param;
             // Buy is shown in red and sell in lime, as the order forms do.
             if (this.orderSide == 1)
