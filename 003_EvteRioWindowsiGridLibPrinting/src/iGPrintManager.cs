@@ -1005,6 +1005,14 @@ namespace EvteRio.Windows.iGridLib.Printing
             if (g != null)
             {
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                // Mono's printer Graphics (PostScript) places text in points whatever its page unit,
+                // though it converts lines and clips from hundredths of an inch: so print in points.
+                if (!Document.PrintController.IsPreview && Type.GetType("Mono.Runtime") != null)
+                {
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.ResetTransform();
+                    g.ScaleTransform(0.72f, 0.72f);
+                }
             }
             // A page with no usable area reports that no more pages follow, so the paging loops
             // always end.
@@ -1069,9 +1077,9 @@ namespace EvteRio.Windows.iGridLib.Printing
             }
             finally
             {
-                // The remaining area is converted back to page units and the transform is reset
+                // The remaining area is converted back to page units and the scaling is undone
                 // even if drawing throws. Otherwise the document footer and later pages would be
-                // drawn scaled. ResetTransform clears any other transform on the Graphics as well.
+                // drawn scaled.
                 gridAreaBounds = leftBounds;
                 if (g != null)
                 {
@@ -1083,7 +1091,7 @@ namespace EvteRio.Windows.iGridLib.Printing
                             (int)((float)gridAreaBounds.Y * verticalScaleFactor + 0.5),
                             (int)((float)gridAreaBounds.Width * horizontalScaleFactor + 0.5),
                             (int)((float)gridAreaBounds.Height * verticalScaleFactor + 0.5));
-                        g.ResetTransform();
+                        g.ScaleTransform(1 / horizontalScaleFactor, 1 / verticalScaleFactor);
                     }
                 }
             }
