@@ -102,6 +102,7 @@ namespace EvteRio.Windows.iGridLib.Printing
             SetZoom(settings.Zoom);
             SetPagesInView(settings.PagesInView);
             CountPages();
+            fDocument.QueryPageSettings += new QueryPageSettingsEventHandler(Document_QueryPageSettings);
             fPreview.Document = fDocument;
         }
 
@@ -295,8 +296,23 @@ namespace EvteRio.Windows.iGridLib.Printing
             e.Handled = true;
         }
 
+        /// <summary>
+        /// Mono's preview draws each page on the paper as it stands, even when the page is
+        /// landscape: a landscape page is previewed on the paper turned.
+        /// </summary>
+        private void Document_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)
+        {
+            if (e.PageSettings.Landscape && fDocument.PrintController.IsPreview)
+            {
+                PaperSize paper = e.PageSettings.PaperSize;
+                e.PageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+                e.PageSettings.Landscape = false;
+            }
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
+            fDocument.QueryPageSettings -= new QueryPageSettingsEventHandler(Document_QueryPageSettings);
             fDocument.PrintController = fPrintController;
             base.OnFormClosed(e);
         }
