@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using EvteRio.Windows.iGridLib;
 using EvteRio.Windows.iGridLib.Printing;
 using Xunit;
@@ -9,8 +13,9 @@ using Xunit;
 namespace TraderVersion.Tests
 {
     /// <summary>
-    /// The printing add-on's page layout. Mono lays out pages only for an installed printer: the
-    /// test command points CUPS_SERVER at the stand-in printer (stubs/Printer/printer.sh).
+    /// The printing add-on's page layout and printed pages. Mono lays out pages only for an
+    /// installed printer: the test command points CUPS_SERVER at the stand-in printer
+    /// (stubs/Printer/printer.sh).
     /// </summary>
     public class PrintTests
     {
@@ -138,6 +143,32 @@ namespace TraderVersion.Tests
             perPage = (310 - grid.Header.Height) / RowHeight;
             Assert.Equal(perPage, RowsPerPage(printer, grid)[0]);
             Assert.Equal(RowsPerPage(printer, grid).Length, printer.CalcPageCount(grid));
+        }
+
+        [Fact]
+        public void PrintedPageHoldsTheBandsColumnHeadersAndCellTexts()
+        {
+            iGrid grid = CreateGrid(3);
+            iGPrintManager printer = new iGPrintManager();
+            printer.PageHeader.MiddleSection.Text = "Stock quotes";
+            printer.PageFooter.RightSection.Text = "Page [Page] of [PageCount]";
+            // the stand-in printer keeps each job's PostScript in its spool folder
+            string spool = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "spool");
+            string[] before = Directory.GetFiles(spool, "d*");
+            printer.Print(grid);
+            string job = Directory.GetFiles(spool, "d*").Except(before).Single();
+
+            ProcessStartInfo gs = new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -dSAFER -sDEVICE=txtwrite -sOutputFile=- " + job);
+            gs.UseShellExecute = false;
+            gs.RedirectStandardOutput = true;
+            string text;
+            using (Process process = Process.Start(gs))
+            {
+                text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+            }
+            string[] lines = text.Split('\n').Select(l => Regex.Replace(l.Trim(), " +", " ")).Where(l => l != "").ToArray();
+            Assert.Equal(new[] { "Stock quotes", "Stock Price", "S0 0", "S1 1.5", "S2 3", "Page 1 of 1" }, lines);
         }
     }
 }

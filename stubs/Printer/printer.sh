@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
 # Stand-in printer. Mono previews and prints only through a CUPS printer, so this starts a private
-# CUPS server (cupsd, Debian package cups-daemon) on the socket run/printer/cups.sock with one raw
+# CUPS server (cupsd, Debian package cups-daemon) on the socket run/printer/cups.sock with one
 # queue, "Stand-in", that keeps each job's PostScript in run/printer/spool (d*-001) and prints it
-# nowhere. Run it from the repository root; programs reach the printer through
+# nowhere. The queue has the generic PostScript printer's PPD, built by ppdc (Debian package
+# cups-ppdc) from CUPS's sample drivers, so Mono's page setup finds its paper sizes (A4 first) and
+# sources. Run it from the repository root; programs reach the printer through
 # CUPS_SERVER=$PWD/run/printer/cups.sock.
 set -euo pipefail
 dir="$PWD/run/printer"
@@ -31,7 +33,10 @@ PreserveJobFiles Yes
   </Limit>
 </Policy>
 CONF
+# PostScript goes to the queue as it comes, with no filter
+echo "application/postscript application/vnd.cups-postscript 0 -" > "$dir/stand-in.convs"
 cupsd -c "$dir/cupsd.conf" -s "$dir/cups-files.conf"
 for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
-lpadmin -p Stand-in -E -v file:///dev/null
+ppdc -d "$dir/tmp" /usr/share/cups/drv/sample.drv
+lpadmin -p Stand-in -E -v file:///dev/null -P "$dir/tmp/generic.ppd" -o PageSize=A4
 lpadmin -d Stand-in
