@@ -146,6 +146,23 @@ namespace TraderVersion.Tests
         }
 
         [Fact]
+        public void LandscapePageIsPreviewedOnTheTurnedPaper()
+        {
+            iGrid grid = CreateGrid(3);
+            iGPrintManager printer = new iGPrintManager();
+            printer.Document.DefaultPageSettings.Landscape = true;
+            PaperSize paper = printer.Document.DefaultPageSettings.PaperSize;
+            List<SizeF> pages = new List<SizeF>();
+            printer.Document.PrintPage += (sender, e) => pages.Add(e.Graphics.VisibleClipBounds.Size);
+            // the preview window is closed once it has drawn its pages
+            Answer close = null;
+            printer.Document.EndPrint += delegate { close = close ?? new Answer(null, "iGPrintPreviewDialog"); };
+            printer.PrintPreview(grid);
+            close.Dispose();
+            Assert.Equal(new[] { new SizeF(paper.Height, paper.Width) }, pages);
+        }
+
+        [Fact]
         public void PrintedPageHoldsTheBandsColumnHeadersAndCellTexts()
         {
             iGrid grid = CreateGrid(3);
