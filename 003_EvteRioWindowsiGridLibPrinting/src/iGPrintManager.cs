@@ -1006,7 +1006,8 @@ namespace EvteRio.Windows.iGridLib.Printing
             {
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 // Mono's printer Graphics (PostScript) places text in points whatever its page unit,
-                // though it converts lines and clips from hundredths of an inch: so print in points.
+                // though it converts lines and clips from hundredths of an inch: so the page is drawn
+                // in points, scaled to hundredths of an inch.
                 if (!Document.PrintController.IsPreview && Type.GetType("Mono.Runtime") != null)
                 {
                     g.PageUnit = GraphicsUnit.Point;

@@ -3,7 +3,7 @@
 # CUPS server (cupsd, Debian package cups-daemon) on the socket run/printer/cups.sock with one
 # queue, "Stand-in", that keeps each job's PostScript in run/printer/spool (d*-001) and prints it
 # nowhere. The queue has the generic PostScript printer's PPD, built by ppdc (Debian package
-# cups-ppdc) from CUPS's sample drivers, so Mono's page setup finds its paper sizes (A4 first) and
+# cups-ppdc) from CUPS's sample drivers, so Mono's page setup finds its paper sizes (A4 by default) and
 # sources. Run it from the repository root; programs reach the printer through
 # CUPS_SERVER=$PWD/run/printer/cups.sock.
 set -euo pipefail
