@@ -41,7 +41,7 @@ namespace TraderVersion.GUI.Transaction.Order
             InitializeComponent();
             this.Icon = SyreFen.Properties.Resources.Icon;
             this.MdiParent = mdiParent;
-            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DARK);
+            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.LIGHT);
             ApplyGridStyle();
             new Code.Utililty.ColumnSelector.ColumnSelector(gridOrderList);
         }
