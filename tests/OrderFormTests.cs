@@ -12,6 +12,7 @@ using SyreFen.GUI.Transaction.RegularOrder;
 using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.GUI.Main;
+using TraderVersion.GUI.Transaction.ApprovalList;
 using TraderVersion.Consts;
 using TraderVersion.GUI.Transaction.AdvertisingOrder;
 using TraderVersion.GUI.Transaction.Order;
@@ -79,11 +80,19 @@ namespace TraderVersion.Tests
         }
 
         /// <summary>
-        /// Clicks a main window's menu item and returns the child window of the type it shows.
+        /// Clicks a main window's menu item or toolbar button and returns the child window of the type it shows.
         /// </summary>
         private static T Menu<T>(FrmMain main, string item) where T : Form
         {
-            ((BarItem)typeof(FrmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+            object control = typeof(FrmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            if (control is Button)
+            {
+                ((Button)control).PerformClick();
+            }
+            else
+            {
+                ((BarItem)control).PerformClick();
+            }
             return main.MdiChildren.OfType<T>().Single();
         }
 
@@ -323,6 +332,64 @@ namespace TraderVersion.Tests
                 Assert.NotEqual("", row.Cells["Amended"].Value);
                 list.Close();
             }
+        }
+
+        [Fact]
+        public void DealerApprovesOneOfTwoOrdersOverTheLimitFromTheApprovalButton()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
+            {
+                // 1,000 lots at 9,150 are 915,000,000, over ALC01's limit of 500,000,000: each order waits for approval.
+                FrmRegularOrder_OL entry = Menu<FrmRegularOrder_OL>(main, "btnToolbarBuy_RT");
+                EnterOrder(entry, "B", "ALC01", "BNKA", 9150, 1000);
+                EnterOrder(entry, "B", "ALC01", "BNKA", 9150, 1000);
+                entry.Close();
+                FrmApprovalList approval = Menu<FrmApprovalList>(main, "btnApproval");
+                iGrid grid = Find<iGrid>(approval, "gridApproval");
+                StandInSession.WaitFor(() => grid.Rows.Count == 2);
+                string[] keys = grid.Rows.Cast<iGRow>().Select(r => (string)r.Key).ToArray();
+                grid.SetCurRow(keys[0]);
+                Click(approval, "btnApprove");
+                StandInSession.WaitFor(() => grid.Rows.Count == 1);
+                Assert.Equal(keys[1], grid.Rows[0].Key);
+                lock (FrmOrderList.OrderListData)
+                {
+                    Assert.Equal(new[] { "O", "E" }, keys.Select(k => MsgConst.OrderStatus.GetOrderStatusText(FrmOrderList.OrderListData[k].GetFieldData().GetOrderStatus())));
+                }
+                approval.Close();
+            });
+        }
+
+        [Fact]
+        public void RuleOrderFromTheRuleBuyButtonIsListedAndWithdrawnFromItsWithdrawList()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.RT, "rudi", "rudi123", (session, main) =>
+            {
+                FrmRegularOrderRule entry = Menu<FrmRegularOrderRule>(main, "btnAdvBuy");
+                Click(entry, "btnList");
+                FrmRuleOrderList list = main.MdiChildren.OfType<FrmRuleOrderList>().Single();
+                Find<ComboBox>(entry, "cboClient").SelectedValue = "ALC01";
+                Find<ComboBox>(entry, "cboStock").Text = "BNKB";
+                Find<NumericUpDown>(entry, "numPrice").Value = 4800;
+                Find<NumericUpDown>(entry, "numQty").Value = 10;
+                Find<NumericUpDown>(entry, "numRulePrice").Value = 4840;
+                Assert.StartsWith("Rule Order Confirmation", Click(entry, "btnSend", "Yes"));
+                StandInSession.WaitFor(() => Row(list, "gridRuleOrderList", Cells("Stock", "BNKB", "Price", 4800.0)) != null);
+                iGRow row = Row(list, "gridRuleOrderList", Cells("Stock", "BNKB", "Price", 4800.0));
+                Assert.Equal(new object[] { "B", 10, "<=4840" }, new[] { "BS", "Lot", "Rule" }.Select(c => row.Cells[c].Value));
+
+                Find<iGrid>(list, "gridRuleOrderList").SetCurRow((string)row.Key);
+                Click(list, "btnWithdraw");
+                FrmRuleOrderWithdrawList withdraw = main.MdiChildren.OfType<FrmRuleOrderWithdrawList>().Single();
+                iGrid grid = Find<iGrid>(withdraw, "gridRuleOrderList");
+                iGRow checkedRow = grid.Rows.Cast<iGRow>().Single();
+                Assert.Equal(new object[] { row.Key, true }, new[] { checkedRow.Key, checkedRow.Cells["Check"].Value });
+                // The buy colour is legible on the list's background.
+                Assert.NotEqual(grid.BackColor.ToArgb(), checkedRow.CellStyle.ForeColor.ToArgb());
+                Click(withdraw, "btnWithdraw");
+                StandInSession.WaitFor(() => !"".Equals(row.Cells["Withdrawn"].Value));
+                list.Close();
+            });
         }
 
         [Fact]

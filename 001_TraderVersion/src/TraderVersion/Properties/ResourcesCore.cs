@@ -14,6 +14,9 @@ namespace TraderVersion
         internal static string tooltip_toolbarTradeList { get { return "Trade List (Alt+7)"; } }
         internal static string tooltip_toolbarPortfolio { get { return "Portfolio (F9)"; } }
         internal static string tooltip_toolbarReport { get { return "List of Executed"; } }
+        internal static string tooltip_toolbarRuleBuy { get { return "Rule Buy Order"; } }
+        internal static string tooltip_toolbarRuleSell { get { return "Rule Sell Order"; } }
+        internal static string tooltip_toolbarApproval { get { return "Approval List"; } }
         internal static string tooltip_toolbarAdvancedChart { get { return "Historical Chart"; } }
         internal static string tooltip_textboxStockChart { get { return "Double click to open the chart of this stock"; } }
         internal static string menu_fileLanguage { get { return "Ticker News"; } }

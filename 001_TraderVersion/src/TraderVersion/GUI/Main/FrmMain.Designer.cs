@@ -104,6 +104,9 @@ namespace TraderVersion.GUI.Main{
             this.btnToolbarTradeList_RT = new System.Windows.Forms.Button();
             this.btnToolbarPortfolio_RT = new System.Windows.Forms.Button();
             this.btnToolbarReportLOE_RT = new System.Windows.Forms.Button();
+            this.btnAdvBuy = new System.Windows.Forms.Button();
+            this.btnAdvSell = new System.Windows.Forms.Button();
+            this.btnApproval = new System.Windows.Forms.Button();
             this.separatorControl3 = new DevExpress.XtraEditors.SeparatorControl();
             this.btnToolbarBuyNego_RT = new System.Windows.Forms.Button();
             this.btnToolbarSellNego_RT = new System.Windows.Forms.Button();
@@ -815,6 +818,9 @@ namespace TraderVersion.GUI.Main{
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarTradeList_RT);
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarPortfolio_RT);
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarReportLOE_RT);
+            this.flowLayoutPanel_RT.Controls.Add(this.btnAdvBuy);
+            this.flowLayoutPanel_RT.Controls.Add(this.btnAdvSell);
+            this.flowLayoutPanel_RT.Controls.Add(this.btnApproval);
             this.flowLayoutPanel_RT.Controls.Add(this.separatorControl3);
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarBuyNego_RT);
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarSellNego_RT);
@@ -822,7 +828,7 @@ namespace TraderVersion.GUI.Main{
             this.flowLayoutPanel_RT.Controls.Add(this.separatorControl5);
             this.flowLayoutPanel_RT.Controls.Add(this.btnToolbarWHome_RT);
             this.flowLayoutPanel_RT.Controls.Add(this.lblClientMargin);
-            this.flowLayoutPanel_RT.Location = new System.Drawing.Point(142, 3);
+            this.flowLayoutPanel_RT.Location = new System.Drawing.Point(3, 3);
             this.flowLayoutPanel_RT.Name = "flowLayoutPanel_RT";
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();

@@ -23,7 +23,7 @@ namespace TraderVersion.GUI.Main
         private void InitializeComponentPart2()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmMain));
-            this.flowLayoutPanel_RT.Size = new System.Drawing.Size(749, 55);
+            this.flowLayoutPanel_RT.Size = new System.Drawing.Size(888, 55);
             this.flowLayoutPanel_RT.TabIndex = 56;
             this.flowLayoutPanel_RT.Visible = false;
             this.btnToolbarBuy_RT.BackColor = System.Drawing.Color.DimGray;
@@ -144,6 +144,51 @@ namespace TraderVersion.GUI.Main
             this.btnToolbarReportLOE_RT.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnToolbarReportLOE_RT.UseVisualStyleBackColor = false;
             this.btnToolbarReportLOE_RT.Click += new System.EventHandler(this.btnToolbarReportLOE_RT_Click);
+
+            this.btnAdvBuy.BackColor = System.Drawing.Color.DimGray;
+            this.btnAdvBuy.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAdvBuy.BackgroundImage")));
+            this.btnAdvBuy.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnAdvBuy.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAdvBuy.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAdvBuy.ForeColor = System.Drawing.Color.White;
+            this.btnAdvBuy.Location = new System.Drawing.Point(451, 3);
+            this.btnAdvBuy.Name = "btnAdvBuy";
+            this.btnAdvBuy.Size = new System.Drawing.Size(50, 52);
+            this.btnAdvBuy.TabIndex = 41;
+            this.btnAdvBuy.Tag = "#NoSkinTag#";
+            this.btnAdvBuy.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnAdvBuy.UseVisualStyleBackColor = false;
+            this.btnAdvBuy.Click += new System.EventHandler(this.btnAdvBuy_Click);
+
+            this.btnAdvSell.BackColor = System.Drawing.Color.DimGray;
+            this.btnAdvSell.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAdvSell.BackgroundImage")));
+            this.btnAdvSell.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnAdvSell.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAdvSell.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAdvSell.ForeColor = System.Drawing.Color.White;
+            this.btnAdvSell.Location = new System.Drawing.Point(507, 3);
+            this.btnAdvSell.Name = "btnAdvSell";
+            this.btnAdvSell.Size = new System.Drawing.Size(50, 52);
+            this.btnAdvSell.TabIndex = 42;
+            this.btnAdvSell.Tag = "#NoSkinTag#";
+            this.btnAdvSell.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnAdvSell.UseVisualStyleBackColor = false;
+            this.btnAdvSell.Click += new System.EventHandler(this.btnAdvSell_Click);
+
+            this.btnApproval.BackColor = System.Drawing.Color.DimGray;
+            this.btnApproval.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnApproval.BackgroundImage")));
+            this.btnApproval.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnApproval.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnApproval.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnApproval.ForeColor = System.Drawing.Color.White;
+            this.btnApproval.Location = new System.Drawing.Point(563, 3);
+            this.btnApproval.Name = "btnApproval";
+            this.btnApproval.Size = new System.Drawing.Size(50, 52);
+            this.btnApproval.TabIndex = 44;
+            this.btnApproval.Tag = "#NoSkinTag#";
+            this.btnApproval.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnApproval.UseVisualStyleBackColor = false;
+            this.btnApproval.Click += new System.EventHandler(this.btnApproval_Click);
 
             this.separatorControl3.AutoSizeMode = true;
             this.separatorControl3.BackColor = System.Drawing.Color.Transparent;

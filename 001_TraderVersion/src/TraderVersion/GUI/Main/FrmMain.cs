@@ -512,6 +512,9 @@ namespace TraderVersion.GUI.Main
             toolTip.SetToolTip(btnToolbarTradeList_RT, ResourcesCore.tooltip_toolbarTradeList);
             toolTip.SetToolTip(btnToolbarPortfolio_RT, ResourcesCore.tooltip_toolbarPortfolio);
             toolTip.SetToolTip(btnToolbarReportLOE_RT, ResourcesCore.tooltip_toolbarReport);
+            toolTip.SetToolTip(btnAdvBuy, ResourcesCore.tooltip_toolbarRuleBuy);
+            toolTip.SetToolTip(btnAdvSell, ResourcesCore.tooltip_toolbarRuleSell);
+            toolTip.SetToolTip(btnApproval, ResourcesCore.tooltip_toolbarApproval);
 
             toolTip.SetToolTip(btnToolbarHistChart_OLT, ResourcesCore.tooltip_toolbarAdvancedChart);
             toolTip.SetToolTip(txtStockLink, ResourcesCore.tooltip_textboxStockChart);
@@ -837,6 +840,9 @@ namespace TraderVersion.GUI.Main
         private System.Windows.Forms.Button btnToolbarTradeList_RT;
         private System.Windows.Forms.Button btnToolbarPortfolio_RT;
         private System.Windows.Forms.Button btnToolbarReportLOE_RT;
+        private System.Windows.Forms.Button btnAdvBuy;
+        private System.Windows.Forms.Button btnAdvSell;
+        private System.Windows.Forms.Button btnApproval;
         private DevExpress.XtraEditors.SeparatorControl separatorControl3;
         private System.Windows.Forms.Button btnToolbarBuyNego_RT;
         private System.Windows.Forms.Button btnToolbarSellNego_RT;

@@ -22,6 +22,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
         private System.Windows.Forms.DateTimePicker dateExpired;
         private System.Windows.Forms.Button btnSend;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnList;
 
         protected override void Dispose(bool disposing)
         {
@@ -56,6 +57,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             this.dateExpired = new System.Windows.Forms.DateTimePicker();
             this.btnSend = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnList = new System.Windows.Forms.Button();
             this.panelSide.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numPrice)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numQty)).BeginInit();
@@ -232,6 +234,16 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
+            // btnList
+            // 
+            this.btnList.Location = new System.Drawing.Point(12, 238);
+            this.btnList.Name = "btnList";
+            this.btnList.Size = new System.Drawing.Size(80, 25);
+            this.btnList.TabIndex = 10;
+            this.btnList.Text = "&List";
+            this.btnList.UseVisualStyleBackColor = true;
+            this.btnList.Click += new System.EventHandler(this.btnList_Click);
+            // 
             // FrmRegularOrderRule
             // 
             this.Controls.Add(this.panelSide);
@@ -252,6 +264,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             this.Controls.Add(this.dateExpired);
             this.Controls.Add(this.btnSend);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnList);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(344, 276);

@@ -9,6 +9,8 @@ using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.GUI.Main;
+using TraderVersion.GUI.Transaction.RuleOrder;
 using TraderVersion.Utililty;
 
 namespace TraderVersion.GUI.Transaction.RegularOrder
@@ -223,6 +225,18 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// The rule order list, opened by the main window within its limit.
+        /// </summary>
+        private void btnList_Click(object sender, EventArgs e)
+        {
+            FrmMain main = this.MdiParent as FrmMain;
+            if (main != null)
+            {
+                main.GetFormStart(typeof(FrmRuleOrderList), null, -1, -1, true, -1, -1);
+            }
         }
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)

@@ -60,7 +60,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             InitializeComponent();
             this.Icon = Resources.Icon;
             this.MdiParent = mdiParent;
-            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.Dark);
+            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.LIGHT);
             Code.Utililty.ColumnSelector.ColumnSelector colselect = new Code.Utililty.ColumnSelector.ColumnSelector(gridRuleOrderList);
             formAttribute.ApplyAttributeOnConstructor(this);
         }
