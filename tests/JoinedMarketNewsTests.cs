@@ -295,7 +295,8 @@ namespace TraderVersion.Tests
                 BuyBnka(session);
                 StandInSession.WaitFor(() => Field<iGrid>(form, "gridTradeList").Rows.Cast<iGRow>().Any(r => "Alice Wijaya".Equals(r.Cells["ClientID"].Value)));
                 iGRow alice = Field<iGrid>(form, "gridTradeList").Rows["Alice Wijaya"];
-                Assert.Equal(new object[] { 9275.0 * 1000, 0.0 }, new[] { alice.Cells["BuyValue"].Value, alice.Cells["SellValue"].Value });
+                // With the seed's BNKB buy of hers.
+                Assert.Equal(new object[] { 9275.0 * 1000 + 4870.0 * 10000, 0.0 }, new[] { alice.Cells["BuyValue"].Value, alice.Cells["SellValue"].Value });
             });
         }
     }

@@ -153,7 +153,9 @@ namespace TraderVersion.Tests
                 Open<FrmOrderList>(main, "menuTransOrderList_O");
                 PlaceOrder("BNKA", 0, 1, 10, 9250);
                 string orderNo = null;
-                StandInSession.WaitFor(() => (orderNo = FrmOrderList.OrderListData.Values.Select(o => o.GetFieldData().GetJatsOrderNo()).FirstOrDefault(n => n != "")) != null);
+                // The list also holds the seed's done BNKB order.
+                StandInSession.WaitFor(() => (orderNo = FrmOrderList.OrderListData.Values.Select(o => o.GetFieldData()).Where(o => o.GetSecurityCode() == "BNKA")
+                    .Select(o => o.GetJatsOrderNo()).FirstOrDefault(n => n != "")) != null);
 
                 FrmOrderTracking form = Open<FrmOrderTracking>(main, "menuOrderTracking_O");
                 // An account is chosen by its name in the box.

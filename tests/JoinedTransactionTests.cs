@@ -89,13 +89,18 @@ namespace TraderVersion.Tests
         }
 
         /// <summary>
-        /// The day's trades kept by the trade list outlive a test's session: each test starts a day.
+        /// The day's trades and orders kept by the trade and order lists outlive a test's session (and each session's seed
+        /// order has the same number): each test starts a day.
         /// </summary>
         private static void NewDay()
         {
             lock (FrmTradeList.allData)
             {
                 FrmTradeList.allData.Clear();
+            }
+            lock (FrmOrderList.OrderListData)
+            {
+                FrmOrderList.OrderListData.Clear();
             }
         }
 
@@ -115,7 +120,8 @@ namespace TraderVersion.Tests
                 StandInSession.WaitFor(() => Row(summary, "gridTradeList", Cells("Stock", "BNKA")) != null);
                 iGRow row = Row(summary, "gridTradeList", Cells("Stock", "BNKA"));
                 Assert.Equal(new object[] { 5L, 0L, 5L, 9275L * 500, 9275.0 }, new[] { "QtyBuy", "QtySell", "QtyNet", "AmountBuy", "AvgPriceBuy" }.Select(c => row.Cells[c].Value));
-                Assert.Equal(9275.0 * 500, Row(summary, "gridTradeList", r => "ROWTOTAL".Equals(r.Key)).Cells["AmountNet"].Value);
+                // The total holds the seed's BNKB buy of the account too.
+                Assert.Equal(9275.0 * 500 + 4870.0 * 10000, Row(summary, "gridTradeList", r => "ROWTOTAL".Equals(r.Key)).Cells["AmountNet"].Value);
                 Assert.Equal("Alice Wijaya", Find<Control>(summary, "txtName").Text);
                 summary.Dispose();
                 trades.Close();
@@ -215,28 +221,26 @@ namespace TraderVersion.Tests
         {
             using (StandInSession session = new StandInSession())
             {
+                NewDay();
                 session.LogIn("rudi", "rudi123");
                 FrmOrderList orders = new FrmOrderList(null);
                 orders.Show();
-                SendOrder("ALC01", 1, "BNKA", 9275, 5);
+                // The seed's done BNKB order of Alice's, split over her two accounts.
                 string orderID = null;
-                StandInSession.WaitFor(() => (orderID = (string)Row(orders, "gridOrderList", Cells("Stock", "BNKA", "Done", 5L))?.Key) != null);
-                OrderMatchSplitRequest split = new OrderMatchSplitRequest();
-                split.SetMsgRef(AppUtil.GenerateNumber());
-                split.SetUserRequest(UserData.Instance.GetUserID());
-                split.SetRequestType("r");
-                split.SetFieldData(new OrderMatchSplitRequestField { OrderID = orderID, ClientAcc1 = "ALC01", QtyShares1 = 300, ClientAcc2 = "ALC02", QtyShares2 = 200 });
-                TransactionConnection.Instance.WriteSocketData(split.MsgToString());
-                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData[orderID].GetFieldData().GetSplitQty() == 2; } });
+                StandInSession.WaitFor(() => (orderID = (string)Row(orders, "gridOrderList", Cells("Stock", "BNKB"))?.Key) != null);
+                lock (FrmOrderList.OrderListData)
+                {
+                    Assert.Equal(2, FrmOrderList.OrderListData[orderID].GetFieldData().GetSplitQty());
+                }
 
                 Click(orders, "btnSplitList");
                 FrmOrderSplitList splits = Opened<FrmOrderSplitList>();
                 iGrid ordered = Find<iGrid>(splits, "gridOriOrder");
-                Assert.Equal(new object[] { "BNKA", 5L, 500L }, new[] { "Stock", "QtyDoneLot", "QtyDoneShares" }.Select(c => ordered.Rows[orderID].Cells[c].Value));
+                Assert.Equal(new object[] { "BNKB", 100L, 10000L }, new[] { "Stock", "QtyDoneLot", "QtyDoneShares" }.Select(c => ordered.Rows[orderID].Cells[c].Value));
                 ordered.SetCurRow(orderID);
                 Raise(ordered, "OnClick");
                 StandInSession.WaitFor(() => Find<iGrid>(splits, "gridSplit").Rows.Count == 2);
-                Assert.NotNull(Row(splits, "gridSplit", Cells("ClientAccName", "Alice Wijaya (margin)", "SplitQtyShares", 200L)));
+                Assert.NotNull(Row(splits, "gridSplit", Cells("ClientAccName", "Alice Wijaya (margin)", "SplitQtyShares", 4000L)));
 
                 Assert.StartsWith("Are you sure to un-split order# " + orderID, Click(splits, "button1", "OK"));
                 StandInSession.WaitFor(() => Find<iGrid>(splits, "gridSplit").Rows.Count == 0 && ordered.Rows.Count == 0);
@@ -297,18 +301,19 @@ namespace TraderVersion.Tests
                 trades.Show();
                 SendOrder("BMA01", 1, "BNKA", 9275, 5);
                 SendOrder("ALC01", 2, "BNKA", 9250, 3);
-                StandInSession.WaitFor(() => Find<iGrid>(trades, "gridTradeList").Rows.Count == 2);
+                StandInSession.WaitFor(() => Find<iGrid>(trades, "gridTradeList").Rows.Count == 3);
 
                 Click(trades, "btnDetail");
                 FrmTradeListDetail detail = Opened<FrmTradeListDetail>();
-                // Each account: its trades, the lots and value at each price, the balance of each side
-                // and the net.
+                // Each account and stock: its trades, the lots and value at each price, the balance of each side and the net;
+                // Alice's account comes first with the seed's BNKB buy, and an account or stock shown above is not repeated.
                 iGRow[] rows = Find<iGrid>(detail, "gridTradeListDetail").Rows.Cast<iGRow>().ToArray();
-                Assert.Equal(8, rows.Length);
-                Assert.Equal(new object[] { "Bima Santoso", "BNKA", 9275.0, "B" }, new[] { "ClientAccName", "Stock", "Price", "Side" }.Select(c => rows[0].Cells[c].Value));
-                Assert.Equal(new object[] { 5L, 9275.0 * 500 }, new[] { "TotalLotPerPriceSide", "TotalValuePerPriceSide" }.Select(c => rows[1].Cells[c].Value));
-                Assert.Equal(new object[] { 5L, "5 Net Buy", "Alice Wijaya", "S", -3L, "-3 Net Sell" }, new[] { rows[2].Cells["Balance"].Value,
-                    rows[3].Cells["NetBalance"].Value, rows[4].Cells["ClientAccName"].Value, rows[4].Cells["Side"].Value, rows[6].Cells["Balance"].Value, rows[7].Cells["NetBalance"].Value });
+                Assert.Equal(12, rows.Length);
+                Assert.Equal(new object[] { "Alice Wijaya", "BNKB", 4870.0, "B" }, new[] { "ClientAccName", "Stock", "Price", "Side" }.Select(c => rows[0].Cells[c].Value));
+                Assert.Equal(new object[] { 100L, 4870.0 * 10000 }, new[] { "TotalLotPerPriceSide", "TotalValuePerPriceSide" }.Select(c => rows[1].Cells[c].Value));
+                Assert.Equal(new object[] { 100L, "100 Net Buy", "BNKA", "S", -3L, "-3 Net Sell", "Bima Santoso", 9275.0, 5L, "5 Net Buy" }, new[] { rows[2].Cells["Balance"].Value,
+                    rows[3].Cells["NetBalance"].Value, rows[4].Cells["Stock"].Value, rows[4].Cells["Side"].Value, rows[6].Cells["Balance"].Value, rows[7].Cells["NetBalance"].Value,
+                    rows[8].Cells["ClientAccName"].Value, rows[8].Cells["Price"].Value, rows[10].Cells["Balance"].Value, rows[11].Cells["NetBalance"].Value });
 
                 using (Answer preview = new Answer(null, "iGPrintPreviewDialog"))
                 {
@@ -330,7 +335,10 @@ namespace TraderVersion.Tests
                 portfolio.Show();
                 StandInSession.WaitFor(() => Row(portfolio, "gridPortfolioStock", Cells("Stock", "TLKA")) != null && Find<TextBox>(portfolio, "txtBankName").Text != ""
                     && Find<TextBox>(portfolio, "txtTradingLimit").Text != "" && Find<TextBox>(portfolio, "txtBeginingBalance").Text != "");
-                Assert.Equal(new object[] { 50000L, 500.0, 8800.0 }, new[] { "EndingBalanceShare", "EndingBalanceLot", "AvgPrice" }.Select(c => Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")).Cells[c].Value));
+                // Lq. value: the market value at the last price times the margin stock's liquidity ratio; available TN: the shares
+                // settled at the start of the day.
+                Assert.Equal(new object[] { 50000L, 500.0, 8800.0, 9275.0 * 50000 * 0.7, 50000L }, new[] { "EndingBalanceShare", "EndingBalanceLot", "AvgPrice", "LqValue",
+                    "AvalaibleTNShare" }.Select(c => Row(portfolio, "gridPortfolioStock", Cells("Stock", "BNKA")).Cells[c].Value));
                 Assert.Equal(new[] { "Alice Wijaya", "Bank Nusantara", "1002003001", "350,000,000" },
                     new[] { "txtFullName", "txtBankName", "txtBankAccNo", "txtBeginingBalance" }.Select(t => Find<TextBox>(portfolio, t).Text));
 

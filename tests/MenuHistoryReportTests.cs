@@ -172,8 +172,9 @@ namespace TraderVersion.Tests
                 ComboBox account = Find<ComboBox>(form, "cboAccount");
                 account.SelectedItem = account.Items.Cast<string>().First(a => a.StartsWith("ALC01"));
                 Click(form, "btnShow");
-                StandInSession.WaitFor(() => Status(form) == "Rows: 1");
-                Assert.Equal(new object[] { "ALC01", "TLKA", "B", "3900", "500" }, Rows(form, "gridReport").Single().Skip(1).Take(5).ToArray());
+                // With the seed's done BNKB order of the account.
+                StandInSession.WaitFor(() => Status(form) == "Rows: 2");
+                Assert.Equal(new object[] { "ALC01", "TLKA", "B", "3900", "500" }, Rows(form, "gridReport").Single(r => "TLKA".Equals(r[2])).Skip(1).Take(5).ToArray());
 
                 // The second account has no orders: the file holds the header line alone.
                 account.SelectedItem = account.Items.Cast<string>().First(a => a.StartsWith("ALC02"));
@@ -191,7 +192,8 @@ namespace TraderVersion.Tests
             {
                 session.LogIn("alice", "alice123");
                 FrmClientPosition form = Show(new FrmClientPosition(null, "cspr"));
-                StandInSession.WaitFor(() => Status(form) == "Positions: 3");
+                // The seed's holdings and its done BNKB buy.
+                StandInSession.WaitFor(() => Status(form) == "Positions: 4");
                 object[][] rows = Rows(form, "gridPosition");
                 Assert.Equal(new object[] { "Alice Wijaya", "Alice Wijaya (margin)" }, rows.Select(r => r[0]).Distinct().OrderBy(a => a).ToArray());
                 Assert.Equal(50000m, rows.Single(r => (string)r[3] == "BNKA")[6]);
@@ -206,7 +208,7 @@ namespace TraderVersion.Tests
             {
                 session.LogIn("alice", "alice123");
                 FrmClientPosition form = Show(new FrmClientPosition(null, "scpr"));
-                StandInSession.WaitFor(() => Status(form) == "Positions: 3");
+                StandInSession.WaitFor(() => Status(form) == "Positions: 4");
                 Find<TextBox>(form, "txtStock").Text = "TLKA";
                 Click(form, "btnShow");
                 StandInSession.WaitFor(() => Status(form) == "Positions: 1");

@@ -150,6 +150,11 @@ namespace StandInServer
             return this.Trades.Where(t => Match(stock, t.Stock) && Match(board, t.Board));
         }
 
+        public long NextNo()
+        {
+            return ++this.lastOrderNo;
+        }
+
         public Summary Sum(string stock, string board)
         {
             return new Summary(this.Stocks[stock].Prev, this.TradesOf(stock, board));
@@ -175,7 +180,7 @@ namespace StandInServer
         /// </summary>
         public List<Trade> Enter(Order order)
         {
-            order.No = ++this.lastOrderNo;
+            order.No = this.NextNo();
             order.Time = DateTime.Now.ToString("HH:mm:ss");
             this.Orders.Add(order);
             List<Trade> trades = new List<Trade>();

@@ -97,6 +97,30 @@ namespace StandInServer
             {
                 this.Holdings[r["account"]][r["stock"]] = new[] { r.Number("shares"), r.Number("avg") };
             }
+            foreach (Row r in seed.Table("orders"))
+            {
+                // The house's side of the seed's trade in the stock at that time, done in full, and its splits.
+                Trade t = exchange.Trades.First(x => x.Time == r["time"] && x.Stock == r["stock"]);
+                Order o = new Order
+                {
+                    Id = ++this.lastId, No = exchange.NextNo(), Date = DateTime.Today.ToString("yyyy-MM-dd"), Time = t.Time, Stock = t.Stock,
+                    Board = t.Board, Side = t.Buyer == exchange.House ? 1 : 2, Price = t.Price, Volume = t.Volume, Done = t.Volume, Status = "2",
+                    Account = r["account"], UserId = this.Users[r["input"]].Id, InputBy = this.Users[r["input"]].Id, Broker = exchange.House,
+                    InvestorType = "D", LastUpdate = t.Time
+                };
+                t.Buy = o.Side == 1 ? o : t.Buy;
+                t.Sell = o.Side == 2 ? o : t.Sell;
+                this.Orders.Add(o);
+                string[] splits = r["splits"].Split(',');
+                for (int i = 0; i < splits.Length; i++)
+                {
+                    this.Kept("split").Add(new Record(new Dictionary<string, string>())
+                    {
+                        ["id"] = this.NextId(), ["1"] = o.Id.ToString(), ["account"] = splits[i].Split(':')[0], ["qty"] = splits[i].Split(':')[1],
+                        ["user"] = o.InputBy, ["done"] = o.Done.ToString(), ["total"] = o.Volume.ToString(), ["n"] = (i + 1).ToString()
+                    });
+                }
+            }
         }
 
         public long LastId

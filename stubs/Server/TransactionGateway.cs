@@ -175,9 +175,10 @@ namespace StandInServer
             double[] p = this.House.Position(a.Id, stock);
             Stock s = this.House.Exchange.Stocks[stock];
             Summary m = this.House.Exchange.Sum(stock, "RG");
-            // Shares at the start of the day, then today's bought and sold; commission and tax as rates.
-            return Wire.Keyed(a.UserId, a.Id, stock, p[0], p[1], p[2], p[3], p[4], m.Last, m.Prev, p[5], s.Margin == "M" ? 70 : 0,
-                s.Margin == "M" ? 30 : 100, s.Lot, m.Last, 0, 0, 0, 0, 0.0015, 0.001, p[0] + p[1] - p[2]);
+            // Shares at the start of the day, then today's bought and sold; liquidity, haircut, commission and tax as rates;
+            // the shares settled at the start of the day (LPP) as the base of what may be sold on the cash board.
+            return Wire.Keyed(a.UserId, a.Id, stock, p[0], p[1], p[2], p[3], p[4], m.Last, m.Prev, p[5], s.Margin == "M" ? 0.7 : 0,
+                s.Margin == "M" ? 0.3 : 1, s.Lot, p[0], 0, 0, 0, 0, 0.0015, 0.001, p[0] + p[1] - p[2]);
         }
 
         private string DetailBody(Account a)

@@ -307,6 +307,9 @@ namespace AxSTOCKCHARTXLib
 
         public string FromJulianDate(double julianDate)
         {
+            // GetJDate answers 0 for a record without a date; it comes back as the plain number.
+            if (julianDate == 0)
+                return julianDate.ToString(CultureInfo.CurrentCulture);
             return DateTime.FromOADate(julianDate - JulianOffset).ToString(CultureInfo.CurrentCulture);
         }
 
