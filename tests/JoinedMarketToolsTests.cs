@@ -152,7 +152,9 @@ namespace TraderVersion.Tests
                 // The main window keeps the day's orders that tracking reads; no order list is open.
                 PlaceOrder("BNKA", 0, 1, 10, 9250);
                 string orderNo = null;
-                StandInSession.WaitFor(() => (orderNo = FrmOrderList.OrderListData.Values.Select(o => o.GetFieldData().GetJatsOrderNo()).FirstOrDefault(n => n != "")) != null);
+                // The list also holds the seed's done BNKB order.
+                StandInSession.WaitFor(() => (orderNo = FrmOrderList.OrderListData.Values.Select(o => o.GetFieldData()).Where(o => o.GetSecurityCode() == "BNKA")
+                    .Select(o => o.GetJatsOrderNo()).FirstOrDefault(n => n != "")) != null);
 
                 FrmOrderTracking form = Open<FrmOrderTracking>(main, "menuOrderTracking_O");
                 // An account is chosen by its name in the box.
