@@ -234,9 +234,17 @@ namespace TraderVersion.Tests
                 SocketEvent.Instance.AddEventListener(SocketConnType.General, watch);
                 try
                 {
-                    // Exit asks twice: File > Exit, then the main window's close.
-                    AnswerMessageBoxes(DialogResult.OK, 2);
-                    Field<BarSubItem>(main, "menuExit_O").PerformClick();
+                    // Exit asks once, as the main window closes: nothing is asked before.
+                    using (Answer before = new Answer("Cancel"))
+                    {
+                        main.Closing += (sender, e) =>
+                        {
+                            before.Dispose();
+                            AnswerMessageBoxes(DialogResult.OK, 1);
+                        };
+                        Field<BarSubItem>(main, "menuExit_O").PerformClick();
+                        Assert.Equal("", before.Text);
+                    }
                     StandInSession.WaitFor(() => main.IsDisposed);
                 }
                 finally

@@ -66,7 +66,7 @@ namespace TraderVersion.Tests
         /// A regular order of 10 lots of BNKA at 9,275 for Alice's first account, as the order form
         /// sends it once the account list is in: a buy takes the offer at that price.
         /// </summary>
-        private static void BuyBnka(StandInSession session)
+        internal static void BuyBnka(StandInSession session)
         {
             StandInSession.WaitFor(() => session.Received<MemberListRespond>().Any());
             RegularOrderRequest request = new RegularOrderRequest();
@@ -221,8 +221,8 @@ namespace TraderVersion.Tests
             StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
             {
                 FrmSectorIndex form = Open<FrmSectorIndex>(main, "menuSectoralIndices_O");
-                StandInSession.WaitFor(() => Field<iGrid>(form, "gridSectorIndex").Rows.Count == 5);
-                Assert.Equal(new[] { "COMPOSITE", "LQ45", "FINANCE", "INFRASTRUC", "MINING" }, Rows(form, "gridSectorIndex", "Index").Select(r => r[0]));
+                StandInSession.WaitFor(() => Field<iGrid>(form, "gridSectorIndex").Rows.Count == 6);
+                Assert.Equal(new[] { "COMPOSITE", "LQ45", "FINANCE", "INFRASTRUC", "MINING", "KOMPAS100" }, Rows(form, "gridSectorIndex", "Index").Select(r => r[0]));
                 object finance = Rows(form, "gridSectorIndex", "Volume")[2][0];
 
                 BuyBnka(session);

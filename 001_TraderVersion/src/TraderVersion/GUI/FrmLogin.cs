@@ -927,6 +927,11 @@ namespace TraderVersion.GUI
                     LinkRespond Msg = (LinkRespond)data;
                     LinkTable.Instance.UpdateData(Msg);
                 }
+                else if (data.GetType() == typeof(ClientNotificationRespond))
+                {
+                    // Margin calls and forced sells, sent at login before the main window listens.
+                    TraderVersion.Code.Data.ClientNotification.ClientNotificationTable.Instance.UpdateClientNotificationTable((ClientNotificationRespond)data);
+                }
                 else if (data.GetType() == typeof(BrokerNewsRespond))
                 {
                     // Broker news and announcements, kept for the news windows.

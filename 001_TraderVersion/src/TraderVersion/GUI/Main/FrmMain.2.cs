@@ -434,12 +434,7 @@ namespace TraderVersion.GUI.Main
 
 		private void ExitApplication()
 		{
-			DialogResult dialogResult = MessageBox.Show("Are You Sure?", "Exit", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-			// Holding Shift turns Cancel into exit as well.
-			if (dialogResult == DialogResult.Cancel && Control.ModifierKeys != Keys.Shift)
-			{
-				return;
-			}
+			// Closing asks whether to exit (FrmMain_FormClosing).
 			this.Close();
 		}
 

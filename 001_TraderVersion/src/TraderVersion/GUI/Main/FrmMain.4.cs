@@ -558,11 +558,28 @@ namespace TraderVersion.GUI.Main
         }
 
         /// <summary>
-        /// A form's workspace filter, where the form offers one (GetSubscribeForm).
+        /// A form's workspace filter, where the form offers one (GetSubscribeForm); for a form that
+        /// takes the filter (SetSubscribeForm), what its filter boxes hold under the keys it reads.
         /// </summary>
         private static Dictionary<string, string> GetSubscribeForm(Form form)
         {
             MethodInfo method = form.GetType().GetMethod("GetSubscribeForm", Type.EmptyTypes);
+            if (method == null && form.GetType().GetMethod("SetSubscribeForm") != null)
+            {
+                Dictionary<string, string> filter = new Dictionary<string, string>();
+                foreach (string key in new[] { XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_STOCK, XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_BOARD,
+                    XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_BROKER, XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_BUYER, XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_SELLER })
+                {
+                    // The boxes are txtStock, cboBoard and the like; the dual running trade's left pane is txtStock1.
+                    Control box = form.Controls.Find((key == XmlConst.XML_WORKSPACE_FORM_DICT_FILTER_BOARD ? "cbo" : "txt") + key, true)
+                        .Concat(form.Controls.Find("txt" + key + "1", true)).FirstOrDefault();
+                    if (box != null)
+                    {
+                        filter[key] = box.Text;
+                    }
+                }
+                return filter;
+            }
             return method == null ? null : method.Invoke(form, null) as Dictionary<string, string>;
         }
 

@@ -189,9 +189,10 @@ namespace TraderVersion.GUI.Main
             this.Relogin(enumSocketType.JATS, () =>
             {
                 TransactionConnection tg = TransactionConnection.Instance;
-                if (tg.DoRelogin(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession()) != TransactionConnection.LoginStatus.ACCEPTED)
+                TransactionConnection.LoginStatus status = tg.DoRelogin(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession());
+                if (status != TransactionConnection.LoginStatus.ACCEPTED)
                 {
-                    return false;
+                    return status == TransactionConnection.LoginStatus.REJECTED ? false : (bool?)null;
                 }
                 tg.StartThread();
                 tg.WriteSocketData(TransMessageWrapper.GetFavouriteStockRequest("s", new FavouriteStockRequestField()));
@@ -205,9 +206,10 @@ namespace TraderVersion.GUI.Main
             this.Relogin(enumSocketType.PUSH, () =>
             {
                 MarketInfoConnection mig = MarketInfoConnection.Instance;
-                if (mig.DoRelogin(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession()) != MarketInfoConnection.LoginStatus.ACCEPTED)
+                MarketInfoConnection.LoginStatus status = mig.DoRelogin(UserData.Instance.GetUserID(), UserData.Instance.GetUserSession());
+                if (status != MarketInfoConnection.LoginStatus.ACCEPTED)
                 {
-                    return false;
+                    return status == MarketInfoConnection.LoginStatus.REJECTED ? false : (bool?)null;
                 }
                 mig.StartThread();
                 mig.WriteSocketData(MarketMessageWrapper.GetRequestMsgBrokerName("s", "*"));
@@ -217,18 +219,20 @@ namespace TraderVersion.GUI.Main
         }
 
         /// <summary>
-        /// Tries to log the gateway in again, every five seconds, at most MAX_GATEWAY_RELOGIN_TRY
-        /// times or until reconnect is switched off; when it gives up the user is asked to log in
-        /// again.
+        /// Tries to log the gateway in again (relogin gives true when logged in, false when the
+        /// gateway refuses the session, null when it can't be reached), every five seconds while
+        /// the gateway can't be reached, at most MAX_GATEWAY_RELOGIN_TRY times or until reconnect
+        /// is switched off; when the gateway refuses or it gives up the user is asked to log in again.
         /// </summary>
-        private void Relogin(enumSocketType type, Func<bool> relogin)
+        private void Relogin(enumSocketType type, Func<bool?> relogin)
         {
             ISocketStatusControl control = ComServerManager.GetSocketControl(type);
             for (int i = 0; i < AppConst.MAX_GATEWAY_RELOGIN_TRY && control.Reconnect && !this.isLogout; i++)
             {
                 Thread.Sleep(i == 0 ? 1000 : 5000);
                 this.SocketConnecting(type);
-                if (relogin())
+                bool? accepted = relogin();
+                if (accepted == true)
                 {
                     AppLogger.Instance.AddLog("INFO-CONNECTION", type + " relogin accepted");
                     this.SocketConnected(type);
@@ -240,6 +244,10 @@ namespace TraderVersion.GUI.Main
                     return;
                 }
                 this.SocketReconnectFailed(type);
+                if (accepted == false)
+                {
+                    break;
+                }
             }
             if (!this.isLogout && !this.isDisposed)
             {

@@ -1024,24 +1024,35 @@ namespace TraderVersion.GUI.Main
             this.ShowFormGeneralInfo(LinkTypeURL.CompanyProfile);
         }
 
+        /// <summary>
+        /// IPO shows its items, the stock lists of the designer's Stock Information menu, at the pointer.
+        /// </summary>
         private void menuIPO_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            PopupMenu menu = new PopupMenu();
+            menu.Manager = this.barManager1;
+            menu.LinksPersistInfo.AddRange(this.menuRemarkInfo_O.LinksPersistInfo);
+            menu.ShowPopup(Control.MousePosition);
         }
 
         private void menuMarginableStock_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.MARGINABLE, C_MAX_FORM_REMARKINFO_MARGINABLE);
         }
 
         private void menuUnmarginableStock_O_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.UNMARGINABLE, C_MAX_FORM_REMARKINFO_UNMARGINABLE);
         }
 
         private void menuSuspendStock_OLT_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.SUSPEND, C_MAX_FORM_SUSPEND_STOCK);
         }
 
         private void menuWatchlistStock_OLT_ItemClick(object sender, ItemClickEventArgs e)
         {
+            this.OpenForm(typeof(FrmStockWarning), FrmStockWarning.WATCHLIST, C_MAX_FORM_WATCHLIST_STOCK);
         }
 
         private void menuManual_O_ItemClick(object sender, ItemClickEventArgs e)

@@ -17,13 +17,14 @@ namespace TraderVersion.GUI.Remarks.StockWarning
 {
     /// <summary>
     /// Quotes > Stock Warning and the Report menu's stock lists: the stocks with a remark of one
-    /// kind, given by the menu item: marginable stocks (rims), stocks with a special notation
-    /// (rmk2), the watchlist (notation X) and the suspended stocks (security status S in the
-    /// stock master data).
+    /// kind, given by the menu item: marginable and unmarginable stocks (rims, rius), stocks with
+    /// a special notation (rmk2), the watchlist (notation X) and the suspended stocks (security
+    /// status S in the stock master data).
     /// </summary>
     public partial class FrmStockWarning : DevExpress.XtraEditors.XtraForm, IGeneralSocket
     {
         public const string MARGINABLE = "MARGINABLE";
+        public const string UNMARGINABLE = "UNMARGINABLE";
         public const string NOTATION = "NOTATION";
         public const string WATCHLIST = "WATCHLIST";
         public const string SUSPEND = "SUSPEND";
@@ -34,6 +35,7 @@ namespace TraderVersion.GUI.Remarks.StockWarning
         private delegate void DelAddRow(string stock, string remark);
 
         private readonly string kind;
+        private readonly ERemarkInfoType remarkType;
         private string lastMsgRef = "";
         private bool isDisposed = false;
 
@@ -47,7 +49,9 @@ namespace TraderVersion.GUI.Remarks.StockWarning
             switch (kind)
             {
                 case MARGINABLE:
-                    this.Text = MsgConst.RemarkInfoList.GetRemarkInfoTypeFormText(ERemarkInfoType.REMARK_INFO_MARGINABLE_STOCK);
+                case UNMARGINABLE:
+                    this.remarkType = kind == MARGINABLE ? ERemarkInfoType.REMARK_INFO_MARGINABLE_STOCK : ERemarkInfoType.REMARK_INFO_UNMARGINABLE_STOCK;
+                    this.Text = MsgConst.RemarkInfoList.GetRemarkInfoTypeFormText(this.remarkType);
                     break;
                 case WATCHLIST:
                     this.Text = "Watchlist Stock";
@@ -74,9 +78,9 @@ namespace TraderVersion.GUI.Remarks.StockWarning
                 return;
             }
             SocketEvent.Instance.AddEventListener(SocketConnType.Market, this);
-            if (this.kind == MARGINABLE)
+            if (this.kind == MARGINABLE || this.kind == UNMARGINABLE)
             {
-                MarketInfoConnection.Instance.WriteSocketData(MarketMessageWrapper.GetRequestMsgRemarkInfo(ERemarkInfoType.REMARK_INFO_MARGINABLE_STOCK));
+                MarketInfoConnection.Instance.WriteSocketData(MarketMessageWrapper.GetRequestMsgRemarkInfo(this.remarkType));
             }
             else
             {
@@ -107,9 +111,9 @@ namespace TraderVersion.GUI.Remarks.StockWarning
         }
 
         /// <summary>
-        /// Marginable stocks come as remark info of their kind; the notation list and the
-        /// watchlist as the replies to this form's remark request, the watchlist keeping the
-        /// stocks whose notations hold X.
+        /// Marginable and unmarginable stocks come as remark info of their kind; the notation
+        /// list and the watchlist as the replies to this form's remark request, the watchlist
+        /// keeping the stocks whose notations hold X.
         /// </summary>
         public void OnMessage(object data, SocketConnType sockType)
         {
@@ -118,7 +122,7 @@ namespace TraderVersion.GUI.Remarks.StockWarning
                 return;
             }
             RemarkInfoRespond remark = data as RemarkInfoRespond;
-            if (remark != null && this.kind == MARGINABLE && remark.GetRemarkType() == ERemarkInfoType.REMARK_INFO_MARGINABLE_STOCK)
+            if (remark != null && (this.kind == MARGINABLE || this.kind == UNMARGINABLE) && remark.GetRemarkType() == this.remarkType)
             {
                 this.BeginInvoke(new DelAddRow(this.AddRow), remark.GetStock(), remark.GetDescription());
             }

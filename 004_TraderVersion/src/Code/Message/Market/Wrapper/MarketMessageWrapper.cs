@@ -363,7 +363,7 @@ namespace TraderVersion.Code.Message.Market.Wrapper
             mir.SetReqCommand("idxt");
             mir.SetReqType(reqType);
             mir.SetUserReq(UserData.Instance.GetUserID());
-            mir.SetStock(stock);
+            mir.SetIndexCode(stock);
             return mir.MsgToString();
         }
 

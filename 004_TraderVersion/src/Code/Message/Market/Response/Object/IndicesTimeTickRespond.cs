@@ -149,8 +149,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
     }
 
     /// <summary>
-    /// Needs at least fourteen entries. The price at index 5 is parsed with ToLong and widened to
-    /// double, so any fractional part is not kept, while open, high and low are parsed as double.
+    /// Needs at least fourteen entries.
     /// </summary>
     public override Boolean AssignValue(String[] arrData)
     {
@@ -158,7 +157,7 @@ namespace TraderVersion.Code.Message.Market.Response.Object
 
         SetIndexCode(StringUtil.ToString(arrData[3]));
         SetTime(StringUtil.ToString(arrData[4]));
-        SetPrice(StringUtil.ToLong(arrData[5]));
+        SetPrice(StringUtil.ToDouble(arrData[5]));
         SetOpen(StringUtil.ToDouble(arrData[6]));
         SetHigh(StringUtil.ToDouble(arrData[7]));
         SetLow(StringUtil.ToDouble(arrData[8]));
