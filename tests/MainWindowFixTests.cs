@@ -218,7 +218,7 @@ namespace TraderVersion.Tests
 
                 Field<ComboBox>(form, "cboIndex").SelectedItem = "KOMPAS100";
                 StandInSession.WaitFor(() => grid.Rows.Count > 0);
-                Assert.NotEqual(991.84, grid.Rows[0].Cells["Price"].Value);
+                Assert.Equal(1188.22, grid.Rows[0].Cells["Price"].Value);
             });
         }
     }
