@@ -114,7 +114,7 @@ namespace TraderVersion.Tests
             {
                 // No trade list is open: the main window keeps the day's trades.
                 SendOrder("ALC01", 1, "BNKA", 9275, 5);
-                StandInSession.WaitFor(() => { lock (FrmTradeList.allData) { return FrmTradeList.allData.Count == 1; } });
+                StandInSession.WaitFor(() => { lock (FrmTradeList.allData) { return FrmTradeList.allData.Values.Any(t => t.GetFieldData().GetStock() == "BNKA"); } });
                 ((BarItem)typeof(FrmMain).GetField("menuTransNetSummary_O", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
                 FrmTradeList_Portfolio_OLT summary = main.MdiChildren.OfType<FrmTradeList_Portfolio_OLT>().Single();
                 StandInSession.WaitFor(() => Row(summary, "gridTradeList", Cells("Stock", "BNKA")) != null);

@@ -106,7 +106,8 @@ namespace TraderVersion.Tests
                 EnterOrder(entry, "B", "ALC01", "TLKA", 3960, 10);
                 Find<TabControl>(entry, "tabOrder").SelectedIndex = 1;
                 EnterOrder(entry, "S", "ALC01", "BNKA", 9400, 5);
-                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData.Count == 2; } });
+                // With the seed's done BNKB order of the account.
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return FrmOrderList.OrderListData.Count == 3; } });
                 entry.Close();
 
                 entry = Menu<FrmRegularOrder_OL>(main, "menuTransAmend_O");
@@ -131,8 +132,10 @@ namespace TraderVersion.Tests
                 EnterOrder(entry, "B", "ALC01", "BNKA", 9000, 10);
                 EnterOrder(entry, "B", "BMA01", "BNKA", 9100, 10);
                 entry.Close();
+                // The two BNKA orders, beside the seed's done BNKB order.
                 string[] keys = null;
-                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return (keys = FrmOrderList.OrderListData.Keys.ToArray()).Length == 2; } });
+                StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return (keys = FrmOrderList.OrderListData.Values.Where(o => o.GetFieldData().GetSecurityCode() == "BNKA")
+                    .OrderBy(o => o.GetFieldData().GetPrice()).Select(o => o.GetFieldData().GetOrderID()).ToArray()).Length == 2; } });
                 TransactionConnection.Instance.WriteSocketData(TransMessageWrapper.GetOrderWithdrawRequestMessage(long.Parse(keys[0])));
                 StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return "W" == MsgConst.OrderStatus.GetOrderStatusText(FrmOrderList.OrderListData[keys[0]].GetFieldData().GetOrderStatus()); } });
 
