@@ -17,6 +17,8 @@ using TraderVersion.GUI.Chart;
 using TraderVersion.GUI.Main;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -25,11 +27,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class ChartTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// Types a code into the chart's stock box and presses Enter, then waits for the whole history.
         /// </summary>

@@ -21,6 +21,8 @@ using TraderVersion.GUI.Other;
 using TraderVersion.GUI.Transaction.Trade;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -29,11 +31,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class ClientStartTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// Answers the next message boxes, one after another, as the user would.
         /// </summary>

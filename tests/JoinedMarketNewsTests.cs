@@ -33,6 +33,8 @@ using TraderVersion.GUI.Quotes.CorporateAction;
 using TraderVersion.GUI.Transaction.Trade;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -41,11 +43,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class JoinedMarketNewsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private static List<object[]> Rows(Form form, string grid, params string[] cols)
         {
             return Field<iGrid>(form, grid).Rows.Cast<iGRow>().Select(r => cols.Select(c => r.Cells[c].Value).ToArray()).ToList();

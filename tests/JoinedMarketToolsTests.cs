@@ -33,6 +33,8 @@ using TraderVersion.GUI.Transaction.Order;
 using TraderVersion.Message.Market.Response.Object;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -43,11 +45,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class JoinedMarketToolsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using EvteRio.Windows.iGridLib;
 using JalsaNor.Code.Config;
 using SyreFen.GUI.Transaction.Trade_OLT;
@@ -115,7 +114,7 @@ namespace TraderVersion.Tests
                 // No trade list is open: the main window keeps the day's trades.
                 SendOrder("ALC01", 1, "BNKA", 9275, 5);
                 StandInSession.WaitFor(() => { lock (FrmTradeList.allData) { return FrmTradeList.allData.Values.Any(t => t.GetFieldData().GetStock() == "BNKA"); } });
-                ((BarItem)typeof(FrmMain).GetField("menuTransNetSummary_O", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                StandInSession.ClickItem(main, "menuTransNetSummary_O");
                 FrmTradeList_Portfolio_OLT summary = main.MdiChildren.OfType<FrmTradeList_Portfolio_OLT>().Single();
                 StandInSession.WaitFor(() => Row(summary, "gridTradeList", Cells("Stock", "BNKA")) != null);
                 iGRow row = Row(summary, "gridTradeList", Cells("Stock", "BNKA"));

@@ -19,6 +19,8 @@ using TraderVersion.GUI.Remarks.StockWarning;
 using TraderVersion.GUI.Trade.RunningTrade;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -28,11 +30,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class MainWindowFixTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static string[] Keys(Form form, string grid)
         {
             return Field<iGrid>(form, grid).Rows.Cast<iGRow>().Select(r => r.Key).OrderBy(k => k).ToArray();

@@ -27,6 +27,8 @@ using TraderVersion.GUI.Transaction.Report;
 using TraderVersion.Message.Trans.Response.Object;
 using Xunit;
 
+using static TraderVersion.Tests.StandInSession;
+
 namespace TraderVersion.Tests
 {
     /// <summary>
@@ -60,22 +62,6 @@ namespace TraderVersion.Tests
         {
             form.Show();
             return form;
-        }
-
-        /// <summary>
-        /// Clicks a menu item or a toolbar button of the main window.
-        /// </summary>
-        private static void ClickItem(FrmMain main, string item)
-        {
-            object control = typeof(FrmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-            if (control is BarItem)
-            {
-                ((BarItem)control).PerformClick();
-            }
-            else
-            {
-                ((Button)control).PerformClick();
-            }
         }
 
         [Fact]

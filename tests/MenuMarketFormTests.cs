@@ -25,11 +25,6 @@ namespace TraderVersion.Tests
     /// </summary>
     public class MenuMarketFormTests
     {
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>
         /// Logs the dealer in through the login window, clicks the main window's menu items in
         /// turn, hands the test the main window, then closes it and the login window.
@@ -41,7 +36,7 @@ namespace TraderVersion.Tests
 
         private static T Click<T>(FrmMain main, string item) where T : Form
         {
-            ((BarItem)Field(main, item)).PerformClick();
+            StandInSession.Field<BarItem>(main, item).PerformClick();
             return main.MdiChildren.OfType<T>().Last();
         }
 

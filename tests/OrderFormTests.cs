@@ -80,19 +80,24 @@ namespace TraderVersion.Tests
         }
 
         /// <summary>
+        /// Enters a rule order of lots at a price, for the last price of the rule, and confirms it.
+        /// </summary>
+        private static void EnterRuleOrder(FrmRegularOrderRule entry, string account, string stock, decimal price, decimal lots, decimal rulePrice)
+        {
+            Find<ComboBox>(entry, "cboClient").SelectedValue = account;
+            Find<ComboBox>(entry, "cboStock").Text = stock;
+            Find<NumericUpDown>(entry, "numPrice").Value = price;
+            Find<NumericUpDown>(entry, "numQty").Value = lots;
+            Find<NumericUpDown>(entry, "numRulePrice").Value = rulePrice;
+            Assert.StartsWith("Rule Order Confirmation", Click(entry, "btnSend", "Yes"));
+        }
+
+        /// <summary>
         /// Clicks a main window's menu item or toolbar button and returns the child window of the type it shows.
         /// </summary>
         private static T Menu<T>(FrmMain main, string item) where T : Form
         {
-            object control = typeof(FrmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-            if (control is Button)
-            {
-                ((Button)control).PerformClick();
-            }
-            else
-            {
-                ((BarItem)control).PerformClick();
-            }
+            StandInSession.ClickItem(main, item);
             return main.MdiChildren.OfType<T>().Single();
         }
 
@@ -139,7 +144,7 @@ namespace TraderVersion.Tests
                 TransactionConnection.Instance.WriteSocketData(TransMessageWrapper.GetOrderWithdrawRequestMessage(long.Parse(keys[0])));
                 StandInSession.WaitFor(() => { lock (FrmOrderList.OrderListData) { return "W" == MsgConst.OrderStatus.GetOrderStatusText(FrmOrderList.OrderListData[keys[0]].GetFieldData().GetOrderStatus()); } });
 
-                ((BarItem)typeof(FrmMain).GetField("mnuWithdraw_R", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                StandInSession.ClickItem(main, "mnuWithdraw_R");
                 FrmOrderWithdrawList withdraw = Application.OpenForms.OfType<FrmOrderWithdrawList>().Single();
                 Assert.Equal(new object[] { keys[1], "O" }, Find<iGrid>(withdraw, "gridOrderList").Rows.Cast<iGRow>().SelectMany(r => new[] { r.Key, r.Cells["Status"].Value }));
                 withdraw.Close();
@@ -314,12 +319,7 @@ namespace TraderVersion.Tests
                 list.Show();
                 FrmRegularOrderRule entry = new FrmRegularOrderRule(null, 2);
                 entry.Show();
-                Find<ComboBox>(entry, "cboClient").SelectedValue = "BMA01";
-                Find<ComboBox>(entry, "cboStock").Text = "SMRA";
-                Find<NumericUpDown>(entry, "numPrice").Value = 7000;
-                Find<NumericUpDown>(entry, "numQty").Value = 10;
-                Find<NumericUpDown>(entry, "numRulePrice").Value = 6950;
-                Assert.StartsWith("Rule Order Confirmation", Click(entry, "btnSend", "Yes"));
+                EnterRuleOrder(entry, "BMA01", "SMRA", 7000, 10, 6950);
                 StandInSession.WaitFor(() => Row(list, "gridRuleOrderList", Cells("Stock", "SMRA", "Price", 7000.0)) != null);
                 iGRow row = Row(list, "gridRuleOrderList", Cells("Stock", "SMRA", "Price", 7000.0));
                 Assert.Equal(new object[] { "S", 10, ">=6950", "" }, new[] { "BS", "Lot", "Rule", "Amended" }.Select(c => row.Cells[c].Value));
@@ -371,12 +371,7 @@ namespace TraderVersion.Tests
                 FrmRegularOrderRule entry = Menu<FrmRegularOrderRule>(main, "btnAdvBuy");
                 Click(entry, "btnList");
                 FrmRuleOrderList list = main.MdiChildren.OfType<FrmRuleOrderList>().Single();
-                Find<ComboBox>(entry, "cboClient").SelectedValue = "ALC01";
-                Find<ComboBox>(entry, "cboStock").Text = "BNKB";
-                Find<NumericUpDown>(entry, "numPrice").Value = 4800;
-                Find<NumericUpDown>(entry, "numQty").Value = 10;
-                Find<NumericUpDown>(entry, "numRulePrice").Value = 4840;
-                Assert.StartsWith("Rule Order Confirmation", Click(entry, "btnSend", "Yes"));
+                EnterRuleOrder(entry, "ALC01", "BNKB", 4800, 10, 4840);
                 StandInSession.WaitFor(() => Row(list, "gridRuleOrderList", Cells("Stock", "BNKB", "Price", 4800.0)) != null);
                 iGRow row = Row(list, "gridRuleOrderList", Cells("Stock", "BNKB", "Price", 4800.0));
                 Assert.Equal(new object[] { "B", 10, "<=4840" }, new[] { "BS", "Lot", "Rule" }.Select(c => row.Cells[c].Value));

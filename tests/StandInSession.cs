@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using JalsaNor.Code.Config;
 using StandInServer;
 using SyreFen.GUI;
@@ -187,6 +188,30 @@ namespace TraderVersion.Tests
             };
             timer.Start();
             return () => text;
+        }
+
+        /// <summary>
+        /// A window's field (a control or a menu item) by its designer name.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks a menu item or a toolbar button of the main window.
+        /// </summary>
+        public static void ClickItem(FrmMain main, string item)
+        {
+            object control = Field<object>(main, item);
+            if (control is BarItem)
+            {
+                ((BarItem)control).PerformClick();
+            }
+            else
+            {
+                ((Button)control).PerformClick();
+            }
         }
 
         /// <summary>
