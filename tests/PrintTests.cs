@@ -163,6 +163,27 @@ namespace TraderVersion.Tests
         }
 
         [Fact]
+        public void CellStylePageFillsTheColumnHeadersBackColor()
+        {
+            // the dark look's column headers: white on dark grey
+            iGrid grid = CreateGrid(3);
+            Color headerBack = ColorTranslator.FromHtml("#545454");
+            foreach (iGCol col in grid.Cols)
+            {
+                col.ColHdrStyle.BackColor = headerBack;
+                col.ColHdrStyle.ForeColor = Color.White;
+            }
+            iGPrintManager printer = CreatePrinter();
+            PreviewPrintController preview = new PreviewPrintController();
+            printer.Document.PrintController = preview;
+            printer.PrintingStyle = iGPrintingStyle.CellStyle;
+            printer.Print(grid);
+            Bitmap page = (Bitmap)preview.GetPreviewPageInfo().Single().Image;
+            Point header = new Point(page.Width * 60 / 410, page.Height * (50 + grid.Header.Height / 2) / 510);
+            Assert.Equal(headerBack.ToArgb(), page.GetPixel(header.X, header.Y).ToArgb());
+        }
+
+        [Fact]
         public void PrintedPageHoldsTheBandsColumnHeadersAndCellTexts()
         {
             iGrid grid = CreateGrid(3);

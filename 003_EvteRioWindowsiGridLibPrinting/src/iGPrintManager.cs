@@ -39,7 +39,7 @@ namespace EvteRio.Windows.iGridLib.Printing
         private const iGPrintOrder cDefaultPrintOrder = iGPrintOrder.RightDown;
         private const iGPrintingOptions cPlainViewPrintingOptions = iGPrintingOptions.None;
         private const iGPrintingOptions cScreenViewPrintingOptions = iGPrintingOptions.All;
-        private const iGPrintingOptions cCellStylePrintingOptions = iGPrintingOptions.FillCellBackground | iGPrintingOptions.FillGroupRowBackground;
+        private const iGPrintingOptions cCellStylePrintingOptions = iGPrintingOptions.FillColHdrBackground | iGPrintingOptions.FillCellBackground | iGPrintingOptions.FillGroupRowBackground;
         private const iGPrintingOptions cDefaultPrintingOptions = iGPrintingOptions.None;
         private const bool cDefaultFitColWidths = false;
         private const bool cDefaultForceExpandGroups = false;

@@ -150,7 +150,7 @@ namespace EvteRio.Windows.iGridLib.Printing {
         /// </summary>
         Custom,
         /// <summary>
-        /// Indicates that the cells are printed with their own styles: their back colors are filled.
+        /// Indicates that the cells and column headers are printed with their own styles: their back colors are filled.
         /// </summary>
         CellStyle,
     }
