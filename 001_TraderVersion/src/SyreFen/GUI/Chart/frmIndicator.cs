@@ -485,7 +485,7 @@ namespace SyreFen.GUI.Chart {
                     drIndicator[layoutView1.Columns[i].FieldName] = c.R + c.G * 256 + c.B * 256 * 256;
                 }
                 else
-                    drIndicator[layoutView1.Columns[i].FieldName] = dtIndicator.Rows[0][layoutView1.Columns[i].FieldName].ToString().Replace(Symbol, "<Symbol>");
+                    drIndicator[layoutView1.Columns[i].FieldName] = Convert.ToString(dtIndicator.Rows[0][layoutView1.Columns[i].FieldName], CultureInfo.InvariantCulture).Replace(Symbol, "<Symbol>");
             }
             // AcceptChanges commits all pending changes in the row's table. After this, a later
             // RejectChanges can no longer undo these values.
