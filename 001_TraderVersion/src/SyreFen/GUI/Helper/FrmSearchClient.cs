@@ -386,6 +386,8 @@ namespace SyreFen.GUI.Helper
         {
             // The popup is hidden, not closed, because the text box handlers keep using this
             // instance.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
