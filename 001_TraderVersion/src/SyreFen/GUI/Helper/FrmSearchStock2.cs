@@ -56,11 +56,15 @@ namespace SyreFen.GUI.Helper
         }
 
         /// <summary>
-        /// Every close, including the Close calls below, is turned into a hide, so this instance is
-        /// kept and reused.
+        /// A user's close, including the Close calls below, is turned into a hide, so this instance
+        /// is kept and reused; a close by the application or the owner goes through.
         /// </summary>
         private void FrmSearchClient_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;
             base.Hide();
         }
@@ -80,7 +84,7 @@ namespace SyreFen.GUI.Helper
 
         private void frmFront_FormClosed(object sender, EventArgs e)
         {
-            this.Close();
+            this.Dispose();
         }
 
         private void frmFront_Move(object sender, EventArgs e)
