@@ -94,29 +94,35 @@ namespace SyreFen.GUI.Quotes.Currency
                 if (string.IsNullOrEmpty(data.GetFields("73")))
                     return;
                 gridCurrency.BeginUpdate();
-                int iIndex = 0;
-                if (gridCurrency.Rows.KeyExists(data.GetCode()))
+                try
                 {
-                    iIndex = gridCurrency.Rows[data.GetCode()].Index;
-                }
-                else
-                {
-                    // A new row is inserted at position 0, so iIndex stays 0 and the writes below
-                    // land on that new row.
-                    gridCurrency.Rows.Insert(0);
-                }
+                    int iIndex = 0;
+                    if (gridCurrency.Rows.KeyExists(data.GetCode()))
+                    {
+                        iIndex = gridCurrency.Rows[data.GetCode()].Index;
+                    }
+                    else
+                    {
+                        // A new row is inserted at position 0, so iIndex stays 0 and the writes below
+                        // land on that new row.
+                        gridCurrency.Rows.Insert(0);
+                    }
 
-                gridCurrency.Rows[iIndex].Cells["Name"].Value = ((RegionalIndexAndCurrencyData)data).GetDescription();
-                // For example, 1234.56789 shows as "1,234.5679" and 0.5 as "0.5", using the
-                // current culture's separators.
-                string sRate = String.Format("{0:#,0.####}", StringUtil.ToDouble(((RegionalIndexAndCurrencyData)data).GetFields("73")));
-                gridCurrency.Rows[iIndex].Cells["Rate"].Value = sRate;
-                // The row key is the currency code, so the next refresh finds this row with
-                // KeyExists and updates it in place instead of adding a second one.
-                gridCurrency.Rows[iIndex].Key = data.GetCode();
-                // The Rate cell's colour comes from field "83", not from the rate itself.
-                IGridHelper.SetIGVCellPositiveColor(gridCurrency.Rows[iIndex].Cells["Rate"], StringUtil.ToDouble(((RegionalIndexAndCurrencyData)data).GetFields("83")));
-                gridCurrency.EndUpdate();
+                    gridCurrency.Rows[iIndex].Cells["Name"].Value = ((RegionalIndexAndCurrencyData)data).GetDescription();
+                    // For example, 1234.56789 shows as "1,234.5679" and 0.5 as "0.5", using the
+                    // current culture's separators.
+                    string sRate = String.Format("{0:#,0.####}", StringUtil.ToDouble(((RegionalIndexAndCurrencyData)data).GetFields("73")));
+                    gridCurrency.Rows[iIndex].Cells["Rate"].Value = sRate;
+                    // The row key is the currency code, so the next refresh finds this row with
+                    // KeyExists and updates it in place instead of adding a second one.
+                    gridCurrency.Rows[iIndex].Key = data.GetCode();
+                    // The Rate cell's colour comes from field "83", not from the rate itself.
+                    IGridHelper.SetIGVCellPositiveColor(gridCurrency.Rows[iIndex].Cells["Rate"], StringUtil.ToDouble(((RegionalIndexAndCurrencyData)data).GetFields("83")));
+                }
+                finally
+                {
+                    gridCurrency.EndUpdate();
+                }
             }
             catch (Exception)
             {
