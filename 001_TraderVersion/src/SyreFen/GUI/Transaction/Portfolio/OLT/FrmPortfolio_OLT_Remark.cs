@@ -132,8 +132,11 @@ namespace SyreFen.GUI.Transaction.Portfolio.OLT
         {
             // Cancelling the close and hiding keeps this instance and its grid alive so it can be
             // shown again; letting the close go through would dispose the form.
-            e.Cancel = true;
-            Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         private void FrmPortfolio_OLT_Remark_Load(object sender, EventArgs e)
