@@ -90,7 +90,7 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             ClearTradeListGrid();
-            reloadGridTradeList_Portfolio(cboAccount.EditValue.ToString());
+            reloadGridTradeList_Portfolio(Convert.ToString(cboAccount.EditValue));
         }
 
         private void cboAccount_EditValueChanged(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
                 txtType.Text = userMember.GetUserAccountType().ToUpper();
             }
             ClearTradeListGrid();
-            reloadGridTradeList_Portfolio(cboAccount.EditValue.ToString());
+            reloadGridTradeList_Portfolio(Convert.ToString(cboAccount.EditValue));
 
         }
         public void ClearTradeListGrid()
@@ -114,6 +114,7 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
         public void reloadGridTradeList_Portfolio(string accountName)
         {
             this.accountName = accountName;
+            bool inUpdate = false;
 
             try
             {
@@ -186,6 +187,7 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
                 }
 
                 this.gridTradeList.BeginUpdate();
+                inUpdate = true;
                 decimal totalAmountBuy = 0;
                 decimal totalAmountSell = 0;
                 decimal totalAmountNet = 0;
@@ -237,6 +239,7 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
                     #endregion
                 }
                 this.gridTradeList.EndUpdate();
+                inUpdate = false;
 
                 // The spacer and total rows are removed and added again so they always end up
                 // after any stock rows appended above.
@@ -245,6 +248,10 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
             }
             catch (Exception ex)
             {
+                if (inUpdate)
+                {
+                    this.gridTradeList.EndUpdate();
+                }
                 Console.WriteLine(ex.Message.ToString());
             }
         }
@@ -367,10 +374,13 @@ namespace SyreFen.GUI.Transaction.Trade_OLT
 
         private void FrmTradeList_Portfolio_OLT_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form only hidden, so the same instance and its grid
-            // stay alive for reuse.
-            e.Cancel = true;
-            this.Hide();
+            // A user's close is cancelled and the form only hidden, so the same instance and its
+            // grid stay alive for reuse; the main window's or the application's close goes through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void FrmTradeList_Portfolio_OLT_Load(object sender, EventArgs e)
