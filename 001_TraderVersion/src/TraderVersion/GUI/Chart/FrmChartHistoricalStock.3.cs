@@ -217,7 +217,10 @@ namespace TraderVersion.GUI.Chart
 			{
 				precision = "0";
 			}
-			iPrePrecisionSave = int.Parse(precision);
+			if (!int.TryParse(precision, out iPrePrecisionSave))
+			{
+				iPrePrecisionSave = 2;
+			}
 			if (iPrePrecisionSave < 0 || iPrePrecisionSave > 4)
 			{
 				iPrePrecisionSave = 2;
@@ -235,14 +238,14 @@ namespace TraderVersion.GUI.Chart
 			{
 				maxScale = "0";
 			}
-			fTempMax = double.Parse(maxScale);
+			double.TryParse(maxScale, out fTempMax);
 
 			string minScale = InputBox.ShowInputBox(true, "Scale", "Min price:");
 			if (minScale == "")
 			{
 				minScale = "0";
 			}
-			fTempMin = double.Parse(minScale);
+			double.TryParse(minScale, out fTempMin);
 
 			// A zero or empty max or min resets the Y scale instead of setting it.
 			if ((fTempMax == 0) || (fTempMin == 0))
@@ -569,8 +572,7 @@ namespace TraderVersion.GUI.Chart
 				string contentText = GetTextFromSeriesNameAndRecord(seriesName, record);
 
 				// Labels are reused per series name and reordered to match enumeration order; a
-				// new label is only kept in the dictionary when it has text, so an empty one is
-				// recreated on the next move.
+				// new label is kept in the dictionary so it is reused on the next move.
 				if (dictSeriesTitle.TryGetValue(seriesName, out label))
 				{
 					label.Text = contentText;
@@ -582,11 +584,11 @@ namespace TraderVersion.GUI.Chart
 					label.AutoSize = true;           // THIS SETTING IS IMPORTANT
 					this.flpInfo.Controls.Add(label);
 					this.flpInfo.Controls.SetChildIndex(label, i);
+					dictSeriesTitle[seriesName] = label;
 					if (!string.IsNullOrEmpty(contentText))
 					{
 						label.Text = contentText;
 						label.ForeColor = ColorTranslator.FromOle(histStockChart.get_SeriesColor(seriesName));
-						dictSeriesTitle[seriesName] = label;
 					}
 				}
 				// This overrides the series colour set above, so every label ends up black or
