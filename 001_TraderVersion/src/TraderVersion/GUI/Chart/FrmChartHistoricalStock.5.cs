@@ -444,12 +444,12 @@ namespace TraderVersion.GUI.Chart
                 objPriceSeries.set_DataItem(GROUP_ID_DATE, dt.ToLocalTime());
                 objPriceSeries.Key = this.histStockChart.Key;
                 objPriceSeries.Attributes.Set(ChartSeriesAttributeTypes.CHART_SERIES_ATTR_COLOR, COLOR_BLUE);
-                // Record layout is time, date, high, low, open, last: open comes from field 3 and
-                // last from field 4, while high and low come from fields 1 and 2.
-                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_OPEN, 0, double.Parse(arrPrice[3]));
-                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_LAST, 0, double.Parse(arrPrice[4]));
-                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_HIGH, 0, double.Parse(arrPrice[1]));
-                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_LOW, 0, double.Parse(arrPrice[2]));
+                // Record layout is time, date, high, low, open, last: open comes from field 4 and
+                // last from field 5, while high and low come from fields 2 and 3.
+                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_OPEN, 0, double.Parse(arrPrice[4]));
+                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_LAST, 0, double.Parse(arrPrice[5]));
+                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_HIGH, 0, double.Parse(arrPrice[2]));
+                objPriceSeries.set_DataItemAt(GROUP_ID_PRICE_LOW, 0, double.Parse(arrPrice[3]));
             }
 
             //Create Volume Series
@@ -1141,31 +1141,30 @@ namespace TraderVersion.GUI.Chart
                             SetRECT(ChartElementAttributeTypes.CHART_ELEMENT_ATTR_SCALE_INSET, -30, -35, -30, -30);
 
                     // FilterIndex is 1-based, so subtracting 1 gives BMP, JPEG, PNG, EMF+ and WMF
-                    // in filter order. The file written is the name captured before the dialog
-                    // opened, not the one the user chose.
+                    // in filter order. The file written is the name the user chose in the dialog.
                     switch (saveFileDialog1.FilterIndex - 1)
                     {
                         case -1:
                             break;
 
                         case 0:
-                            histStockChart.ExportImage(exportTitle, PictureType.CHART_PICTURE_TYPE_BMP);
+                            histStockChart.ExportImage(saveFileDialog1.FileName, PictureType.CHART_PICTURE_TYPE_BMP);
                             break;
 
                         case 1:
-                            histStockChart.ExportImage(exportTitle, PictureType.CHART_PICTURE_TYPE_JPEG);
+                            histStockChart.ExportImage(saveFileDialog1.FileName, PictureType.CHART_PICTURE_TYPE_JPEG);
                             break;
 
                         case 2:
-                            histStockChart.ExportImage(exportTitle, PictureType.CHART_PICTURE_TYPE_PNG);
+                            histStockChart.ExportImage(saveFileDialog1.FileName, PictureType.CHART_PICTURE_TYPE_PNG);
                             break;
 
                         case 3:
-                            histStockChart.ExportImage(exportTitle, PictureType.CHART_PICTURE_TYPE_EMFPLUS);
+                            histStockChart.ExportImage(saveFileDialog1.FileName, PictureType.CHART_PICTURE_TYPE_EMFPLUS);
                             break;
 
                         case 4:
-                            histStockChart.ExportImage(exportTitle, PictureType.CHART_PICTURE_TYPE_WMF);
+                            histStockChart.ExportImage(saveFileDialog1.FileName, PictureType.CHART_PICTURE_TYPE_WMF);
                             break;
                     }
 
