@@ -1327,9 +1327,9 @@ namespace TraderVersion.GUI
                     string[] arrNotationDesc = notatioonDescl.Split(Convert.ToChar(","));
 
                     string strDesc = "";
-                    // The loop count follows the description list, so each description needs a
-                    // notation entry at the same position.
-                    for (int i = 0; i < arrNotationDesc.Length; i++)
+                    // The loop stops at the shorter of the two lists, so only positions present in
+                    // both are paired.
+                    for (int i = 0; i < arrNotationDesc.Length && i < arrNotation.Length; i++)
                     {
                         strDesc = strDesc + "<color=Red><b>" + arrNotation[i] + "</b> </color>: " + arrNotationDesc[i] + "<br>";
                     }
