@@ -169,10 +169,10 @@ namespace TraderVersion.GUI.Index
             gridSectorIndex.Rows[i].Cells["No"].Value = i + 1;
             gridSectorIndex.Rows[i].Cells["Index"].Value = data.GetIndex();
             gridSectorIndex.Rows[i].Cells["Change"].Value = data.GetChange();
-            // Percent change is taken against Last, not Prev. When Last is zero it divides by 1
+            // Percent change is taken against Prev. When Prev is zero it divides by 1
             // instead, so the cell then shows Change times 100 rather than throwing or showing
             // infinity.
-            gridSectorIndex.Rows[i].Cells["Chg2"].Value = data.GetChange() / (data.GetLast() == 0 ? 1 : data.GetLast()) * 100;
+            gridSectorIndex.Rows[i].Cells["Chg2"].Value = data.GetChange() / (data.GetPrev() == 0 ? 1 : data.GetPrev()) * 100;
             gridSectorIndex.Rows[i].Cells["High"].Value = data.GetHigh();
             gridSectorIndex.Rows[i].Cells["Low"].Value = data.GetLow();
             gridSectorIndex.Rows[i].Cells["Open"].Value = data.GetOpen();
@@ -196,7 +196,7 @@ namespace TraderVersion.GUI.Index
             IGridHelper.SetIGVCellPositiveColor(gridSectorIndex.Rows[i].Cells["Change"], data.GetChange());
             // This must match the Chg2 formula above, or the colour will disagree with the figure
             // shown.
-            IGridHelper.SetIGVCellPositiveColor(gridSectorIndex.Rows[i].Cells["Chg2"], data.GetChange() / (data.GetLast() == 0 ? 1 : data.GetLast()) * 100);
+            IGridHelper.SetIGVCellPositiveColor(gridSectorIndex.Rows[i].Cells["Chg2"], data.GetChange() / (data.GetPrev() == 0 ? 1 : data.GetPrev()) * 100);
         }
 
         private void FrmSectorIndex_FormClosed(object sender, FormClosedEventArgs e)

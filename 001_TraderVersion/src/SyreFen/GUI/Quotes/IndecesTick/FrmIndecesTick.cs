@@ -318,9 +318,9 @@ namespace SyreFen.GUI.Quotes.IndecesTick
                 this.gridIndicesTick.Rows[idx].Cells["Time"].Value = data.GetTime();
                 this.gridIndicesTick.Rows[idx].Cells["Price"].Value = data.GetPrice();
                 this.gridIndicesTick.Rows[idx].Cells["Chg"].Value = data.GetChange();
-                // Change as a percentage of the tick's own price. For example, change 10 at price
-                // 1000 gives 1. A price of 0 divides by 1 instead, so the cell shows change × 100.
-                this.gridIndicesTick.Rows[idx].Cells["Chg%"].Value = (data.GetChange() / (data.GetPrice() == 0 ? 1 : data.GetPrice())) * 100;
+                // Change as a percentage of the previous index. For example, change 10 on a previous
+                // index of 1000 gives 1. A previous index of 0 divides by 1 instead, so the cell shows change × 100.
+                this.gridIndicesTick.Rows[idx].Cells["Chg%"].Value = (data.GetChange() / (data.GetPrevIndex() == 0 ? 1 : data.GetPrevIndex())) * 100;
                 this.gridIndicesTick.Rows[idx].Cells["Freq"].Value = data.GetFreq();
                 this.gridIndicesTick.Rows[idx].Cells["Lot"].Value = data.GetVolume();
                 this.gridIndicesTick.Rows[idx].Cells["Value"].Value = data.GetValue();
