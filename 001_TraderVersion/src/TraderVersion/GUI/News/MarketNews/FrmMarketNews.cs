@@ -197,15 +197,20 @@ namespace TraderVersion.GUI.News.MarketNews
 
         private void UpdateData(NewsRespond data)
         {
-            int rowIndex = lstContent.Count;
+            string rowKey = KeyUtil.GetMD5(data.GetContent());
+            if (gridMarketNews.Rows.KeyExists(rowKey))
+            {
+                return;
+            }
+            int rowIndex = gridMarketNews.Rows.Count;
             gridMarketNews.Rows.Add();
-            gridMarketNews.Rows[rowIndex].Cells[0].Value = (rowIndex+1);
+            gridMarketNews.Rows[rowIndex].Cells[0].Value = (lstContent.Count+1);
             gridMarketNews.Rows[rowIndex].Cells[1].Value = data.GetDate();
             gridMarketNews.Rows[rowIndex].Cells[2].Value = data.GetTime();
             gridMarketNews.Rows[rowIndex].Cells[3].Value = data.GetHeadline();
             // Keyed by the MD5 of the text, the same scheme UpdateBEIInfoFromTS checks with
             // KeyExists.
-            gridMarketNews.Rows[rowIndex].Key = KeyUtil.GetMD5(data.GetContent());
+            gridMarketNews.Rows[rowIndex].Key = rowKey;
             lstContent.Add(data.GetContent());
         }
 
@@ -215,6 +220,12 @@ namespace TraderVersion.GUI.News.MarketNews
             
             try
             {
+                string headline = gridMarketNews.CurRow.Cells["Headline"].Value.ToString();
+                if (headline.StartsWith("BEI Info:"))
+                {
+                    this.txtContent.Text = ReplaceStringContent(headline);
+                    return;
+                }
                 // The "No" cell is one-based, so a row showing 3 reads list entry 2.
                 int rowIndex = (int)gridMarketNews.CurRow.Cells[0].Value;
                 string content = lstContent[rowIndex - 1];
