@@ -79,16 +79,17 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
                     {
                         col.CellStyle = cellStyle;
                     }
-                    if (col.Key == "BVol" || col.Key == "SVol")
+                    if (col.Key == "BVol" || col.Key == "SVol" || col.Key == "OVol")
                     {
-                        // Assigning the provider through the shared style applies it to every
-                        // numeric column, not just BVol and SVol; no SVol column exists in this
-                        // grid.
+                        // Volume columns get their own clone so the provider does not spread to
+                        // the shared style; no SVol column exists in this grid.
+                        iGCellStyle volStyle = new iGCellStyle();
+                        volStyle.CloneProperties(cellStyle);
+                        col.CellStyle = volStyle;
                         col.CellStyle.FormatProvider = new ShortValueFormatProvider();
                     }
                 }
-                // BVol and OVol share the numeric style, so this sets "{0:sv}" on every numeric
-                // column that uses it.
+                // BVol and OVol have their own styles, so "{0:sv}" applies only to them.
                 gridFavoriteStock.Cols["BVol"].CellStyle.FormatString = "{0:sv}";
                 gridFavoriteStock.Cols["OVol"].CellStyle.FormatString = "{0:sv}";
 
@@ -535,9 +536,8 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
 
         private void cboMarket_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // Requires a group already chosen, so changing the board before any group is picked
-            // only sets the combo. Setting cboMarket.SelectedItem in Load runs this before board
-            // is set, and the empty board makes it return.
+            // Resubscribing requires a group already chosen, so changing the board before any
+            // group is picked only records the board.
             if (cboMarket.SelectedItem != null && !string.IsNullOrEmpty(board) && !string.IsNullOrEmpty(groupName) && !board.Equals(cboMarket.SelectedItem))
             {
                 // Release on the old board first, because Unsubscribe reads the board field rather
@@ -547,6 +547,10 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
                 board = cboMarket.SelectedItem.ToString();
                 RequestAndSubscribeFavoriteStock(groupName, board);
                 RefreshFavouriteStockList();
+            }
+            else if (cboMarket.SelectedItem != null && string.IsNullOrEmpty(groupName))
+            {
+                board = cboMarket.SelectedItem.ToString();
             }
         }
 
