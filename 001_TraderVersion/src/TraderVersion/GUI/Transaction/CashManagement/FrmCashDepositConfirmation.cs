@@ -220,11 +220,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement {
             // request.
             DialogResult drConfirm = MessageBox.Show(message, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
             if (drConfirm == DialogResult.Cancel) {
-                // Cancel is ignored while Shift is held, so Shift plus Cancel still sends the
-                // request. Returning false only when Shift is up keeps that path.
-                if (Control.ModifierKeys != Keys.Shift) {
-                    return false;
-                }
+                return false;
             }
 
 

@@ -267,9 +267,8 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
                     // on the dialog cancels rather than confirms.
                     DialogResult dr = MessageBox.Show("Order Withdraw : " + Environment.NewLine + tmpMessage + Environment.NewLine + "Are You Sure? ", "Confirmation",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                    // Holding Shift while answering Cancel does not abort. The requests are still
-                    // sent, so only a plain Cancel stops the withdraw.
-                    if (dr == DialogResult.Cancel && Control.ModifierKeys != Keys.Shift)
+                    // Answering Cancel stops the withdraw, and no request is sent.
+                    if (dr == DialogResult.Cancel)
                     {
                         return IsWithdrawOk;
                     }
