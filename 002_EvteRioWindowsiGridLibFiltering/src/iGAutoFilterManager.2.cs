@@ -615,7 +615,7 @@ namespace EvteRio.Windows.iGridLib.Filtering
                 switch (keyData)
                 {
                     case System.Windows.Forms.Keys.Enter:
-                        if (this.fGridCustomFilter.IsEditing == false)
+                        if (this.fGridCustomFilter.IsEditing == false && this.fToolStripButtonOK.Enabled)
                         {
                             this.fToolStripButtonOK_Click(null, System.EventArgs.Empty);
                         }
