@@ -530,6 +530,7 @@ namespace EvteRio.Windows.iGridLib.Filtering
                 else
                 {
                     BinaryFormatter rulesFormatter = new BinaryFormatter();
+                    rulesFormatter.Binder = new FilterCriteriaBinder();
                     MemoryStream mStream = new MemoryStream(Convert.FromBase64String(value));
 
                     colCriteria = (iGFilterCriteria)rulesFormatter.Deserialize(mStream);
@@ -1465,6 +1466,61 @@ namespace EvteRio.Windows.iGridLib.Filtering
                 MessageBox.Show(this.UIStrings.Dialogs.AutoFilterFileLoadError +
                     SpecialChars.CRLF + SpecialChars.CRLF + ex.Message, this.UIStrings.Dialogs.MessageBoxCaption,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+
+        private sealed class FilterCriteriaBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly string[] cAllowedTypeNames = new string[]
+            {
+                "System.Nullable`1",
+                "System.Collections.Generic.List`1",
+                "System.Collections.Generic.KeyValuePair`2",
+                "System.Collections.Generic.SortedDictionary`2",
+                "System.Collections.Generic.SortedDictionary`2+KeyValuePairComparer",
+                "System.Collections.Generic.TreeSet`1",
+                "System.Globalization.SortVersion"
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in filter data: " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    if (Array.IndexOf(cAllowedTypeNames, type.GetGenericTypeDefinition().FullName) < 0)
+                    {
+                        return false;
+                    }
+                    foreach (Type arg in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(arg))
+                        {
+                            return false;
+                        }
+                    }
+                    return true;
+                }
+                return type.IsPrimitive || type.IsEnum ||
+                    type == typeof(object) || type == typeof(string) || type == typeof(decimal) ||
+                    type == typeof(DateTime) || type == typeof(Guid) ||
+                    type == typeof(iGFilterCriteria) || type == typeof(iGCustomFilterCondition) ||
+                    type == typeof(System.Globalization.CompareInfo) ||
+                    (typeof(StringComparer).IsAssignableFrom(type) && type.Assembly == typeof(StringComparer).Assembly) ||
+                    Array.IndexOf(cAllowedTypeNames, type.FullName) >= 0;
             }
         }
 
