@@ -193,9 +193,11 @@ namespace TraderVersion.Code.Config
             }
             catch (Exception ex)
             {
-                // Other load errors, such as malformed XML or access denied, are only written to
-                // the console, and execution continues to the reads below.
+                // Other load errors, such as malformed XML or access denied, are written to the
+                // console, and an empty setting document is read instead, so every value gets its
+                // default.
                 Console.WriteLine(ex.Message);
+                xmlDocument.LoadXml("<setting/>");
             }
 
             // The paths are absolute from the document root, so the root element must be named
