@@ -72,7 +72,12 @@ namespace TraderVersion.Code.Connectivity.LoginCenter
             {
                 this.Close();
                 tcpClient = new TcpClient(ServerIP, ServerPort);
-                this.OpenStream();
+                if (!this.OpenStream())
+                {
+                    this.Close();
+                    err = "Login Center OpenStream failed";
+                    return false;
+                }
             }
             catch (Exception ex)
             {

@@ -151,7 +151,12 @@ namespace TraderVersion.Code.Transaction.Connectivity
                 tcpClient = new TcpClient(ServerIP, ServerPort);
                 //open SSL or not
                 
-                OpenStream();
+                if (!OpenStream())
+                {
+                    Close();
+                    err = "Transaction Gateway OpenStream failed";
+                    return false;
+                }
                 
             }
             catch (Exception ex)
