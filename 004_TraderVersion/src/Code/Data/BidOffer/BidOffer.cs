@@ -92,13 +92,19 @@ namespace TraderVersion.Code.Data.BidOffer
                 return;
             }
             // Clearing happens only when the batch is non-empty, so an empty list never wipes the
-            // book. The clear itself is done without taking the locks.
+            // book. Each side is cleared under its own lock.
             if (lstBidOfferRes.Count > 0)
             {
                 if (bClearExisting == true)
                 {
-                    bidRespond.Clear();
-                    offerRespond.Clear();
+                    lock (bidRespond)
+                    {
+                        bidRespond.Clear();
+                    }
+                    lock (offerRespond)
+                    {
+                        offerRespond.Clear();
+                    }
                 }
             }
 
