@@ -59,12 +59,15 @@ namespace TraderVersion.Code.Data.Link
 
         /// <summary>
         /// Returns null when the type is absent, because TryGetValue overwrites the initial value.
-        /// This read takes no lock.
+        /// This read takes the lock.
         /// </summary>
         public LinkData GetLinkData(LinkTypeURL linktypeurl)
         {
             LinkData linkdata = new LinkData();
-            dictLinkData.TryGetValue(linktypeurl, out linkdata);
+            lock (dictLinkData)
+            {
+                dictLinkData.TryGetValue(linktypeurl, out linkdata);
+            }
             return linkdata;
         }
 
