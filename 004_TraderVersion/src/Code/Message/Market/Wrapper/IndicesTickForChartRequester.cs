@@ -63,12 +63,12 @@ namespace TraderVersion.Code.Message.Market.Wrapper
             {
                 // A live subscription is cancelled only if SubscribeIndicesTickForChart has run
                 // before, since that is the only place prevIndex is set. The unsubscribe is sent
-                // for the new index, not prevIndex.
+                // for prevIndex, the index that was subscribed.
                 if (this.isSubscribe == true)
                 {
                     if (!String.IsNullOrEmpty(prevIndex))
                     {
-                        this.msg = MarketMessageWrapper.GetRequestMsgIndicesTick("u", this.index, ref lastMessageRef);
+                        this.msg = MarketMessageWrapper.GetRequestMsgIndicesTick("u", this.prevIndex, ref lastMessageRef);
                         MarketInfoConnection.Instance.WriteSocketData(this.msg);
                         this.isSubscribe = false;
                     }
