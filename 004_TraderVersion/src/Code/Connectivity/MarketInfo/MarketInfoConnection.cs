@@ -31,7 +31,10 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
             {
                 if (tcpClient.Connected)
                 {
-                    writer.WriteLine("ping");
+                    if (sckClient != null)
+                        sckClient.WriteData("ping");
+                    else
+                        writer.WriteLine("ping");
                     return true;
                 }
             }

@@ -112,9 +112,12 @@ namespace TraderVersion.Code.Transaction.Connectivity
             {
                 if (tcpClient.Connected)
                 {
-                    // Writes directly, bypassing SocketClient's queue; interleaving with the
-                    // writer thread is not coordinated.
-                    writer.WriteLine("ping");
+                    // Once the writer thread exists, the ping goes through SocketClient's queue so
+                    // it cannot interleave with other messages; before that it is written directly.
+                    if (sckClient != null)
+                        sckClient.WriteData("ping");
+                    else
+                        writer.WriteLine("ping");
                     return true;
                 }
             }
