@@ -426,11 +426,11 @@ namespace TraderVersion.Code.Utililty.Controls
             bool kqua = false;
             try
             {
-                // With flipBG, the flash fires when the old cell value equals the raw bstype. That
-                // comparison runs before the value is replaced with its converted display form.
+                // With flipBG, the flash fires when the old cell value differs from the converted
+                // display form of bstype. That comparison runs before the value is replaced.
                 if (cell != null && cell.Value != null
                     && flipBG
-                    && cell.Value.Equals(bstype))
+                    && !cell.Value.Equals(ConverterHelper.ConvertToBSType(bstype)))
                 {
                     cell.BackColor = ColorTranslator.FromHtml(AppConfig.ConfigColor.CellFlip);
                     kqua = true;
