@@ -77,9 +77,9 @@ namespace TraderVersion.Code.Utililty.Controls
 
         public string Format(string fmt, Object arg, IFormatProvider provider)
         {
-            // A null format with a null arg throws here rather than returning an empty string.
+            // A null format with a null arg returns an empty string.
             if (fmt == null)
-                return arg.ToString();
+                return arg == null ? string.Empty : arg.ToString();
             if (fmt.Trim().Equals("cv"))
             {
                 double d = 0;
