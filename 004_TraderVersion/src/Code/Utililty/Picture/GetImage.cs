@@ -24,7 +24,10 @@ namespace TraderVersion.Code.Utililty.Picture
             {
                 using (Stream stream = client.OpenRead(imageUrl))
                 {
-                    bitmap = new Bitmap(stream);
+                    using (Bitmap source = new Bitmap(stream))
+                    {
+                        bitmap = new Bitmap(source);
+                    }
                     stream.Flush();
                     stream.Close();
                 }
