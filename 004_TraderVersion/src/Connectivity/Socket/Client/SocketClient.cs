@@ -228,10 +228,14 @@ namespace TraderVersion.Connectivity.Socket.Client
                 {
                     try
                     {
-                        string myStr = (string)listQueueWriter[0];
-                        // The queue is an ArrayList shared with WriteData callers on other threads
-                        // without a lock.
-                        listQueueWriter.RemoveAt(0);
+                        string myStr;
+                        // The queue is an ArrayList shared with WriteData callers on other threads,
+                        // so reading and removing the head happen under its lock.
+                        lock (listQueueWriter)
+                        {
+                            myStr = (string)listQueueWriter[0];
+                            listQueueWriter.RemoveAt(0);
+                        }
 
                         writer.WriteLine(myStr);
 
@@ -269,7 +273,10 @@ namespace TraderVersion.Connectivity.Socket.Client
             if (data == null)
                 return;
 
-            listQueueWriter.Add(data);
+            lock (listQueueWriter)
+            {
+                listQueueWriter.Add(data);
+            }
         }
 
         /// <summary>
