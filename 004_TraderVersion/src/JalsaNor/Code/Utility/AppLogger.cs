@@ -16,7 +16,7 @@ namespace JalsaNor.Code.Utility
         private static AppLogger cls;
         private Thread thrLogs;
         private ArrayList listQueueLogs = new ArrayList();
-        private bool stopLog = true;
+        private volatile bool stopLog = true;
 
         #region Function | Constructor
 
@@ -34,7 +34,10 @@ namespace JalsaNor.Code.Utility
                 time += "\t" + logType + "\t" + logStr;
                 // Entries are only written once StartLogThread has run; until then they accumulate
                 // in the list.
-                listQueueLogs.Add(time);
+                lock (listQueueLogs)
+                {
+                    listQueueLogs.Add(time);
+                }
             }
             catch
             {
@@ -112,8 +115,12 @@ namespace JalsaNor.Code.Utility
                     try
                     {
                         // Oldest entry first, so file order follows AddLog order.
-                        string str = (string)listQueueLogs[0];
-                        listQueueLogs.RemoveAt(0);
+                        string str;
+                        lock (listQueueLogs)
+                        {
+                            str = (string)listQueueLogs[0];
+                            listQueueLogs.RemoveAt(0);
+                        }
                         string path = GetFileLogPath();
                         if (!String.IsNullOrEmpty(path))
                         {
