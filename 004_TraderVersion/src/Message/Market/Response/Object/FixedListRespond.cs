@@ -183,9 +183,9 @@ namespace TraderVersion.Message.Market.Response.Object
             SetTVal(TraderVersion.Utililty.StringUtil.ToDouble(arrData[14]));
             SetChange(TraderVersion.Utililty.StringUtil.ToDouble(arrData[15]));
 
-            // Bid and offer are read only when there are more than seventeen entries, and both
-            // need at least nineteen. On shorter messages they stay at 0.
-            if (arrData.Length > 17)
+            // Bid and offer are read only when there are at least nineteen entries, which both
+            // need. On shorter messages they stay at 0.
+            if (arrData.Length > 18)
             {
                 SetBid(TraderVersion.Utililty.StringUtil.ToDouble(arrData[17]));
                 SetOffer(TraderVersion.Utililty.StringUtil.ToDouble(arrData[18]));
