@@ -576,8 +576,11 @@ namespace GaldaVan.GUI.Updater
                 //
                 // Update version control local
                 //
-                _updaterInfo.SetCurrentUpdate(_updateManifest.Version, _updateManifest.GetReleaseDate().ToString("yyyy-MM-dd"));
-                _SetLabel(" [INFO] - Local Version Updated : " + _updateManifest.Version, 0);
+                if (i_file == bakFiles.Count)
+                {
+                    _updaterInfo.SetCurrentUpdate(_updateManifest.Version, _updateManifest.GetReleaseDate().ToString("yyyy-MM-dd"));
+                    _SetLabel(" [INFO] - Local Version Updated : " + _updateManifest.Version, 0);
+                }
 
 
                 _SetLabel("[End Apply Update]", 25);
