@@ -218,6 +218,7 @@ namespace N1gBEysH11HnbiMexu
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
         }
 
@@ -232,10 +233,13 @@ namespace N1gBEysH11HnbiMexu
                     sftpClient.UploadFile(fileStream, remoteDir + "/" + fileName);
                     fileStream.Close();
                 }
+                else
+                    throw new InvalidOperationException("sftp is not connected");
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
         }
 
@@ -411,7 +415,7 @@ namespace N1gBEysH11HnbiMexu
                     ftpStream.Close();
                     ftpResponse.Close();
                     ftpRequest = null;
-                    result = s;
+                    result = ftpResponse.LastModified.ToString("yyyy-MM-dd HH:mm:ss");
                 }
             }
             catch (Exception e)
@@ -566,7 +570,7 @@ namespace N1gBEysH11HnbiMexu
                         var list = new List<string>();
                         foreach (var item in s)
                         {
-                            if (item != null && !item.Name.Equals(".") && !item.Name.Equals("..") && item.IsDirectory)
+                            if (item != null && !item.Name.Equals(".") && !item.Name.Equals("..") && !item.IsDirectory)
                             {
                                 list.Add(item.Name);
                             }
