@@ -637,8 +637,11 @@ namespace TraderVersion.GUI.Updater
                     UpdateUtil(" > [WARN]" + "\t" + @" - " + "No file updated", 25);
                     MessageBox.Show("Update process completed, no file updated", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                _oXmlParamMemory.SetCurrentUpdate(_oUpdateManifest.Version, _oUpdateManifest.GetReleaseDate().ToString("yyyy-MM-dd"));
-                UpdateUtil(@"  > [INFO]" + "\t" + @" - " + "Local Version Updated : " + _oUpdateManifest.Version, 0);
+                if (iCountUpdated == fileToUpdate.Count)
+                {
+                    _oXmlParamMemory.SetCurrentUpdate(_oUpdateManifest.Version, _oUpdateManifest.GetReleaseDate().ToString("yyyy-MM-dd"));
+                    UpdateUtil(@"  > [INFO]" + "\t" + @" - " + "Local Version Updated : " + _oUpdateManifest.Version, 0);
+                }
                 UpdateUtil("[End Apply Update]", 25);
 
                 CallMainApplication();
