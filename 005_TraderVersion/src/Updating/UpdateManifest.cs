@@ -98,7 +98,7 @@ namespace Updating
                 }
                 if (lines.Length > 4)
                 {
-                    var pathParts = lines[3].Split(':');
+                    var pathParts = lines[3].Split(new[] { ':' }, 2);
                     if (pathParts.Length == 2)
                         SetUpdatePath(pathParts[1].Trim());
 
