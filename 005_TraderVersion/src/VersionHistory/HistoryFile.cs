@@ -37,7 +37,7 @@ namespace VersionHistory
 					}
 					text += entry.GetName();
 					text += (entry.GetEnabled() ? "Y" : "N");
-					text += entry.GetCode();
+					text += entry.GetCode().PadRight(8);
 					text += entry.GetDescription().Replace("\r\n", "");
 					text += "\r\n";
 				}
