@@ -40,7 +40,7 @@ namespace EvteRio.Windows.iGridLib
             continue;
           }
 
-          if (itemIndex >= changedIndex + changedCount && itemIndex <= newIndex)
+          if (itemIndex >= changedIndex + changedCount && itemIndex < newIndex + changedCount)
           {
             fKeys[i].Index = itemIndex - changedCount;
             continue;
