@@ -747,6 +747,8 @@ namespace EvteRio.Windows.iGridLib
             if(! fIsColResizing)
             {
                 BeginColResize();
+                if (fMouseData.IsEmpty)
+                    return;
                 fIsColResizing = true;
             }
 
