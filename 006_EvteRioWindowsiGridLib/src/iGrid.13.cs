@@ -540,7 +540,7 @@ namespace EvteRio.Windows.iGridLib
                 return;
 
             // Only selecting is guarded; deselecting an unselectable cell is still let through.
-            if (value && !CanSelectCell(rowIndex, colIndex, false))
+            if (value && !CanSelectCell(rowIndex, GetColOrder(colIndex), false))
                 return;
 
             bool doSelectionChanged = false;
