@@ -415,7 +415,7 @@ namespace EvteRio.Windows.iGridLib {
 				this.EnsureVisibleRow(rowIndex);
 			return rowIndex;
 		}
-		internal void SetAuxValueAndImageIndexAfterValueChanged(int rowIndex, int colIndex, object value, bool ensureVisible) {
+		internal int SetAuxValueAndImageIndexAfterValueChanged(int rowIndex, int colIndex, object value, bool ensureVisible) {
 			iGCellStyle cellStyle = this.GetCellDataInternal(rowIndex, colIndex).Style;
 			iGCellStyle rowStyle = this.GetRowData(rowIndex).CellStyle;
 			iGCellStyle colStyle = this.GetColData(colIndex).CellStyle;
@@ -425,10 +425,11 @@ namespace EvteRio.Windows.iGridLib {
 			IiGDropDownControl dropDown = this.GetCellDropDownControl(rowIndex, colIndex, false, cellStyle, rowStyle, colStyle, false);
 			if(this.CanEditCellWithDropDown(this.GetCellDrawType(cellStyle, rowStyle, colStyle), dropDown)) {
 				object item = dropDown.GetItemByValue(value, false);
-				this.SetCellAuxValue(rowIndex, colIndex, item, ensureVisible);
+				rowIndex = this.SetCellAuxValue(rowIndex, colIndex, item, ensureVisible);
 				if(item != null)
-					this.SetCellImageIndex(rowIndex, colIndex, dropDown.GetItemImageIndex(item), ensureVisible);
+					rowIndex = this.SetCellImageIndex(rowIndex, colIndex, dropDown.GetItemImageIndex(item), ensureVisible);
 			}
+			return rowIndex;
 		}
 		/// <summary>
 		/// Returns the row's index after any re-sort. The row may have moved, so callers must use
@@ -444,7 +445,7 @@ namespace EvteRio.Windows.iGridLib {
 			}
 			this.SetCellValueCore(rowIndex, colIndex, value);
 			if(modifyAuxValueAndImageIndex)
-				this.SetAuxValueAndImageIndexAfterValueChanged(rowIndex, colIndex, value, ensureVisible);
+				rowIndex = this.SetAuxValueAndImageIndexAfterValueChanged(rowIndex, colIndex, value, ensureVisible);
 			if(ensureVisible)
 				this.EnsureVisibleRow(rowIndex);
 			return rowIndex;
@@ -781,8 +782,8 @@ namespace EvteRio.Windows.iGridLib {
 			this.CheckColIndex(colIndex);
 			this.CheckColData(colIndex, value);
 			iGColData oldValue = this.fColDatas[colIndex];
-			this.fColDatas[colIndex] = value;
 			this.fColKeys.SetItemKey(colIndex, value.Key, oldValue.Key, this.fColCount, 5, true);
+			this.fColDatas[colIndex] = value;
 			this.OnColAllowSizingChanged(value.AllowSizing, oldValue.AllowSizing);
 			bool colChanged = false;
 			bool colTransChanged = false;
