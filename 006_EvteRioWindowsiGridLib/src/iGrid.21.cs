@@ -783,6 +783,7 @@ namespace EvteRio.Windows.iGridLib
 			if (lowerBoundaryFound)
 			{
 				endColOrder = lastVisibleCol;
+				colData = fColDatas[fColsMap[lastVisibleCol]];
 				endX = curColX;
 				if (!rightToLeft)
 				{
@@ -833,6 +834,7 @@ namespace EvteRio.Windows.iGridLib
 			{
 				return;
 			}
+			rowData = this.GetRowDataInternal(endRow);
 			endY = boundHeight - rowData.Height;
 			endHeight = rowData.Height;
 		}
