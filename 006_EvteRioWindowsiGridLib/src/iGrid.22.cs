@@ -639,7 +639,7 @@ namespace EvteRio.Windows.iGridLib {
                     frozenMarginColOrder = dstOrder + count;
                     if (frozenMarginColOrder < fFrozenColCount) {
                         // all the columns are not frozen at the destination
-                        separateColOrder = frozenMarginColOrder;
+                        separateColOrder = fFrozenColCount - count;
                     } else {
                         // all the columns are frozen at the destination
                         if (frozenMarginColOrder > fFrozenColCount) {
