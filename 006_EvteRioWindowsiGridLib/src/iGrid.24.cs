@@ -919,9 +919,9 @@ namespace EvteRio.Windows.iGridLib
                 throw new ArgumentException("rowIndex");
 
             int i;
-            // Scans forward, although the name suggests a backward search, and has the same result
-            // as FindNextSibling apart from the check on the start row.
-            for (i = rowIndex; i < fRowCount; i++)
+            // Scans backward from rowIndex, including it, but not into the frozen rows. If nothing
+            // is found rowIndex ends at fFrozenRowCount - 1.
+            for (i = rowIndex; i >= fFrozenRowCount; i--)
             {
                 iGRowData rowData = GetRowDataInternal(i);
                 if (rowData.Level == rowLevel)
