@@ -472,6 +472,7 @@ namespace EvteRio.Windows.iGridLib {
 				if(value == tmp) return;
 				int vn = 0;
 				for(int i = 0; i < fHeaderRowCount; ++i) if(fHeaderRows[i].Visible) ++vn;
+				if(vn == 0) return;
 				// The height change is divided evenly by the number of visible header rows, and
 				// the remainder goes to row 0. For example, going from 40 to 47 with 2 visible
 				// rows gives change 3 and remainder 1, so row 0 gains 4 and row 1 gains 3.
