@@ -110,7 +110,8 @@ namespace EvteRio.Windows.iGridLib
             this.fHeaderDrawSystem = drawSystemBackground;
             this.fAdjustDrawingForPrinter = adjustForPrinter;
             // fDisplayVerticalResolution takes the screen's DpiY from CreateGraphics, not from g.
-            this.fDisplayVerticalResolution = CreateGraphics().DpiY;
+            using (Graphics displayGraphics = CreateGraphics())
+                this.fDisplayVerticalResolution = displayGraphics.DpiY;
 
             try
             {
@@ -173,7 +174,8 @@ namespace EvteRio.Windows.iGridLib
             bool oldHeaderDrawSystem = this.fHeaderDrawSystem;
             this.fHeaderDrawSystem = drawSystemBackground;
             this.fAdjustDrawingForPrinter = adjustForPrinter;
-            this.fDisplayVerticalResolution = CreateGraphics().DpiY;
+            using (Graphics displayGraphics = CreateGraphics())
+                this.fDisplayVerticalResolution = displayGraphics.DpiY;
 
             try
             {

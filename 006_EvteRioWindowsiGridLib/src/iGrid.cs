@@ -586,7 +586,8 @@ namespace EvteRio.Windows.iGridLib
             // The printer flag is reset in the finally block below, so a failure while drawing
             // never leaves later on-screen painting in printer mode.
             fAdjustDrawingForPrinter = adjustForPrinter;
-            fDisplayVerticalResolution = CreateGraphics().DpiY;
+            using (Graphics displayGraphics = CreateGraphics())
+                fDisplayVerticalResolution = displayGraphics.DpiY;
             try
             {
                 fRowHeader.DrawRowHdrWithoutGridLines(g, x, y, width, height, rowIndex, iGControlState.Normal,
@@ -694,7 +695,8 @@ namespace EvteRio.Windows.iGridLib
             // set just before it and the printer flag is cleared in the finally block even if
             // drawing throws.
             fAdjustDrawingForPrinter = adjustForPrinter;
-            fDisplayVerticalResolution = CreateGraphics().DpiY;
+            using (Graphics displayGraphics = CreateGraphics())
+                fDisplayVerticalResolution = displayGraphics.DpiY;
 
 			// On paper the grid counts as enabled: under Mono a modal print preview disables the
 			// grid's form, and its cells would print greyed.
