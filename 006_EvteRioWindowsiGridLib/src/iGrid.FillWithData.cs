@@ -92,6 +92,7 @@ namespace EvteRio.Windows.iGridLib
                     this.FillWithData_SetColCount(colCount);
                     for (int i = 0; i < dataColCount; i++)
                     {
+                        curSchemaIndices[i] = -1;
                         if (hasRowKeyCol && addRowKeyCol == false && i == rowKeyColOrdinal)
                             continue;
                         if (hasRowLevelCol && addRowLevelCol == false && i == rowLevelColOrdinal)
