@@ -153,7 +153,7 @@ namespace EvteRio.Windows.iGridLib
       Region saveClip = g.Clip;
       // Restricts drawing to cellsWidth and cellsHeight.
       g.SetClip(new Rectangle(x, y, width, height), CombineMode.Intersect);
-      Region saveClip2 = saveClip;
+      Region saveClip2 = g.Clip;
 
       // Part of the drawing goes straight to the HDC, and that path does not see the GDI+ clip.
       // The clip is therefore copied into the native region as well. GetClipRgn returns 1 only
