@@ -125,6 +125,15 @@ namespace TraderVersion.Tests
         }
 
         [Fact]
+        public void HeaderHeightCanBeSetWhileEveryHeaderRowIsHidden()
+        {
+            iGrid grid = CreateGrid(new object[] { "BBCA", 9.5, "RG" });
+            grid.Header.Rows[0].Visible = false;
+
+            grid.Header.Height = 24;
+        }
+
+        [Fact]
         public void LayoutTextRestoresOrderWidthVisibilityAndSort()
         {
             iGrid grid = CreateGrid(new object[] { "BBCA", 9.5 }, new object[] { "ASII", 10 });

@@ -96,6 +96,39 @@ namespace TraderVersion.Tests
             });
         }
 
+        /// <summary>
+        /// A trading server's notice kept before the window opens stays the first row, and each
+        /// story that arrives after it gets a row of its own.
+        /// </summary>
+        [Fact]
+        public void MarketNewsKeepsTheTradingServersNoticeBesideTheStories()
+        {
+            StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+            {
+                MessageTsServerField notice = new MessageTsServerField();
+                notice.SetMessageLevel("c");
+                notice.SetTitle("TRDI");
+                notice.SetMessage("Trading halt BNKA");
+                MessageFromTsServer message = new MessageFromTsServer();
+                message.SetFieldData(notice);
+                BrokerNewsTable.Instance.GetMessageList().Add("1", message);
+                try
+                {
+                    FrmMarketNews form = Open<FrmMarketNews>(main, "menuIdxNews_O");
+                    StandInSession.WaitFor(() => Rows(form, "gridMarketNews", "Headline").Count(r => r[0] != null) == 3);
+                    Assert.Equal(new[] { "BEI Info: Trading halt BNKA", "Bank Nusantara books record third-quarter profit", "Tambang Jaya placed under special monitoring" },
+                        Rows(form, "gridMarketNews", "Headline").Select(r => r[0]));
+
+                    Field<iGrid>(form, "gridMarketNews").CurRow = Field<iGrid>(form, "gridMarketNews").Rows[2];
+                    Assert.Equal("The exchange asked the company to explain unusual price moves.", Field<TextBox>(form, "txtContent").Text);
+                }
+                finally
+                {
+                    BrokerNewsTable.Instance.GetMessageList().Clear();
+                }
+            });
+        }
+
         [Fact]
         public void BrokerNewsListsTheBrokersNews()
         {
@@ -224,6 +257,10 @@ namespace TraderVersion.Tests
 
                 BuyBnka(session);
                 StandInSession.WaitFor(() => !finance.Equals(Rows(form, "gridSectorIndex", "Volume")[2][0]));
+                // The change in percent is taken against the previous close.
+                double[] change = Rows(form, "gridSectorIndex", "Prev", "Change", "Chg2")[2].Select(Convert.ToDouble).ToArray();
+                Assert.NotEqual(0, change[1]);
+                Assert.Equal(change[1] / change[0] * 100, change[2], 6);
             });
         }
 

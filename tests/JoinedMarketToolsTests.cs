@@ -279,6 +279,8 @@ namespace TraderVersion.Tests
                 Key(code, "OnKeyDown", Keys.Return);
                 Assert.Equal("Bank Bahari Tbk", Find<Label>(book, "lblStockName").Text);
                 book.Close();
+                // The search under the code box goes with the window it belongs to.
+                Assert.True(search.IsDisposed);
             });
         }
 

@@ -125,6 +125,30 @@ namespace TraderVersion.Tests
             });
         }
 
+        /// <summary>
+        /// The account kept from another user's session is not Alice's, so no account is chosen:
+        /// Refresh then lists nothing rather than failing.
+        /// </summary>
+        [Fact]
+        public void NetSummaryRefreshWithNoAccountChosenListsNothing()
+        {
+            TraderVersion.Code.Config.AppConfig.ConfigAccount.Account = "BMA01";
+            try
+            {
+                StandInSession.WithMainWindow(ApplicationTypeVersion.OL, "alice", "alice123", (session, main) =>
+                {
+                    StandInSession.ClickItem(main, "menuTransNetSummary_O");
+                    FrmTradeList_Portfolio_OLT summary = main.MdiChildren.OfType<FrmTradeList_Portfolio_OLT>().Single();
+                    Find<DevExpress.XtraEditors.SimpleButton>(summary, "btnRefresh").PerformClick();
+                    Assert.Equal(0, Find<iGrid>(summary, "gridTradeList").Rows.Count);
+                });
+            }
+            finally
+            {
+                TraderVersion.Code.Config.AppConfig.ConfigAccount.Account = "";
+            }
+        }
+
         [Fact]
         public void CashDepositConfirmationIsSent()
         {

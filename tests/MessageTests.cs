@@ -55,6 +55,16 @@ namespace TraderVersion.Tests
         }
 
         [Fact]
+        public void FixedListLineWithABidButNoOfferIsParsed()
+        {
+            FixedListRespond list = Assert.IsType<FixedListRespond>(new MsgProcessor().DefineMessageMarket("r1|1|idxl|FIN|BNKA|x|9000|9050|9100|9150|9000|9080|120|x|45000000|100|x|9095"));
+
+            Assert.Equal(9100, list.GetLast());
+            Assert.Equal(100, list.GetChange());
+            Assert.Equal(0, list.GetBid());
+        }
+
+        [Fact]
         public void RequestLinesCarryTheHeaderAndSeparators()
         {
             UserData.Instance.SetUserID("u01");

@@ -103,6 +103,28 @@ namespace TraderVersion.Tests
             Assert.Equal("2.0.0", new UpdateStatus.UpdateInfo().GetCurrentVersion());
         }
 
+        /// <summary>
+        /// A file that cannot be replaced keeps the old version recorded, so the next start tries the
+        /// update again.
+        /// </summary>
+        [Fact]
+        public void UpdaterKeepsTheOldVersionWhenAFileCannotBeReplaced()
+        {
+            this.Write(this.run, "changed.txt", "old");
+            this.Write(this.release, "changed.txt", "new");
+            // A file where the release has a folder: the file in that folder cannot be written.
+            this.Write(this.run, "data", "file");
+            this.Write(this.release, "data/blocked.txt", "new");
+            UpdateServer.Publish("2.0.0", this.release, false);
+
+            this.RunUpdater();
+
+            Assert.Equal("new", File.ReadAllText(Path.Combine(this.run, "changed.txt")));
+            Assert.True(File.Exists(Path.Combine(this.run, "started.txt")));
+            Environment.CurrentDirectory = this.run;
+            Assert.NotEqual("2.0.0", new UpdateStatus.UpdateInfo().GetCurrentVersion());
+        }
+
         [Fact]
         public void UpdateManagerListsFilesWithTheirReasonsAndWillNotSkipOrLeaveOutAMandatoryFile()
         {
