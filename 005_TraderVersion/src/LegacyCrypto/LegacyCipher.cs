@@ -56,7 +56,12 @@ namespace LegacyCrypto
 				MemoryStream memoryStream = new MemoryStream(array);
 				CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read);
 				byte[] array2 = new byte[array.Length];
-				int count = cryptoStream.Read(array2, 0, array2.Length);
+				int count = 0;
+				int num;
+				while (count < array2.Length && (num = cryptoStream.Read(array2, count, array2.Length - count)) > 0)
+				{
+					count += num;
+				}
 				memoryStream.Close();
 				cryptoStream.Close();
 				result = Encoding.UTF8.GetString(array2, 0, count);
