@@ -112,9 +112,12 @@ namespace TraderVersion.Code.Transaction.Connectivity
             {
                 if (tcpClient.Connected)
                 {
-                    // Writes directly, bypassing SocketClient's queue; interleaving with the
-                    // writer thread is not coordinated.
-                    writer.WriteLine("ping");
+                    // Once the writer thread exists, the ping goes through SocketClient's queue so
+                    // it cannot interleave with other messages; before that it is written directly.
+                    if (sckClient != null)
+                        sckClient.WriteData("ping");
+                    else
+                        writer.WriteLine("ping");
                     return true;
                 }
             }
@@ -151,7 +154,12 @@ namespace TraderVersion.Code.Transaction.Connectivity
                 tcpClient = new TcpClient(ServerIP, ServerPort);
                 //open SSL or not
                 
-                OpenStream();
+                if (!OpenStream())
+                {
+                    Close();
+                    err = "Transaction Gateway OpenStream failed";
+                    return false;
+                }
                 
             }
             catch (Exception ex)
