@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using AppSettings;
-using N1gBEysH11HnbiMexu;
+using RemoteFiles;
 using TraderVersion.Code.Utility;
 using Updating;
 

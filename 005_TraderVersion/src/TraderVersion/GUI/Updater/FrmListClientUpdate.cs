@@ -23,8 +23,8 @@ namespace TraderVersion.GUI.Updater
         private VersionHistory.HistoryFile _oXmlParamHistory = null;
         private Updating.UpdateManifest _oUpdateManifest = null;
 
-        private N1gBEysH11HnbiMexu.RemoteFileClient _oSftpClient = null;
-        private N1gBEysH11HnbiMexu.RemoteFileClient _oSftpClient2 = null;
+        private RemoteFiles.RemoteFileClient _oSftpClient = null;
+        private RemoteFiles.RemoteFileClient _oSftpClient2 = null;
 
         private bool _bUseConnection2 = false;
         private bool _bUpdateAvailable = true;
@@ -42,8 +42,8 @@ namespace TraderVersion.GUI.Updater
 
             _lstFileUpdate = new System.Collections.Generic.List<FileUpdate>();
 
-            _oSftpClient = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + StringCipher.GetPort(), StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
-            _oSftpClient2 = new N1gBEysH11HnbiMexu.RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + StringCipher.GetPort(), StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), N1gBEysH11HnbiMexu.RemoteFileClient.TransferProtocol.Sftp);
+            _oSftpClient = new RemoteFiles.RemoteFileClient("sftp://" + StringCipher.SelectSetting() + ":" + StringCipher.GetPort(), StringCipher.GetLiteKey(), StringCipher.GetLiteKeyAlt(), RemoteFiles.RemoteFileClient.TransferProtocol.Sftp);
+            _oSftpClient2 = new RemoteFiles.RemoteFileClient("sftp://" + StringCipher.SelectAltSetting() + ":" + StringCipher.GetPort(), StringCipher.GetFullKey(), StringCipher.GetFullKeyAlt(), RemoteFiles.RemoteFileClient.TransferProtocol.Sftp);
 
             _bUpdateAvailable = true;
             _bHistExist = true;
@@ -66,7 +66,7 @@ namespace TraderVersion.GUI.Updater
             }
         }
 
-        private bool IsFileExist(N1gBEysH11HnbiMexu.RemoteFileClient o, String s)
+        private bool IsFileExist(RemoteFiles.RemoteFileClient o, String s)
         {
             if (o == null)
             {
@@ -175,7 +175,7 @@ namespace TraderVersion.GUI.Updater
                     _bHistExist = false;
                 }
 
-                N1gBEysH11HnbiMexu.RemoteFileClient oSftp = _oSftpClient;
+                RemoteFiles.RemoteFileClient oSftp = _oSftpClient;
 
                 if (_bUseConnection2 == true)
                 {
@@ -406,7 +406,7 @@ namespace TraderVersion.GUI.Updater
         {
             EvteRio.Windows.iGridLib.iGRow oRow = iGridClientUpdate.Rows.Add();
 
-            N1gBEysH11HnbiMexu.RemoteFileClient oSrv = _oSftpClient;
+            RemoteFiles.RemoteFileClient oSrv = _oSftpClient;
 
             if (_bUseConnection2 == true)
             {
@@ -757,7 +757,7 @@ namespace TraderVersion.GUI.Updater
                     }
 
                     String sServerFile = _oUpdateManifest.GetUpdatePath() + "/" + sFile;
-                    N1gBEysH11HnbiMexu.RemoteFileClient oSrv = _oSftpClient;
+                    RemoteFiles.RemoteFileClient oSrv = _oSftpClient;
                     if (_bUseConnection2 == true)
                     {
                         oSrv = _oSftpClient2;

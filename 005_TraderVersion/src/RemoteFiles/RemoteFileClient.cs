@@ -9,7 +9,7 @@ using System.Security.Cryptography.X509Certificates;
 using Renci.SshNet.Sftp;
 using System.Windows.Forms;
 
-namespace N1gBEysH11HnbiMexu
+namespace RemoteFiles
 {
     internal partial class RemoteFileClient
     {

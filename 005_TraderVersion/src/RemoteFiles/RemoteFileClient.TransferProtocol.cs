@@ -1,4 +1,4 @@
-namespace N1gBEysH11HnbiMexu
+namespace RemoteFiles
 {
     internal partial class RemoteFileClient
     {
