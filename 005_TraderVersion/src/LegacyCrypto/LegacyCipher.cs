@@ -9,9 +9,8 @@ namespace LegacyCrypto
 	{
 		public static string EncryptText(string plainText)
 		{
-			bool flag = plainText == "" || plainText == null;
 			string result;
-			if (flag)
+			if (plainText == "" || plainText == null)
 			{
 				result = "";
 			}
@@ -38,9 +37,8 @@ namespace LegacyCrypto
 
 		public static string DecryptText(string cipherText)
 		{
-			bool flag = cipherText == "" || cipherText == null;
 			string result;
-			if (flag)
+			if (cipherText == "" || cipherText == null)
 			{
 				result = "";
 			}

@@ -9,9 +9,8 @@ namespace UpdateStatus
 	{
 		public string GetCurrentVersion()
 		{
-			bool flag = this.currentVersion != null;
 			string result;
-			if (flag)
+			if (this.currentVersion != null)
 			{
 				result = this.currentVersion;
 			}
@@ -24,9 +23,8 @@ namespace UpdateStatus
 
 		public string GetUpdateVersionDate()
 		{
-			bool flag = this.updateVersionDate != null;
 			string result;
-			if (flag)
+			if (this.updateVersionDate != null)
 			{
 				result = this.updateVersionDate;
 			}
@@ -39,9 +37,8 @@ namespace UpdateStatus
 
 		public string GetSkipVersion()
 		{
-			bool flag = this.skipVersion != null;
 			string result;
-			if (flag)
+			if (this.skipVersion != null)
 			{
 				result = this.skipVersion;
 			}
@@ -54,9 +51,8 @@ namespace UpdateStatus
 
 		public string GetSkipVersionDate()
 		{
-			bool flag = this.skipVersionDate != null;
 			string result;
-			if (flag)
+			if (this.skipVersionDate != null)
 			{
 				result = this.skipVersionDate;
 			}
@@ -69,12 +65,10 @@ namespace UpdateStatus
 
 		public string GetFileServer()
 		{
-			bool flag = string.IsNullOrEmpty(this.fileServer);
-			if (flag)
+			if (string.IsNullOrEmpty(this.fileServer))
 			{
 				FileUtil fileUtil = new FileUtil();
-				bool flag2 = fileUtil.IsFileExist("ASET-RT.exe");
-				if (flag2)
+				if (fileUtil.IsFileExist("ASET-RT.exe"))
 				{
 					this.fileServer = "svfull.qualefen";
 				}
@@ -98,12 +92,10 @@ namespace UpdateStatus
 			{
 				return;
 			}
-			bool flag = this.lines.Length > 7;
-			if (flag)
+			if (this.lines.Length > 7)
 			{
 				string t = LegacyCipher.DecryptText(this.lines[7]);
-				bool flag2 = !string.IsNullOrEmpty(this.lines[7]) && t == "New Format 1.0";
-				if (flag2)
+				if (!string.IsNullOrEmpty(this.lines[7]) && t == "New Format 1.0")
 				{
 					this.currentVersion = this.ParseValue(this.lines[0]);
 					this.updateVersionDate = this.ParseValue(this.lines[1]);
@@ -121,9 +113,8 @@ namespace UpdateStatus
 			{
 				':'
 			});
-			bool flag = array.Length == 2;
 			string result;
-			if (flag)
+			if (array.Length == 2)
 			{
 				result = array[1].Trim();
 			}

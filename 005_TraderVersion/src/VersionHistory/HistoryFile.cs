@@ -26,8 +26,7 @@ namespace VersionHistory
 				for (int i = 0; i < this.Entries.Count; i++)
 				{
 					HistoryEntry entry = this.Entries[i];
-					bool flag = entry.GetName().Length > 16;
-					if (flag)
+					if (entry.GetName().Length > 16)
 					{
 						entry.SetName(entry.GetName().Substring(0, 16));
 					}
@@ -55,8 +54,7 @@ namespace VersionHistory
 		{
 			foreach (HistoryEntry entry in this.Entries)
 			{
-				bool flag = entry.GetName().Trim().ToUpper() == name.Trim().ToUpper();
-				if (flag)
+				if (entry.GetName().Trim().ToUpper() == name.Trim().ToUpper())
 				{
 					return entry;
 				}
@@ -66,15 +64,13 @@ namespace VersionHistory
 
 		public bool AddEntry(string name, bool enabled, string description, string code)
 		{
-			bool flag = name.Length > 16;
-			if (flag)
+			if (name.Length > 16)
 			{
 				name = name.Substring(0, 16);
 			}
 			foreach (HistoryEntry entry in this.Entries)
 			{
-				bool flag2 = entry.GetName().Trim().ToUpper() == name.Trim().ToUpper();
-				if (flag2)
+				if (entry.GetName().Trim().ToUpper() == name.Trim().ToUpper())
 				{
 					return false;
 				}
@@ -93,27 +89,23 @@ namespace VersionHistory
 			this.Entries = new List<HistoryEntry>();
 			try
 			{
-				bool flag = this.Entries != null;
-				if (flag)
+				if (this.Entries != null)
 				{
 					this.Entries.Clear();
 				}
 				string[] array = File.ReadAllLines(path);
-				bool flag2 = array.Length < 1;
-				if (flag2)
+				if (array.Length < 1)
 				{
 					this.SetValid(false);
 				}
 				else
 				{
-					bool flag3 = array[0].Equals("[GaldaVanr::HistVersionHeader]");
-					if (flag3)
+					if (array[0].Equals("[GaldaVanr::HistVersionHeader]"))
 					{
 						for (int i = 1; i < array.Length; i++)
 						{
 							string text = array[i];
-							bool flag4 = text.Length >= 25;
-							if (flag4)
+							if (text.Length >= 25)
 							{
 								HistoryEntry entry = new HistoryEntry();
 								entry.SetName(text.Substring(0, 16).Trim());

@@ -83,8 +83,7 @@ namespace TraderVersion.Code.Utility.FileUpdater
 			int.TryParse(rowText[1], out this.size);
 			this.hash = rowText[2];
 			this.version = rowText[3];
-			bool flag = rowText[4].Equals("Y", StringComparison.InvariantCultureIgnoreCase);
-			if (flag)
+			if (rowText[4].Equals("Y", StringComparison.InvariantCultureIgnoreCase))
 			{
 				this.mandatory = true;
 			}
