@@ -900,11 +900,11 @@ namespace EvteRio.Windows.iGridLib
 
 			for (int rowIndex = 0; rowIndex < fRowCount; rowIndex++)
 			{
-				// Column order 0 is skipped here; the loop begins at 1.
-				for (int colOrder = 1; colOrder < fColCount; colOrder++)
+				// Column index 0 is the extra column and is never selected; the loop begins at 1.
+				for (int colIndex = 1; colIndex < fColCount; colIndex++)
 				{
-					if (CanSelectCell(rowIndex, GetColOrder(colOrder), true))
-						fSelectedCells.Insert(new iGCellNavigator(rowIndex, colOrder), fSelectedCells.Count);
+					if (CanSelectCell(rowIndex, GetColOrder(colIndex), true))
+						fSelectedCells.Insert(new iGCellNavigator(rowIndex, colIndex), fSelectedCells.Count);
 				}
 			}
 
