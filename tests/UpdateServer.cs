@@ -9,7 +9,7 @@ using VersionHistory;
 namespace TraderVersion.Tests
 {
     /// <summary>
-    /// Puts a release on the local update server that 005_TraderVersion/sftp.sh runs from run/sftp, by the updater's
+    /// Puts a release on the local update server that GaldaVan/sftp.sh runs from run/sftp, by the updater's
     /// own rules: the files under updatefile/VERSION, the manifest svlite.qualefen with each file's size and hash
     /// (FileUtil.GetHashFile), and the release added to the version history history_svlite.qualefen. The README's
     /// updater command runs it through the csharp shell.

@@ -17,7 +17,7 @@ using Xunit;
 namespace TraderVersion.Tests
 {
     /// <summary>
-    /// Starts the local update server (005_TraderVersion/sftp.sh) unless one already listens.
+    /// Starts the local update server (GaldaVan/sftp.sh) unless one already listens.
     /// </summary>
     public class SftpServerFixture : IDisposable
     {
@@ -27,7 +27,7 @@ namespace TraderVersion.Tests
         {
             if (!FileUtil.TestConnection("127.0.0.1", StringCipher.GetPort(), 1))
             {
-                this.server = Process.Start(new ProcessStartInfo("bash", Path.Combine(UpdateServer.Root, "005_TraderVersion", "sftp.sh")) { UseShellExecute = false });
+                this.server = Process.Start(new ProcessStartInfo("bash", Path.Combine(UpdateServer.Root, "GaldaVan", "sftp.sh")) { UseShellExecute = false });
                 for (int i = 0; i < 50 && !FileUtil.TestConnection("127.0.0.1", StringCipher.GetPort(), 1); i++)
                 {
                     Thread.Sleep(200);
