@@ -223,6 +223,12 @@ namespace TraderVersion.Tests
                 object[] row = Rows(list, "gridNotification", "DataType", "Message")[0];
                 Assert.Equal("1", row[0]);
                 Assert.Matches("^Order \\d+ bought 10 lots BNKA at 9275$", (string)row[1]);
+                // Refreshed while hidden, the list is shown with each notification once.
+                int count = Field<iGrid>(list, "gridNotification").Rows.Count;
+                list.Hide();
+                list.RefreshDataMemory();
+                list.Show();
+                Assert.Equal(count, Field<iGrid>(list, "gridNotification").Rows.Count);
 
                 // No browser is installed here: the main window shows the page's address.
                 Func<string> told = StandInSession.AnswerMessageBox();
@@ -279,6 +285,8 @@ namespace TraderVersion.Tests
                 StandInSession.WaitFor(() => Field<iGrid>(form, "gridIndicesTick").Rows.Count == 27);
                 Assert.Equal(new object[] { "15:49:59", 6.52, 2906000000L }, Rows(form, "gridIndicesTick", "Time", "Chg", "Value")[0]);
 
+                index.SelectedItem = "IDXG30";
+                Assert.Equal("IDXG30", Field<string>(form, "indexCodeNew"));
                 index.SelectedItem = "JCI";
                 Assert.Equal(0, Field<iGrid>(form, "gridIndicesTick").Rows.Count);
                 BuyBnka(session);

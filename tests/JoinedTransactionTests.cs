@@ -377,6 +377,8 @@ namespace TraderVersion.Tests
                 Find<CheckBox>(portfolio, "chkAdvance").Checked = true;
                 Assert.True(Find<TabControl>(portfolio, "tcAdvance").Visible);
                 Assert.Equal(Find<TextBox>(portfolio, "txtBeginingBalance").Text, Find<TextBox>(portfolio, "txtBeginningBalanceA").Text);
+                // Shares held outright are no short position.
+                Assert.Equal("0", Find<TextBox>(portfolio, "txtShortSellValueA").Text);
                 portfolio.Close();
             }
         }

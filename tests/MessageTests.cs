@@ -65,6 +65,17 @@ namespace TraderVersion.Tests
         }
 
         [Fact]
+        public void TradingServersPhaseOneIsOrderOpenWhileOtherServersAreOnline()
+        {
+            MsgProcessor processor = new MsgProcessor();
+            TsServerStatusRespond trading = Assert.IsType<TsServerStatusRespond>(processor.DefineMessageTrans("0|2|tsst|u01|i|0\u0003TD\u00041\u00031"));
+            TsServerStatusRespond transaction = Assert.IsType<TsServerStatusRespond>(processor.DefineMessageTrans("0|2|tsst|u01|i|0\u0003TS\u00041\u00031"));
+
+            Assert.Equal(TsServerStatusField.ETsServerStatus.ORDER_OPEN, trading.GetFieldData().GetServerStatus());
+            Assert.Equal(TsServerStatusField.ETsServerStatus.CONNECTED, transaction.GetFieldData().GetServerStatus());
+        }
+
+        [Fact]
         public void RequestLinesCarryTheHeaderAndSeparators()
         {
             UserData.Instance.SetUserID("u01");

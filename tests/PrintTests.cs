@@ -108,6 +108,17 @@ namespace TraderVersion.Tests
             printer.RequestPageBreak += (sender, e) => e.PrintRowOnNextPage = e.RowIndex == 5;
             printer.FilterRow += (sender, e) => e.PrintRow = e.RowIndex < 10;
             Assert.Equal(new[] { 5, 5 }, RowsPerPage(printer, grid));
+
+            // columns fitted to the page leave room for the row header: 300 wide beside a 40 wide
+            // row header share one page 310 wide
+            grid = CreateGrid(5);
+            grid.Cols[0].Width = grid.Cols[1].Width = 150;
+            grid.RowHeader.Visible = true;
+            grid.RowHeader.Width = 40;
+            printer = CreatePrinter();
+            printer.PrintRowHeader = true;
+            printer.FitColWidths = true;
+            Assert.Equal(1, printer.CalcPageCount(grid));
         }
 
         [Fact]

@@ -1050,21 +1050,21 @@ namespace EvteRio.Windows.iGridLib.Printing
             // units become 625 grid pixels.
             float horizontalScaleFactor = 1;
             float verticalScaleFactor = 1;
-            // The dry run applies no scaling, so with a non-96 DPI display its row fit is computed
-            // on unscaled bounds.
-            if (g != null)
+            // The dry run scales the bounds too, so its row fit matches the printed pages; only the
+            // transform needs a Graphics.
+            // apply scaling for commong DPI
+            if (this.fDisplayHorizontalResolution != 96.0f || this.fDisplayVerticalResolution != 96.0f)
             {
-                // apply scaling for commong DPI
-                if (this.fDisplayHorizontalResolution != 96.0f || this.fDisplayVerticalResolution != 96.0f)
+                horizontalScaleFactor = 96.0f / this.fDisplayHorizontalResolution;
+                verticalScaleFactor = 96.0f / this.fDisplayVerticalResolution;
+                gridAreaBounds = new Rectangle(
+                    (int)((float)gridAreaBounds.X / horizontalScaleFactor + 0.5),
+                    (int)((float)gridAreaBounds.Y / verticalScaleFactor + 0.5),
+                    (int)((float)gridAreaBounds.Width / horizontalScaleFactor + 0.5),
+                    (int)((float)gridAreaBounds.Height / verticalScaleFactor + 0.5)
+                );
+                if (g != null)
                 {
-                    horizontalScaleFactor = 96.0f / this.fDisplayHorizontalResolution;
-                    verticalScaleFactor = 96.0f / this.fDisplayVerticalResolution;
-                    gridAreaBounds = new Rectangle(
-                        (int)((float)gridAreaBounds.X / horizontalScaleFactor + 0.5),
-                        (int)((float)gridAreaBounds.Y / verticalScaleFactor + 0.5),
-                        (int)((float)gridAreaBounds.Width / horizontalScaleFactor + 0.5),
-                        (int)((float)gridAreaBounds.Height / verticalScaleFactor + 0.5)
-                    );
                     g.ScaleTransform(horizontalScaleFactor, verticalScaleFactor);
                 }
             }
@@ -1082,16 +1082,16 @@ namespace EvteRio.Windows.iGridLib.Printing
                 // even if drawing throws. Otherwise the document footer and later pages would be
                 // drawn scaled.
                 gridAreaBounds = leftBounds;
-                if (g != null)
+                // restore the scaling
+                if (this.fDisplayHorizontalResolution != 96.0f || this.fDisplayVerticalResolution != 96.0f)
                 {
-                    // restore the scaling
-                    if (this.fDisplayHorizontalResolution != 96.0f || this.fDisplayVerticalResolution != 96.0f)
+                    gridAreaBounds = new Rectangle(
+                        (int)((float)gridAreaBounds.X * horizontalScaleFactor + 0.5),
+                        (int)((float)gridAreaBounds.Y * verticalScaleFactor + 0.5),
+                        (int)((float)gridAreaBounds.Width * horizontalScaleFactor + 0.5),
+                        (int)((float)gridAreaBounds.Height * verticalScaleFactor + 0.5));
+                    if (g != null)
                     {
-                        gridAreaBounds = new Rectangle(
-                            (int)((float)gridAreaBounds.X * horizontalScaleFactor + 0.5),
-                            (int)((float)gridAreaBounds.Y * verticalScaleFactor + 0.5),
-                            (int)((float)gridAreaBounds.Width * horizontalScaleFactor + 0.5),
-                            (int)((float)gridAreaBounds.Height * verticalScaleFactor + 0.5));
                         g.ScaleTransform(1 / horizontalScaleFactor, 1 / verticalScaleFactor);
                     }
                 }
@@ -1876,7 +1876,7 @@ namespace EvteRio.Windows.iGridLib.Printing
                         totalColWidth += col.Width;
                     }
                 }
-                if (totalColWidth > gridAreaBounds.Width)
+                if (totalColWidth > maybeAvailableWidth)
                 {
                     fColWidthScaleFactor = totalColWidth / maybeAvailableWidth;
                 }
@@ -3857,9 +3857,9 @@ namespace EvteRio.Windows.iGridLib.Printing
                         {
                             maybeAvailableWidth -= GetColWidth(col);
                         }
-                        if (maybeAvailableWidth <= 0 || i == fGrid.Cols.Count - 1)
+                        if (maybeAvailableWidth < 0 || i == fGrid.Cols.Count - 1)
                         {
-                            if (prevLastColVisible && maybeAvailableWidth <= 0)
+                            if (prevLastColVisible && maybeAvailableWidth < 0)
                             {
                                 i--;
                                 col = fGrid.Cols.FromOrder(i);

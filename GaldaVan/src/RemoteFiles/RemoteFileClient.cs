@@ -616,7 +616,13 @@ namespace RemoteFiles
                     {
                         while (streamReader.Peek() != -1)
                         {
-                            currentValue = currentValue + streamReader.ReadLine() + "|";
+                            // A detail line ("drwxr-xr-x 2 user group 4096 Dec 15 10:00 name") of a
+                            // directory starts with "d"; its name is what follows the eighth field.
+                            string line = streamReader.ReadLine();
+                            if (line.StartsWith("d"))
+                            {
+                                currentValue = currentValue + line.Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries)[8] + "|";
+                            }
                         }
                     }
                     catch (Exception ex)

@@ -98,7 +98,8 @@ namespace SyreFen.GUI.Report
         }
 
         /// <summary>
-        /// Runs on the UI thread every 1000 ms. The flag is cleared only after the rebuild returns.
+        /// Runs on the UI thread every 1000 ms. The flag is cleared before the rebuild, so a message
+        /// that arrives during it is taken at the next tick.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -106,8 +107,8 @@ namespace SyreFen.GUI.Report
             {
                 if (bHasNewData)
                 {
-                    UpdateTradeList();
                     bHasNewData = false;
+                    UpdateTradeList();
                 }
             }
             catch (Exception ex)

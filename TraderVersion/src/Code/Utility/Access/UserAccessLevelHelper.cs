@@ -188,10 +188,9 @@ namespace TraderVersion.Code.Utility.Access
                                     }
                                     if (dxcontrol != null)
                                     {
-                                        // Visibility is only changed when the final link is a
-                                        // plain BarButtonItem; a matching BarSubItem at the end of
-                                        // the path is left as it is.
-                                        if (((DevExpress.XtraBars.LinkPersistInfo)dxcontrol).Item.GetType().Equals(typeof(DevExpress.XtraBars.BarButtonItem)))
+                                        // Visibility is changed when the final link is a button
+                                        // item of any kind or a submenu.
+                                        if (((DevExpress.XtraBars.LinkPersistInfo)dxcontrol).Item is DevExpress.XtraBars.BarButtonItem || ((DevExpress.XtraBars.LinkPersistInfo)dxcontrol).Item is DevExpress.XtraBars.BarSubItem)
                                         {
                                             ((DevExpress.XtraBars.LinkPersistInfo)dxcontrol).Item.Visibility = canAccess == true ? BarItemVisibility.Always : BarItemVisibility.Never;
                                         }

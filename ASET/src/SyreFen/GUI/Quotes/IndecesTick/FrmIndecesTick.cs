@@ -503,6 +503,10 @@ namespace SyreFen.GUI.Quotes.IndecesTick
             {
                 ret = "IDXV30";
             }
+            else if (cboText == "IDXG30")
+            {
+                ret = "IDXG30";
+            }
             else if (cboText == "BASIC_INDUSTRY_CHEMICALS")
             {
                 ret = "BASIC-IND";

@@ -47,7 +47,7 @@ namespace TraderVersion.GUI.News.Notification
             // when hidden, so showing it twice never duplicates rows.
             if (this.Visible)
             {
-                LoadNotificationFromMemory();
+                RefreshDataMemory();
             }
             else
             {

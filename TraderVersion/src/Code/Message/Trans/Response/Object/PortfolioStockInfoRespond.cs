@@ -239,13 +239,13 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             }
         }
         /// <summary>
-        /// Uses the ending share count whether or not it is negative, unlike ShortSell.
+        /// The short position at the market price: 0 unless more shares were sold than held.
         /// </summary>
         public double ShortSellValue
         {
             get
             {
-                return EndingBalanceShares * MarketPrice;
+                return ShortSell * MarketPrice;
             }
         }
         public double ShortSellValueWFee

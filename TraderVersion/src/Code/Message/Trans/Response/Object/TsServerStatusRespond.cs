@@ -148,12 +148,10 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                                 // report only offline, online or break.
                                 if (field.GetServerType() == TsServerStatusField.EServerType.TRADING)
                                 {
-                                    // ONLINE and ORDER_OPEN are both "1", so this first check
-                                    // decides that "1" maps to CONNECTED. ORDER_OPEN is never
-                                    // reached by a later branch.
-                                    if (arrRaw1[1] == TsServerStatus.ONLINE)
+                                    // "1" is the order-open phase here, not ONLINE.
+                                    if (arrRaw1[1] == TsTradingStatus.ORDER_OPEN)
                                     {
-                                        field.SetServerStatus(TsServerStatusField.ETsServerStatus.CONNECTED);
+                                        field.SetServerStatus(TsServerStatusField.ETsServerStatus.ORDER_OPEN);
                                     }
                                     else if (arrRaw1[1] == TsTradingStatus.ORDER_REJECT)
                                     {
