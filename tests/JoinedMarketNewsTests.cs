@@ -334,7 +334,9 @@ namespace TraderVersion.Tests
             {
                 FrmTopClients form = Open<FrmTopClients>(main, "barButtonItem8");
                 BuyBnka(session);
-                StandInSession.WaitFor(() => Field<iGrid>(form, "gridTradeList").Rows.Cast<iGRow>().Any(r => "Alice Wijaya".Equals(r.Cells["ClientID"].Value)));
+                // The buy is taken at the tick after its trade comes in, which may follow the tick that lists her first.
+                StandInSession.WaitFor(() => Field<iGrid>(form, "gridTradeList").Rows.Cast<iGRow>().Any(r => "Alice Wijaya".Equals(r.Cells["ClientID"].Value)
+                    && (9275.0 * 1000 + 4870.0 * 10000).Equals(r.Cells["BuyValue"].Value)));
                 iGRow alice = Field<iGrid>(form, "gridTradeList").Rows["Alice Wijaya"];
                 // With the seed's BNKB buy of hers.
                 Assert.Equal(new object[] { 9275.0 * 1000 + 4870.0 * 10000, 0.0 }, new[] { alice.Cells["BuyValue"].Value, alice.Cells["SellValue"].Value });
